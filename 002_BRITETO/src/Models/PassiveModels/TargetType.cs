@@ -1,0 +1,10 @@
+namespace BRITETO.Models.PassiveModels;
+
+/// <summary>
+/// None is 0, the default.
+/// </summary>
+public enum TargetType
+{
+    None,
+    Subscription
+}
