@@ -4,9 +4,6 @@ using System.Drawing;
 
 using VisionCommon;
 using Euresys.Open_eVision_2_8;
-using RecipeControl;
-using FormInput;
-using VisionCommon.Recipe;
 
 namespace BRITETO
 {

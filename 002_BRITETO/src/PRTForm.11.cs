@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using VisionProcessing;
 using VisionCommon;
 
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;

@@ -7,32 +7,16 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 
 using Common;
-using Common.Config;
-using Common.Error;
-using Common.Log;
 
-using CameraLayer;
-using CameraLayer.Config;
 
 
 using VisionCommon;
-using VisionCommon.Config;
-using VisionCommon.Display;
 using VisionCommon.Interface;
-using VisionCommon.REC;
-using VisionPRT.Config;
 
 
-using VisionTool;
-using VisionTool.Config;
-using VisionTool.Tool;
 
-using WinsockServer;
 
 using SideWallComponent;
-using SideWallComponent.Config;
-using MIECameraSDK;
-using MIECameraSDK.Config;
 
 
 namespace BRITETO

@@ -1,4 +1,3 @@
-using EasyBuilderRTEX;
 
 using System;
 using System.ComponentModel;
@@ -8,22 +7,12 @@ using System.IO;
 using System.Windows.Forms;
 
 using Euresys.Open_eVision_2_8;
-using MEGAADCLIB;
 using VisionCommon;
 using VisionCommon.Interface;
-using VisionCommon.Setting;
 
-using VisionModel;
-using VisionAlgo.ColletModel;
-using VisionAlgo.BGAModel;
 
-using VisionAlgo.DieAttachModel;
-using VisionAlgo.DieDetectModel;
-using VisionAlgo.ColletDetectModel;
 
-using Tulpep.NotificationWindow;
 using System.Runtime.Remoting;
-using MentorFormInitialization;
 
 namespace BRITETO
 {

@@ -7,12 +7,7 @@ using System.Linq;
 using Common;
 using VisionCommon;
 using VisionCommon.Interface;
-using VisionProcessing;
-using VisionProcessing.BGA;
-using MIECameraLib;
-using MiEi5SAPI;
 using Euresys.Open_eVision_2_8;
-using Euresys.Open_eGrab_1_2;
 
 namespace BRITETO
 {

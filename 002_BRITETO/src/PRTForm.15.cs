@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using LorraNia.Miscellaneous;
-using LorraNia.Vision;
 
 using Euresys.Open_eVision_2_8;
 using VisionCommon;

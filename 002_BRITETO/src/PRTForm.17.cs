@@ -7,19 +7,9 @@ using System.Windows.Forms;
 
 using Euresys.Open_eVision_2_8;
 using VisionCommon;
-using VisionCommon.Inspect;
 using VisionCommon.Learn;
-using VisionCommon.Networks;
-using VisionCommon.Process;
 using SRMControl;
-using MIEPLCAPI;
-using MIECameraWrapper;
 using System.Xml.Serialization;
-using MIECameraSDK;
-using MIE_Camera.Model;
-using MIE_Camera.Util;
-using MIE_Camera.Control;
-using MIE_Camera.Views;
 using Microsoft.VisualBasic;
 
 namespace BRITETO

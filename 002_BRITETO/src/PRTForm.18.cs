@@ -2,8 +2,6 @@ namespace BRITETO
 {
     using Common;
     using Euresys.Open_eVision_2_8;
-    using MiELib;
-    using Nav;
     using SideWallComponent;
     using System;
     using System.Drawing;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using VisionCommon;
-using PRT.Recipe;
-using MIE.Object;
 using Common;
 
 namespace BRITETO

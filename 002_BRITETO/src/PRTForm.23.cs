@@ -11,7 +11,6 @@ using Microsoft.Win32;
 
 using VisionCommon;
 using VisionCommon.Interface;
-using CommonVision;
 
 namespace BRITETO
 {

@@ -10,10 +10,8 @@ using VisionCommon;
 using VisionCommon.Interface;
 using System.Data.Common;
 using System.Drawing.Drawing2D;
-using MiDASProcessHandler;
 using VisionCommon.BGA;
 using VisionCommon.Learn;
-using VisionClient;
 using Navitar;
 
 namespace BRITETO{

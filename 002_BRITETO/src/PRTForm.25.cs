@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using Euresys.Open_eVision_2_8;
 using VisionCommon.Interface;
 using VisionCommon;
-using VisionCommon.DecisionTree;
-using VisionCommon.Inspection;
 using VisionCommon.Learn;
-using VisionCommon.RoF;
-using ProgramSecurity;
 using System.Runtime.InteropServices;
 
 namespace BRITETO

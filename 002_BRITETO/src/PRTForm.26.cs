@@ -2,12 +2,7 @@ using System.Windows.Forms;
 
 using VisionCommon;
 using Euresys.Open_eVision_2_8;
-using MachineIF;
-using FormInput;
-using RecipeControl;
-using Helper;
 using BRITETO;
-using VisionCommon.Recipe;
 
 namespace BRITETO
 {

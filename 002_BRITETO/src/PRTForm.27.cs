@@ -6,14 +6,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Euresys.Open_eVision_2_8;
-using MiE.Utility;
 using Navitar;
-using Navitar.Log;
-using Nav_sdkGen2;
-using SammiLib;
 using VisionCommon;
 using VisionCommon.Interface;
-using VisionCommon.PitchVerification;
 
 
 namespace BRITETO

@@ -7,8 +7,6 @@ using System.Drawing.Drawing2D;  // for DashStyle
 using VisionCommon;
 using Euresys.Open_eVision_2_8;
 using VisionCommon.Learn;
-using VisionCommon.BGAGrid;
-using VisionCommon.BGAAlgorithm;
 
 namespace BRITETO
 {

@@ -3,21 +3,11 @@ using System.Windows.Forms;
 
 using System.Timers;
 using Euresys.Open_eVision_2_8;
-using VisionCommon.UI.Graph;
-using VisionCommon.VP;
-using VisionCommon.DB;
 using VisionCommon;
-using VisionCommon.CMLib;
-using VisionCommon.ListForm;
-using VisionCommon.Teaching;
-using VisionCommon.SystemControlForm;
 
-using TimerState = System.Threading.TimerState;
 using Timer = System.Threading.Timer;
 using System.Threading;
-using MBResultControl;
 
-using VisionCommon.Manager;
 
 namespace BRITETO
 {

@@ -4,19 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 
-using UniScanG.Common;
-using UniScanG.Common.Util;
-using UniScanG.Data.Vision;
 
-using UniEye.Base;
-using UniEye.Base.Data;
-using UniScanG.UniEye.Base;
-using UniScanG.Data;
 
-using UniScanG.Vision.Algorithm;
-using UniScanG.Gravure.UI;
 
-using UniScanG.Vision.Helpers;
 
 
 namespace BRITETO

@@ -1,16 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using VisionCommon.DataObject;
 using VisionCommon.Interface;
-using OpenEVision;
 using Common;
 using System.Collections.Generic;
 
-using NavSDKSynchronous;
 
-using MIECQuadraSDK;
-using MachineInterface;
 
 namespace BRITETO
 {

@@ -8,8 +8,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using VisionCommon.Interface;
-using VisionCommon.Library;
-using VisionCommon.VP;
 
 
 

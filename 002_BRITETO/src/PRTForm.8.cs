@@ -2,22 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using MIEVisionSystem.UnitOP;
 
 using Common;
-using Common.GalagaCommand;
 using VisionCommon;
 using VisionCommon.Interface;
-using VisionCommon.Type;
 
-using VisionCommon.SAPCommon;
 
-using GalagaAPI;
 
-using SideWallAlgorithm;
-using NGBridgeInfo;
 
-using SingulationAPI;
 
 
 namespace BRITETO

@@ -7,14 +7,7 @@ using System.Windows.Forms;
 
 using Microsoft.VisualBasic;
 using Common;
-using VisionProcessing;
-using EuresysLib;
-using EuresysLib.Enumerations;
-using EuresysLib.Structures;
-using Euresys;
-using EuresysLib.MachineLearningAPI;
 using SideWallComponent;
-using SideWallComponent.Tool;
 using SideWallComponent.Component;
 
 namespace BRITETO

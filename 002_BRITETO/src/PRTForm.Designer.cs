@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using VisionCommon.Constant;
-using VisionSystem.Global;
-using VisionAlgorithm;
 using VisionCommon;
 using VisionCommon.Interface;
-using VisionCommon.Global;
 using Euresys.Open_eVision_2_8;
 
 namespace BRITETO

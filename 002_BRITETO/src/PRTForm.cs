@@ -11,7 +11,6 @@ using Common;
 using VisionCommon;
 using VisionCommon.Interface;
 using SRMControl;
-using MIECameraSDK;
 using Microsoft.VisualBasic.FileIO;
 using SideWallComponent;
 using SideWallComponent.Component;

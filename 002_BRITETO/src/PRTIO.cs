@@ -1,21 +1,8 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using EsonMotorController;
 using VisionCommon;
 using VisionCommon.Interface;
-using VisionCommon.Algorithm;
-using VisionCommon.IORoutines;
-using eCamera;
-using CCDLib;
-using Open_eVision_2_8;
-using MathNet.Numerics;
-using MathNet.Numerics.LinearAlgebra;
-using MathNet.Numerics.LinearAlgebra.Double;
-using AutoCT24.PatternMatching;
-using AutoCT24.Sequential;
-using AutoCT24.Geometric;
-using AutoCT24;
 
 namespace BRITETO
 {

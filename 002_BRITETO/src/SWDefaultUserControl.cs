@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Common;
 using VisionCommon;
-using Common.PRToolSetting;
 using MIEALGO;
 
 namespace BRITETO

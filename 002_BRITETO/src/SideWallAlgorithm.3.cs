@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows;
 using Euresys.Open_eVision_2_8;
 using VisionCommon;
-using CommonLib;
 using MIEALGO;
 
 namespace BRITETO

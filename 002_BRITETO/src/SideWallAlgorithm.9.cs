@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using VisionApps.MiELib;
 using Euresys.Open_eVision_2_8;
-using CommonVision;
-using static VisionCommon.VisionINIT;
-using static VisionCommon.UtilityFunction;
-using static VisionCommon.ImageProcessing;
 using VisionCommon;
 using System.Linq;
 

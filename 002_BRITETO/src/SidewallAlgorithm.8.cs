@@ -1,7 +1,6 @@
 using Euresys.Open_eVision_2_8;
 using System;
 using System.Linq;
-using VisionApps.MiELib;
  
 using VisionCommon;
 using System.Drawing;
