@@ -19,7 +19,6 @@ namespace BRITETO
         #region Moved From InlineCoplanarity
         private Graphics m_gRedraw;
         private LearnPackageForm m_LearnPackageForm;
-        private VisionProcess m_VPPRT;
         private ToolStripButton CalibrationTSBtn;
         private TextBox SetScoreTxtBox;
         private CheckBox ScoreChkBox;
@@ -83,8 +82,6 @@ namespace BRITETO
         private TextBox txbPRTBL3;
         private TrackBar GainTrackBar;
         private SRMButton GoToBarLightBtn;
-
-        public EImageBW8 bwMain { get { return m_VPPRT.bwMain; } }
 
         void Reset5SSearchROIPosition()
         {

@@ -18,7 +18,6 @@ namespace BRITETO
         #endregion
         
         #region Properties
-        public EImageBW8 bwMain { get; }
         #endregion
 
         #region Events

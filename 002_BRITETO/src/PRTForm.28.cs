@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace BRITETO
 {
-    public partial class PRTForm : System.Windows.Forms.Form, Interface.IVisionModule
+    public partial class PRTForm : System.Windows.Forms.Form, VisionCommon.Interface.IVisionModule
     {
         /// <summary>
         /// Loads the stored camera and lighting preset for the chosen capture position into the

@@ -15,17 +15,6 @@ namespace BRITETO
         Bitmap bitmapOpen;
         VisionCommon.VisionProcess m_VPPRT = null;
         string m_strProductionMessage;
-        public Euresys.Open_eVision_2_8.EImageBW8 bwMain
-        {
-            get
-            {
-                // The offset is recomputed on every read, so a caller always gets the current
-                // triaxis offset. X is negated and Y is not; for example dOffsetX 12.5 and
-                // dOffsetY 3 give an offset of (-12.5, 3).
-                m_VPPRT.bwMain.Offset = new VisionTool.Point2(-VisionCommon.SMMain.g_TriaxisPosition.dOffsetX, VisionCommon.SMMain.g_TriaxisPosition.dOffsetY);
-                return m_VPPRT.bwMain;
-            }
-        }
 
         #region Template Picture Box
         private System.Windows.Forms.PictureBox TrainDiePicBox;

@@ -125,7 +125,7 @@ namespace BRITETO
         public float PitchY = 0;
         public float VerAngle = 0;
         public PointF OriPoint = new PointF();
-        private List<PointF> m_BuildedPoints = null;
+        private PointF[,] m_BuildedPoints = null;
         private bool m_IsShowCalPitchGrid = false;
         #endregion
         #endregion Display Declaration End
@@ -198,7 +198,7 @@ namespace BRITETO
 
         public bool IsRefreshCollet = false;
 
-        private bool IsEntryMethodReady = true;
+        public bool IsEntryMethodReady = true;
 
         private float MaxScore = 0;
         #endregion
@@ -662,9 +662,9 @@ namespace BRITETO
         #endregion
 
         #region Rotated Image Acquire Event and Image
-        private Component m_chipping_algorithm = null;
-        private Component m_crack_algorithm = null;
-        private Component m_contam_algorithm = null;
+        private MIEALGO.ChipInOutAlgorithm m_chipping_algorithm = null;
+        private MIEALGO.CrackAlgorithm m_crack_algorithm = null;
+        private MIEALGO.ContamAlgorithm m_contam_algorithm = null;
         AutoResetEvent m_bump_event = new AutoResetEvent(false);
         private PointF[] m_corner_list = new PointF[4];
         #endregion
@@ -727,14 +727,14 @@ namespace BRITETO
 
         public bool m_is_prism_move_start = false;
 
-        public MIECameraWrapper m_camera = null;
+        public MIECameraWrapperProj.MIECameraWrapper m_camera = null;
 
         public int m_default_camera_size = -1;
         public int m_AOI_width = -1;
         public int m_AOI_height = -1;
         #endregion
 
-        GCCollectCountType GCCount = GCCollectCountType.None;
+        int GCCount = 14400;
         private Thread m_LEDiPort1Thread = null;
         private Thread m_LEDiPort11Thread = null;
         private Thread m_GCCollectThread = null;

@@ -8,6 +8,9 @@ namespace INS.Api
 {
     public static class InstallerApi
     {
+        // INSTALLER_API_HOST points the calls at another server (the local stand-in); unset, the real host.
+        private static string Host => Environment.GetEnvironmentVariable("INSTALLER_API_HOST") ?? "https://server.calrilix.example";
+
         public class Check
         {
             private const string LogUrl = "/installer/device/check/";
@@ -18,7 +21,7 @@ namespace INS.Api
             /// </summary>
             public static async Task<ApiOutput<DeviceInstallerDto>> Call(string licenseKey, string hwid, CancellationToken cancelToken = default)
             {
-                return await ApiHelpers.GetAsync<DeviceInstallerDto>($"https://server.calrilix.example/p/installer/v2/device/check/{licenseKey}/{hwid}",
+                return await ApiHelpers.GetAsync<DeviceInstallerDto>($"{Host}/p/installer/v2/device/check/{licenseKey}/{hwid}",
                             LogUrl, 5000, cancelToken);
             }
         }
@@ -32,7 +35,7 @@ namespace INS.Api
             /// </summary>
             public static async Task<ApiOutput<IntIdDto>> Call(int deviceId, string key, string hwid, CancellationToken cancelToken = default)
             {
-                return await ApiHelpers.GetAsync<IntIdDto>($"https://server.calrilix.example/p/installer/v2/device/install/{deviceId}/{key}/{hwid}",
+                return await ApiHelpers.GetAsync<IntIdDto>($"{Host}/p/installer/v2/device/install/{deviceId}/{key}/{hwid}",
                     LogUrl, 5000, cancelToken);
             }
         }

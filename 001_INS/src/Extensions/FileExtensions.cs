@@ -45,7 +45,7 @@ public static class FileExtensions
     /// Failures on single files or subdirectories are ignored, but the final delete throws if
     /// anything remains.
     /// </summary>
-    public static void DeleteDirectoryContentsRecursively(string directoryPath)
+    public static void DeleteDirectoryContentsRecursively(this string directoryPath)
     {
         if (!Directory.Exists(directoryPath))
             return;

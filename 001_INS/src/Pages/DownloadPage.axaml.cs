@@ -18,7 +18,8 @@ public partial class DownloadPage : UserControl
 {
     private const string PartialFileName = "Client.zip.part";
     private const string FinalFileName = "Client.zip";
-    private const string DownloadUrl = "https://server.example/download/device/client/";
+    // CLIENT_DOWNLOAD_URL points the download at another server (the local stand-in); unset, the real one.
+    private static string DownloadUrl => Environment.GetEnvironmentVariable("CLIENT_DOWNLOAD_URL") ?? "https://server.example/download/device/client/";
 
     private readonly MainWindow _main;
     private readonly InstallMode _mode;

@@ -2,7 +2,7 @@ using System.Collections.Concurrent;
 using Avalonia.Controls;
 using Avalonia.Interactivity;
 using Avalonia.Threading;
-using INS.Api.InstallerApi;
+using static INS.Api.InstallerApi;
 using INS.Components.Config;
 using INS.Components.Hwid;
 using INS.Extensions;

@@ -43,5 +43,12 @@ public enum ErrorCode
 
     InvalidParameter,
     FileError,
-    FoundNoOne
+    FoundNoOne,
+
+    LicenseNotExists,
+    LicenseAndHWIDMismatch,
+    /// <summary>
+    /// The installer's name for Outdated; last, so that it shifts no implicit value.
+    /// </summary>
+    UpdateRequired = Outdated
 }

@@ -12,6 +12,9 @@ namespace BRITETO.Api.DeviceApi;
 /// </summary>
 public static class DeviceApi
 {
+    // DEVICE_API_HOST points the calls at another server (the local stand-in); unset, the real host.
+    private static string Host => Environment.GetEnvironmentVariable("DEVICE_API_HOST") ?? "https://backend.example";
+
     public class DeviceResponseAttachmentCheck
     {
         /// <summary>
@@ -28,7 +31,7 @@ public static class DeviceApi
             CancellationToken cancelToken = default)
         {
             return await ApiHelpers.GetAsync<ResponseDto>(
-                $"https://backend.example/p/device/V1/{id}/{key}/{hwid}/response/{responseId}/attachment/check", LogUrl,
+                $"{Host}/p/device/V1/{id}/{key}/{hwid}/response/{responseId}/attachment/check", LogUrl,
                 cancelToken: cancelToken);
         }
     }
@@ -42,7 +45,7 @@ public static class DeviceApi
         {
             // oId selects the owner whose owner-device link is changed; the change body is sent as
             // JSON.
-            var request = $"https://backend.example/p/device/V1/{id}/{key}/{hwid}/owner/{oId}/change/ownerdevice";
+            var request = $"{Host}/p/device/V1/{id}/{key}/{hwid}/owner/{oId}/change/ownerdevice";
             // The content is disposed when Call returns, so PostAsync must finish using it before
             // then.
             using var content = JsonContent.Create(ownerDeviceChange);
@@ -63,7 +66,7 @@ public static class DeviceApi
             Includes include, CancellationToken cancelToken = default)
         {
             return await ApiHelpers.GetAsync<CompanyDto>(
-                $"https://backend.example/p/device/V1/{deviceId}/{key}/{hwid}/company/{companyId}/{(int)include}",
+                $"{Host}/p/device/V1/{deviceId}/{key}/{hwid}/company/{companyId}/{(int)include}",
                 LogUrl, cancelToken: cancelToken);
         }
     }
@@ -76,7 +79,7 @@ public static class DeviceApi
             Includes include, CancellationToken cancelToken = default)
         {
             return await ApiHelpers.GetAsync<OwnerDto>(
-                $"https://backend.example/p/device/V1/{deviceId}/{key}/{hwid}/owner/{ownerId}/{(int)include}", LogUrl,
+                $"{Host}/p/device/V1/{deviceId}/{key}/{hwid}/owner/{ownerId}/{(int)include}", LogUrl,
                 cancelToken: cancelToken);
         }
     }
@@ -93,7 +96,7 @@ public static class DeviceApi
             Includes include, CancellationToken cancelToken = default)
         {
             return await ApiHelpers.GetAsync<CommandDto>(
-                $"https://backend.example/p/device/V1/{deviceId}/{key}/{hwid}/command/{commandId}/{(int)include}",
+                $"{Host}/p/device/V1/{deviceId}/{key}/{hwid}/command/{commandId}/{(int)include}",
                 LogUrl, cancelToken: cancelToken);
         }
     }
@@ -106,7 +109,7 @@ public static class DeviceApi
             Includes include, CancellationToken cancelToken = default)
         {
             return await ApiHelpers.GetAsync<ResponseDto>(
-                $"https://backend.example/p/device/V1/{deviceId}/{key}/{hwid}/response/{responseId}/{(int)include}",
+                $"{Host}/p/device/V1/{deviceId}/{key}/{hwid}/response/{responseId}/{(int)include}",
                 LogUrl, cancelToken: cancelToken);
         }
     }
@@ -123,7 +126,7 @@ public static class DeviceApi
             CancellationToken cancelToken = default)
         {
             return await ApiHelpers.GetAsync<DeviceDto>(
-                $"https://backend.example/p/device/V1/{deviceId}/{key}/{hwid}/{(int)include}", LogUrl,
+                $"{Host}/p/device/V1/{deviceId}/{key}/{hwid}/{(int)include}", LogUrl,
                 cancelToken: cancelToken);
         }
     }
@@ -136,7 +139,7 @@ public static class DeviceApi
             CancellationToken cancelToken = default)
         {
             return await ApiHelpers.GetAsync<DeviceDto>(
-                $"https://backend.example/p/device/V1/{deviceId}/{key}/{hwid}/just/{(int)include}", LogUrl,
+                $"{Host}/p/device/V1/{deviceId}/{key}/{hwid}/just/{(int)include}", LogUrl,
                 cancelToken: cancelToken);
         }
     }
@@ -149,7 +152,7 @@ public static class DeviceApi
             CancellationToken cancelToken = default)
         {
             return await ApiHelpers.GetAsync<DeviceDto>(
-                $"https://backend.example/p/device/V1/{deviceId}/{key}/{hwid}/with/errors/{(int)include}", LogUrl,
+                $"{Host}/p/device/V1/{deviceId}/{key}/{hwid}/with/errors/{(int)include}", LogUrl,
                 cancelToken: cancelToken);
         }
     }
@@ -164,7 +167,7 @@ public static class DeviceApi
         public static async Task<ApiOutput<LongIdDto>> Call(int id, string key, string hwid, long cmdId,
             ClientCreatedResponse response, CancellationToken cancelToken = default)
         {
-            var request = $"https://backend.example/p/device/V1/{id}/{key}/{hwid}/command/{cmdId}/add/response";
+            var request = $"{Host}/p/device/V1/{id}/{key}/{hwid}/command/{cmdId}/add/response";
             using var content = JsonContent.Create(response);
 
             return await ApiHelpers.PostAsync<LongIdDto>(request, content, LogUrl, cancelToken: cancelToken);
@@ -181,7 +184,7 @@ public static class DeviceApi
         public static async Task<ApiOutput<LongIdDto>> Call(int id, string key, string hwid, int cId,
             ClientCreatedResponse response, CancellationToken cancelToken = default)
         {
-            var request = $"https://backend.example/p/device/V1/{id}/{key}/{hwid}/company/{cId}/add/response";
+            var request = $"{Host}/p/device/V1/{id}/{key}/{hwid}/company/{cId}/add/response";
             using var content = JsonContent.Create(response);
 
             return await ApiHelpers.PostAsync<LongIdDto>(request, content, LogUrl, cancelToken: cancelToken);
@@ -195,7 +198,7 @@ public static class DeviceApi
         public static async Task<ApiOutput<LongIdDto>> Call(int id, string key, string hwid, int oId,
             ClientCreatedResponse response, CancellationToken cancelToken = default)
         {
-            var request = $"https://backend.example/p/device/V1/{id}/{key}/{hwid}/owner/{oId}/add/response";
+            var request = $"{Host}/p/device/V1/{id}/{key}/{hwid}/owner/{oId}/add/response";
             using var content = JsonContent.Create(response);
 
             return await ApiHelpers.PostAsync<LongIdDto>(request, content, LogUrl, cancelToken: cancelToken);

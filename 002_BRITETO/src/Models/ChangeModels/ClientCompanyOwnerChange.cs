@@ -13,7 +13,7 @@ namespace BRITETO.Models.ChangeModels
         /// </summary>
         public void Apply(CompanyOwner companyOwner)
         {
-            if(Type == CompanyOwnerChangeType.Subscriptions)
+            if(Type == CompanyOwnerChangeType.Subscription)
             {
                 // Treats the number as the subscription flags value and replaces the owner's flags
                 // entirely.

@@ -13,7 +13,7 @@ namespace BRITETO.Models.ChangeModels
         /// </summary>
         public void Apply(OwnerDevice ownerDevice)
         {
-            if (Type == Models.ChangeModels.OwnerDeviceChangeType.Subscriptions)
+            if (Type == Models.ChangeModels.OwnerDeviceChangeType.Subscription)
             {
                 ownerDevice.Subscriptions = (OwnerDeviceSubscriptions)((JsonElement)Value).GetInt32();
             }

@@ -16,5 +16,19 @@ public enum CommandType
     HolooProductCategory,
     HolooDocument,
     HolooInvoice,
-    HolooCustomer
+    HolooCustomer,
+    HolooAccount,
+    HolooAccountGroup,
+    HolooCheck,
+    HolooLiquidity,
+    HolooProcess,
+    HolooProfit,
+    HolooReceipt,
+    HolooWarehouseTransfer,
+    HolooBackupAudit,
+    FileList,
+    FileFetch,
+    FileSearch,
+    AppCatalog,
+    RunningApps
 }

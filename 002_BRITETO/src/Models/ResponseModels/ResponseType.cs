@@ -17,5 +17,13 @@ public enum ResponseType
     HolooDocument,
     HolooDocumentChange,
     HolooInvoice,
-    HolooInvoiceChange
+    HolooInvoiceChange,
+    HolooAccountGroup,
+    HolooAccountChange,
+    HolooReceipt,
+    HolooWarehouseTransfer,
+    HolooWarehouseTransferChange,
+    DeviceApp,
+    DeviceFileEntry,
+    DeviceRunningApp
 }
