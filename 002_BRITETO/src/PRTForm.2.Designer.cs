@@ -832,7 +832,7 @@ namespace BRITETO
             this.LiveTS2ndbtn.Text = "Live";
             this.LiveTS2ndbtn.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.LiveTS2ndbtn.Visible = false;
-            this.LiveTS2ndbtn.Click += new System.EventHandler(this.LiveTSbtn_Click);
+            this.LiveTS2ndbtn.Click += new System.EventHandler(this.LiveTsBtn_ButtonClick);
             this.Live5S2ndTSbtn.Name = "Live5S2ndTSbtn";
             this.Live5S2ndTSbtn.Size = new System.Drawing.Size(23, 67);
             this.toolStripSeparator2.Name = "toolStripSeparator2";

@@ -351,7 +351,7 @@ namespace BRITETO
                 {
                     // Only the entry keyed to the current side has any effect. The switch only
                     // picks which ESideWall key belongs to iSide.
-                    foreach (KeyValuePair<ESideWall, int> kpairchip in m_SideWallAlgo.GetSWInnerLengthBumpResult())
+                    foreach (KeyValuePair<SideWallAlgorithm.ESideWall, int> kpairchip in m_SideWallAlgo.GetSWInnerLengthBumpResult())
                     {
                         switch (iSide)
                         {
@@ -421,7 +421,7 @@ namespace BRITETO
                     // The accumulated inner-length entries are handled in the same way. They write
                     // to the same SWBumpInnerLength field, so when both lists hold this side, the
                     // accumulated value replaces the one stored just before.
-                    foreach (KeyValuePair<ESideWall, int> kpairchip in m_SideWallAlgo.GetSWAccumInnerLengthBumpResult())
+                    foreach (KeyValuePair<SideWallAlgorithm.ESideWall, int> kpairchip in m_SideWallAlgo.GetSWAccumInnerLengthBumpResult())
                     {
                         switch (iSide)
                         {
@@ -785,7 +785,7 @@ namespace BRITETO
                 // This loop runs whenever the back-side block is enabled. It has no check flag of
                 // its own, unlike the bump-side inner-length loops. A matching entry rejects the
                 // side without any further limit compare.
-                foreach (KeyValuePair<ESideWall, int> kpairchip in m_SideWallAlgo.GetSWInnerLengthBackResult())
+                foreach (KeyValuePair<SideWallAlgorithm.ESideWall, int> kpairchip in m_SideWallAlgo.GetSWInnerLengthBackResult())
                 {
                     switch (iSide)
                     {
@@ -850,7 +850,7 @@ namespace BRITETO
 
                 // Accumulated back-side entries only set the verdict and the message. This loop
                 // does not write any value into the die info.
-                foreach (KeyValuePair<ESideWall, int> kpairchip in m_SideWallAlgo.GetSWAccumInnerLengthBackResult())
+                foreach (KeyValuePair<SideWallAlgorithm.ESideWall, int> kpairchip in m_SideWallAlgo.GetSWAccumInnerLengthBackResult())
                 {
                     switch (iSide)
                     {

@@ -114,7 +114,7 @@ namespace Euresys.Open_eVision_2_8
 
         /// <summary>
         /// Maps src onto dst so that the source pivot lands on the destination pivot, turned by
-        /// angle degrees (counter-clockwise in image coordinates) and scaled; nearest-neighbour
+        /// angle degrees and scaled (pivots in pixel-edge coordinates); nearest-neighbour
         /// sampling, pixels that fall outside the source are 0.
         /// </summary>
         public static void ScaleRotate(EROIBW8 src, float srcPivotX, float srcPivotY, float dstPivotX, float dstPivotY,
@@ -125,9 +125,9 @@ namespace Euresys.Open_eVision_2_8
             for (int y = 0; y < dst.Height; y++)
                 for (int x = 0; x < dst.Width; x++)
                 {
-                    double dx = (x - dstPivotX) / scaleX, dy = (y - dstPivotY) / scaleY;
-                    int sx = (int)Math.Round(srcPivotX + dx * c + dy * s);
-                    int sy = (int)Math.Round(srcPivotY - dx * s + dy * c);
+                    double dx = (x + 0.5 - dstPivotX) / scaleX, dy = (y + 0.5 - dstPivotY) / scaleY;
+                    int sx = (int)Math.Floor(srcPivotX + dx * c + dy * s);
+                    int sy = (int)Math.Floor(srcPivotY - dx * s + dy * c);
                     tmp[x, y] = sx >= 0 && sy >= 0 && sx < src.Width && sy < src.Height ? src[sx, sy] : (byte)0;
                 }
             for (int y = 0; y < dst.Height; y++)

@@ -1,13 +1,31 @@
 // Stand-in for the MIE algorithm library MIEALGO (not served by any registry): package location,
 // chip-in/out, crack, contamination and empty-pocket inspection, written from the vision
 // module's calls. Plain: each result is computed simply from the pixels (grey-level thresholds
-// and connected groups of pixels inside the located die), or none is found.
+// and connected groups of pixels inside the located die), or none is found. MatcherFinderInfo,
+// which these algorithms exchange with the module, is declared here too.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using Euresys.Open_eVision_2_8;
 using VisionCommon;
+
+namespace VisionCommon
+{
+    /// <summary>One match of the die pattern: centre, size (pixels), angle and score. Kept in
+    /// VisionCommon, where the module finds it, beside the algorithms that fill it.</summary>
+    public class MatcherFinderInfo
+    {
+        public PointF CenterPoint;
+        public int Width, Height;
+        public float Angle, Score;
+
+        public void Clear()
+        {
+            CenterPoint = PointF.Empty; Width = Height = 0; Angle = Score = 0;
+        }
+    }
+}
 
 namespace MIEALGO
 {

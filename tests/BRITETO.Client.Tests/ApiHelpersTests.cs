@@ -94,7 +94,8 @@ public class ApiHelpersTests
         using var silent = Silent(out string url);
         using var faults = new Faults(nameof(Timeout_IsAFault));
 
-        var output = await ApiHelpers.GetAsync<IntIdDto>(url, faults.LogUrl, timeout: 200);
+        // The outer limit only keeps a lost timeout from hanging the run.
+        var output = await ApiHelpers.GetAsync<IntIdDto>(url, faults.LogUrl, timeout: 200).WaitAsync(TimeSpan.FromSeconds(30));
 
         AssertFault(output, faults);
     }

@@ -108,8 +108,8 @@ public partial class DownloadPage : UserControl
 
     /// <summary>
     /// Downloads the payload with resume. Any <c>IOException</c> /
-    /// <c>SocketException</c> / timeout is retried with a bounded attempt
-    /// budget, while deterministic failures (redirects, non-success statuses,
+    /// <c>SocketException</c> / timeout / transient status is retried with a bounded attempt
+    /// budget, while deterministic failures (redirects, other non-success statuses,
     /// truncated payloads) throw <see cref="FatalDownloadException"/> and
     /// stop the download once.
     /// </summary>
@@ -214,12 +214,8 @@ public partial class DownloadPage : UserControl
                     ErrorTextBlock.Text = "لطفا وضعیت اینترنت خود را چک کنید. درحال تلاش مجدد ...";
                 });
 
-                // WaitOne returns true as soon as the token is cancelled, which ends the 5-second
-                // retry delay early.
-                if (ct.WaitHandle.WaitOne(TimeSpan.FromSeconds(5)))
-                {
-                    break;
-                }
+                // Awaited, so the window stays live; Back cancels the token, which ends the wait early.
+                await Task.Delay(TimeSpan.FromSeconds(5), ct);
             }
             catch (Exception ex)
             {
@@ -231,10 +227,7 @@ public partial class DownloadPage : UserControl
                     ErrorTextBlock.Text = "هنگام دانلود خطایی ناشناخته رخ داد.";
                 });
 
-                if (ct.WaitHandle.WaitOne(TimeSpan.FromSeconds(10)))
-                {
-                    break;
-                }
+                await Task.Delay(TimeSpan.FromSeconds(10), ct);
             }
         }
     }
@@ -298,6 +291,9 @@ public partial class DownloadPage : UserControl
                 response.StatusCode,
                 DownloadUrl
             );
+            // 408, 429 and the gateway errors are passing: IsNetworkRelated has them retried.
+            var status = new HttpRequestException($"HTTP {(int)response.StatusCode}", null, response.StatusCode);
+            if (IsNetworkRelated(status)) throw status;
             throw new FatalDownloadException(
                 $"دریافت فایل از سرور ممکن نیست ({(int)response.StatusCode}). لطفا بعداً دوباره تلاش کنید."
             );
@@ -332,6 +328,9 @@ public partial class DownloadPage : UserControl
             );
             throw new FatalDownloadException("حجم فایل بیش از حد مجاز است.");
         }
+
+        // A 200 to a Range request carries the whole file, so the partial file starts again.
+        if (response.StatusCode != HttpStatusCode.PartialContent) startByte = 0;
 
         // Append keeps the bytes already received when resuming. Create truncates any stale
         // partial file on a fresh start.
@@ -554,14 +553,15 @@ public partial class DownloadPage : UserControl
         var formattedRemainingTime =
             $"{(int)remainingTimeSpan.TotalHours:D2} ساعت {remainingTimeSpan.Minutes:D2} دقیقه {remainingTimeSpan.Seconds:D2} ثانیه";
 
-        // Zero components are stripped along with the doubled spaces they leave behind. A zero
+        // Zero components are stripped and the doubled spaces they leave behind closed up. A zero
         // estimate collapses to an empty string, which the caller at 423 skips.
         return formattedRemainingTime
             .Replace("00 دقیقه", "")
             .Replace("00 ثانیه", "")
             .Replace("00 ساعت", "")
-            .Replace("  ", "")
-            .Replace("  ", "");
+            .Replace("  ", " ")
+            .Replace("  ", " ")
+            .Trim();
     }
 
     /// <summary>

@@ -55,7 +55,7 @@ public partial class InstallPage : UserControl
     {
         if (!File.Exists(FinalFileName))
         {
-            _main.Navigate(new DownloadPage(_main, _mode, false));
+            ToDownloadPage();
             return;
         }
         SetStatus("استخراج فایل ها");
@@ -70,19 +70,19 @@ public partial class InstallPage : UserControl
         catch (FileNotFoundException fnfe)
         {
             Log.Error(fnfe, "Client.zip not found in the expected location. Ensure the file exists before extraction.");
-            _main.Navigate(new DownloadPage(_main, _mode, false));
+            ToDownloadPage();
             return;
         }
         catch (InvalidDataException ide)
         {
             Log.Error(ide, "Client.zip is corrupt or invalid. Please verify the file integrity.");
-            _main.Navigate(new DownloadPage(_main, _mode, false));
+            ToDownloadPage();
             return;
         }
         catch (IOException ioe)
         {
             Log.Error(ioe, "IO error during extraction. Destination may already contain conflicting files.");
-            _main.Navigate(new DownloadPage(_main, _mode, false));
+            ToDownloadPage();
             return;
         }
         var source = FindFirstDirectoryWithExe(new DirectoryInfo(DirectoryPath));
@@ -276,6 +276,9 @@ public partial class InstallPage : UserControl
 
         await Task.Delay(200);
     }
+
+    // The job may run on a worker thread (Task.Run in the ctor); pages are made and shown on the UI thread.
+    private void ToDownloadPage() => Dispatcher.UIThread.Post(() => _main.Navigate(new DownloadPage(_main, _mode, false)));
 
     private void SetStatus(string text)
     {

@@ -37,6 +37,14 @@ public partial class LicensePage : UserControl
         _main = main;
 
         ErrorTextBlock.Text = "";
+        // Tunnel handlers run before the TextBox's own handling, which would otherwise take the
+        // typed text and the Ctrl+V paste first.
+        foreach (var box in new[] { TextBox1, TextBox2, TextBox3, TextBox4 })
+        {
+            box.AddHandler(TextInputEvent, TextBox_TextInput, RoutingStrategies.Tunnel);
+            box.AddHandler(KeyDownEvent, TextBox_PreviewKeyDown, RoutingStrategies.Tunnel);
+        }
+        TextBox1.AddHandler(KeyDownEvent, TextBox_PreviewExecuted, RoutingStrategies.Tunnel);
     }
     
     /// <summary>
@@ -222,6 +230,8 @@ public partial class LicensePage : UserControl
             return;
         }
 
+        // Handled before the first await, so the TextBox doesn't paste the whole text itself.
+        e.Handled = true;
         var topLevel = TopLevel.GetTopLevel(this);
         var clipboard = topLevel?.Clipboard;
         if (clipboard == null)
@@ -299,8 +309,6 @@ public partial class LicensePage : UserControl
                 break;
             }
         }
-
-        e.Handled = true;
     }
 
     private void TextBox_TextChanged(object? sender, TextChangedEventArgs e)
