@@ -116,9 +116,9 @@ namespace VisionCommon
         public static int FocusLocation;
         public static float fRightThickness;
         public static float fSettingMaxEdgeDepth;
-        public static VisionCategory[] FSResult;
-        public static int[] fTotalSWBackChipLength;
-        public static float[] fTotalSWChipLength;
+        public static VisionCategory[] FSResult = new VisionCategory[5];
+        public static int[] fTotalSWBackChipLength = new int[5];
+        public static float[] fTotalSWChipLength = new float[5];
         public static float fUpThickness;
         public static string[] GrabArray = new string[1000];
         public static bool HasBackBottomEdgeChip;
@@ -222,7 +222,7 @@ namespace VisionCommon
         public static bool IsEnableSideWallBumpSide;
         public static bool IsEnableSWCompensation;
         public static bool IsEnableSWFilter;
-        public static bool[] IsFailThicknessDiff;
+        public static bool[] IsFailThicknessDiff = new bool[5];
         public static bool IsFlip90;
         public static bool IsGoingTRSnap;
         public static bool IsHandlerGoCenter;
@@ -237,11 +237,11 @@ namespace VisionCommon
         public static bool IsLearnTR;
         public static bool IsLoadImagePreviewImage;
         public static bool IsLoadSubROIs;
-        public static bool[] IsMethod1Fail;
-        public static bool[] IsMethod2Fail;
-        public static bool[] IsMethod3Fail;
-        public static bool[] IsMethod4Fail;
-        public static bool[] IsMethod5Fail;
+        public static bool[] IsMethod1Fail = new bool[5];
+        public static bool[] IsMethod2Fail = new bool[5];
+        public static bool[] IsMethod3Fail = new bool[5];
+        public static bool[] IsMethod4Fail = new bool[5];
+        public static bool[] IsMethod5Fail = new bool[5];
         public static bool IsMotorizedLens;
         public static bool IsNewBSWSequence;
         public static bool IsOfflineMode;
