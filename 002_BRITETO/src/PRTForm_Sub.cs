@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using VisionCommon;
+using BGA = VisionCommon.BGA;
 
 namespace BRITETO
 {

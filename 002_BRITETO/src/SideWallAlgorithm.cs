@@ -301,6 +301,8 @@ namespace BRITETO
 
         //ROI & ROI Die Information
         private List<EROIBW8> m_4SidesChipROI = new List<EROIBW8>();
+        // Wall indexes of m_4SidesChipROI and m_FSDieInfo, numbered as the host's ESide numbers them.
+        private const int m_SWSideLeft = (int)ESide.LEFT, m_SWSideTop = (int)ESide.TOP, m_SWSideRight = (int)ESide.RIGHT, m_SWSideBottom = (int)ESide.BOTTOM;
         private ERectangleGauge[] m_FSRectGauge = new ERectangleGauge[5];
 
         //FSFinder

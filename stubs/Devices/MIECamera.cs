@@ -7,9 +7,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-namespace MIECameraWrapperProj
+namespace VisionCommon
 {
     public enum ECameraType { CAMERA_CAMERALINK, CAMERA_GIGE, CAMERA_LINE }
+}
+
+namespace MIECameraWrapperProj
+{
+    using VisionCommon;
 
     public class MIECameraFactorySingleton
     {
@@ -38,9 +43,9 @@ namespace MIECameraWrapperProj
         }
 
         /// <summary>Used by a host or test to say that a camera is present; <paramref name="frame"/> may be null.</summary>
-        public MIECameraWrapper Attach(string serialNumber, int sensorWidth, int sensorHeight, Bitmap frame = null)
+        public MIECameraWrapper Attach(string serialNumber, int sensorWidth, int sensorHeight, Bitmap frame = null, ECameraType type = ECameraType.CAMERA_GIGE)
         {
-            var camera = new MIECameraWrapper(serialNumber, sensorWidth, sensorHeight, frame);
+            var camera = new MIECameraWrapper(serialNumber, sensorWidth, sensorHeight, frame, type);
             lock (m_cameras) m_cameras.Add(camera);
             return camera;
         }
@@ -53,9 +58,11 @@ namespace MIECameraWrapperProj
         private uint m_aoiX, m_aoiY, m_aoiWidth, m_aoiHeight;
         private IntPtr m_buffer = IntPtr.Zero;
         private int m_bufferSize;
+        private readonly ECameraType m_type;
 
-        internal MIECameraWrapper(string serialNumber, int sensorWidth, int sensorHeight, Bitmap frame)
+        internal MIECameraWrapper(string serialNumber, int sensorWidth, int sensorHeight, Bitmap frame, ECameraType type)
         {
+            m_type = type;
             SerialNumber = serialNumber;
             m_sensorWidth = sensorWidth;
             m_sensorHeight = sensorHeight;
@@ -70,7 +77,7 @@ namespace MIECameraWrapperProj
         public bool FlipHorizontal { get; private set; }
         public bool FlipVertical { get; private set; }
 
-        public ECameraType GetCameraType() => ECameraType.CAMERA_CAMERALINK;
+        public ECameraType GetCameraType() => m_type;
 
         public Size GetSensorSize() => new Size(m_sensorWidth, m_sensorHeight);
 

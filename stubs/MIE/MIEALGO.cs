@@ -81,8 +81,8 @@ namespace MIEALGO
     public class SubROIMatchInfo
     {
         public bool IsSubROIPass = true;
-        public List<float> SubROIResult = new List<float>();
-        public List<int> FailedSubRoi = new List<int>();
+        public System.Data.DataTable SubROIResult = new System.Data.DataTable();
+        public List<EROIBW8> FailedSubRoi = new List<EROIBW8>();
     }
 
     /// <summary>Finds the die in the search ROI: the bounding box of the pixels brighter than

@@ -1,6 +1,7 @@
 // Stand-in for the MIE image-processing library MiEIPP (not served by any registry): the
 // side-wall crack filter and the blob detector, written from the vision module's calls. The
-// module reaches these types through `using VisionCommon;`, so they are declared there.
+// module reaches these types through `using VisionCommon;`, so they are declared there; the
+// side-wall result codes (ESWResult) are reached through `using SideWallComponent.Component;`.
 // Plain: defects are pixels that differ from their local mean by more than the offset, grouped
 // into connected objects.
 using System;
@@ -139,5 +140,17 @@ namespace VisionCommon
 
         public int GetNumberOfBlobs() { return m_blobs.Count; }
         public List<MIEIPP_BLOB_Data> GetBlobs() { return m_blobs; }
+    }
+}
+
+namespace SideWallComponent.Component
+{
+    /// <summary>The side-wall inspection's result codes, as the host's side-wall component
+    /// reports them (the module reads them through `using SideWallComponent.Component;`).</summary>
+    public enum ESWResult
+    {
+        BSW_INSP_SW_TOP_CHIPING_EXCEED_LIMIT, BSW_INSP_SW_BTM_CHIPING_EXCEED_LIMIT, BSW_INSP_SW_LEFT_CHIPING_EXCEED_LIMIT,
+        BSW_INSP_SW_RIGHT_CHIPING_EXCEED_LIMIT, BSW_INSP_SW_WIDTH_NARROW, BSW_INSP_SW_HEIGHT_SHORTEN,
+        BSW_INSP_WIDTH_TOP_NARROW, BSW_INSP_WIDTH_BTM_NARROW, BSW_INSP_ENCAPSULATION_MISSING
     }
 }

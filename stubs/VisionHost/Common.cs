@@ -90,7 +90,18 @@ namespace VisionCommon
             return Math.Sqrt((x2 - x1) * (double)(x2 - x1) + (y2 - y1) * (double)(y2 - y1));
         }
 
-        public static bool IsOverlap(Rectangle a, Rectangle b) { return a.IntersectsWith(b); }
+        /// <summary>The area the two rectangles share; 0 when they do not overlap.</summary>
+        public static float IsOverlap(Rectangle a, Rectangle b)
+        {
+            Rectangle shared = Rectangle.Intersect(a, b);
+            return shared.Width * (float)shared.Height;
+        }
+    }
+
+    /// <summary>Conversions from the image library's types.</summary>
+    public static class EuresysExtension
+    {
+        public static PointF PointF_fromEuresysPoint(this Euresys.Open_eVision_2_8.EPoint point) { return new PointF(point.X, point.Y); }
     }
 
     public static class MathHelper
@@ -144,5 +155,19 @@ namespace VisionCommon
 
         /// <summary>Milliseconds between the last Start and Stop (or now, while running).</summary>
         public double Duration_ms { get { return m_watch.Elapsed.TotalMilliseconds; } }
+    }
+}
+
+namespace VisionCommon
+{
+    internal static class Make
+    {
+        /// <summary>An array of <paramref name="count"/> new objects.</summary>
+        internal static T[] New<T>(int count) where T : new()
+        {
+            var items = new T[count];
+            for (int i = 0; i < count; i++) items[i] = new T();
+            return items;
+        }
     }
 }

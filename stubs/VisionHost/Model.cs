@@ -30,8 +30,8 @@ namespace VisionCommon
         public Calibration Calibration = new Calibration();
         public ECircleGauge CalibrationCircleGauge1 = new ECircleGauge();
         public ECircleGauge CalibrationCircleGauge2 = new ECircleGauge();
-        public bool CalibrationCircleGaugeHandle1;
-        public bool CalibrationCircleGaugeHandle2;
+        public EDragHandle CalibrationCircleGaugeHandle1;
+        public EDragHandle CalibrationCircleGaugeHandle2;
         public EROIBW8 CalibrationSearchROI = new EROIBW8();
         public EDragHandle CalibrationSearchROIHandler;
         public int[] ChipAccumLength = new int[4];
@@ -56,11 +56,11 @@ namespace VisionCommon
         public float EmptyOffsetY;
         public EROIBW8 FocusROI = new EROIBW8();
         public EDragHandle FocusROIHandler;
-        public DieInfo[] FSDieInfo = New<DieInfo>(5);
+        public DieInfo[] FSDieInfo = Make.New<DieInfo>(5);
         public EPatternFinder[] FSPatternFinder = new EPatternFinder[5];
         public EMatcher[] FSPatternMatcher = new EMatcher[5];
-        public ERectangleGauge[] FSRectGauge = New<ERectangleGauge>(5);
-        public EROIBW8[] FSSearchROI = New<EROIBW8>(5);
+        public ERectangleGauge[] FSRectGauge = Make.New<ERectangleGauge>(5);
+        public EROIBW8[] FSSearchROI = Make.New<EROIBW8>(5);
         public EDragHandle[] FSSearchROIHandler = new EDragHandle[5];
         public PointF[,] GriddedPoints;
         public float InnerAverage;
@@ -336,12 +336,12 @@ namespace VisionCommon
     public class DieInfo
     {
         public float Angle;
-        public int BackSWChipArea;
-        public int BackSWChipLength;
-        public int BackSWChipWidth;
+        public float BackSWChipArea;
+        public float BackSWChipLength;
+        public float BackSWChipWidth;
         public PointF Center;
-        public int ChipInDepth;
-        public int ChipInLength;
+        public float ChipInDepth;
+        public float ChipInLength;
         public float Contam;
         public float Contam2nd;
         public float ContamLength;
@@ -363,11 +363,11 @@ namespace VisionCommon
         public float Score;
         public SizeF Size;
         public DataTable SubROIResult;
-        public int SWBackInnerLength;
-        public int SWBumpInnerLength;
-        public int SWChipArea;
-        public int SWChipLength;
-        public int SWChipWidth;
+        public float SWBackInnerLength;
+        public float SWBumpInnerLength;
+        public float SWChipArea;
+        public float SWChipLength;
+        public float SWChipWidth;
         public float SWCrackAxialLength;
         public float SWCrackAxialWidth;
         public float SWCrackLength;
@@ -394,9 +394,9 @@ namespace VisionCommon
         public int CornerChipThreshold;
         public int CrackThreshold;
         public float CrackValue;
-        public EPatternFinder[] FSPatternFinder = New<EPatternFinder>(5);
-        public EMatcher[] FSPatternMatcher = New<EMatcher>(5);
-        public ERectangleGauge[] FSRectGauge = New<ERectangleGauge>(5);
+        public EPatternFinder[] FSPatternFinder = Make.New<EPatternFinder>(5);
+        public EMatcher[] FSPatternMatcher = Make.New<EMatcher>(5);
+        public ERectangleGauge[] FSRectGauge = Make.New<ERectangleGauge>(5);
         public float InnerAverage;
         public int InnerX;
         public int InnerY;

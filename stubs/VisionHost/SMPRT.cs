@@ -117,7 +117,7 @@ namespace VisionCommon
         public static float fRightThickness;
         public static float fSettingMaxEdgeDepth;
         public static VisionCategory[] FSResult = new VisionCategory[5];
-        public static int[] fTotalSWBackChipLength = new int[5];
+        public static float[] fTotalSWBackChipLength = new float[5];
         public static float[] fTotalSWChipLength = new float[5];
         public static float fUpThickness;
         public static string[] GrabArray = new string[1000];

@@ -22,6 +22,7 @@ public class LicenceTests(StandIn standIn) : IDisposable
     {
         var window = Ui.Window();
         window.Page().Click("شروع نصب");
+        window.UpdateLayout(); // attaches the page's boxes, so that they take focus
         return (window, (LicensePage)window.Page());
     }
 
