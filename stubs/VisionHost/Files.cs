@@ -285,6 +285,15 @@ namespace VisionCommon
             section["Height"] = SMPRT.CameraResolutionHeight.ToString(CultureInfo.InvariantCulture);
             ini.Save();
         }
+
+        /// <summary>Restores what <see cref="WriteResolutionXML"/> stored, as the program does at start.</summary>
+        public static void ReadResolutionXML()
+        {
+            var ini = new IniFile(Path.Combine(SMPath.Root, "CameraResolution.ini"));
+            int value;
+            if (int.TryParse(ini.Get("PRT", "Width"), out value)) SMPRT.CameraResolutionWidth = value;
+            if (int.TryParse(ini.Get("PRT", "Height"), out value)) SMPRT.CameraResolutionHeight = value;
+        }
     }
 
     /// <summary>Turns a JPEG into a temporary bitmap file the image library can load.</summary>

@@ -55,8 +55,8 @@ namespace VisionCommon
         public static int CameraGainBL;
         public static int CameraGainCollet;
         public static int CameraGainTR;
-        public static int CameraResolutionHeight;
-        public static int CameraResolutionWidth;
+        public static int CameraResolutionHeight = 2048;
+        public static int CameraResolutionWidth = 2048;
         public static int CameraShutter;
         public static int CameraShutter2nd;
         public static int CameraShutter5S;

@@ -22,9 +22,18 @@ namespace VisionCommon
         public void StartListen()
         {
             CloseSockets();
-            m_listener = new TcpListener(IPAddress.Loopback, int.Parse(portStr));
-            m_listener.Start();
-            var listener = m_listener;
+            var listener = new TcpListener(IPAddress.Loopback, int.Parse(portStr));
+            try
+            {
+                listener.Start();
+            }
+            catch (SocketException ex)
+            {
+                // Another program holds the port: the module runs on without a handler.
+                SMMain.SendStatusMsg("SynServerComm: cannot listen on port " + portStr + " : " + ex.Message);
+                return;
+            }
+            m_listener = listener;
             var thread = new Thread(() => Accept(listener)) { IsBackground = true, Name = "SynServerComm " + portStr };
             thread.Start();
         }
