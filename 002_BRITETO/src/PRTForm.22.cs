@@ -52,9 +52,9 @@ namespace BRITETO
                 if (!SMMain.r_IsWith5SSurfaceInspection && SMMain.r_IsWith5SFeature)
                 {                    
                     SMPRT.fCurrentDieOffsetX = SMPRT2.fCurrentDieOffsetX_pixel * m_VPPRT.Calibration.PixelWidth_um;
-                    SMPRT.fCurrentDieOffsetY = SMPRT2.fCurrentDieOffsetY_pixel * m_VPPRT.Calibration.PixelWidth_um;
+                    SMPRT.fCurrentDieOffsetY = SMPRT2.fCurrentDieOffsetY_pixel * m_VPPRT.Calibration.PixelHeight_um;
                     SMPRT.fCurrentDieWidth   = SMPRT2.fCurrentDieWidth_pixel * m_VPPRT.Calibration.PixelWidth_um;
-                    SMPRT.fCurrentDieLength  = SMPRT2.fCurrentDieLength_pixel * m_VPPRT.Calibration.PixelWidth_um;
+                    SMPRT.fCurrentDieLength  = SMPRT2.fCurrentDieLength_pixel * m_VPPRT.Calibration.PixelHeight_um;
                     SMPRT.fCurrentDieAngle   = SMPRT2.fCurrentDieAngle;
                 }
 

@@ -74,8 +74,7 @@ namespace BRITETO
                     {
                         m_strEmptyOffsetDirX = "N";
                     }
-                    // Y uses PixelWidth_um, the same scale as X, rather than PixelHeight_um.
-                    m_strEmptyOffsetY = Convert.ToInt32(Math.Abs((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelWidth_um * 1f)).ToString().PadLeft(5, '0');
+                    m_strEmptyOffsetY = Convert.ToInt32(Math.Abs((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelHeight_um * 1f)).ToString().PadLeft(5, '0');
                     if ((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) >= 0)
                     {
                         m_strEmptyOffsetDirY = "P";
@@ -89,7 +88,7 @@ namespace BRITETO
                     SMMain.SendStatusMsg("Pick-up Head X Center = " +
                         ((m_VPPRT.CrosshairPoint.X - m_VPPRT.EmptyOffsetX) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00") +
                         " μm, Pick-up Head Y Center = " +
-                        ((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00") + " μm");
+                        ((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelHeight_um).ToString("0.00") + " μm");
                     // Processed points are cleared on both the pass and fail paths, so the next
                     // inspection does not draw stale points.
                     m_VPPRT.ClearProcessedPoints();

@@ -73,7 +73,7 @@ namespace BRITETO
                             else
                                 m_strEmptyOffsetDirX = "N";
 
-                            m_strEmptyOffsetY = Convert.ToInt32(Math.Abs((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelWidth_um * 1.0f)).ToString().PadLeft(5, '0');
+                            m_strEmptyOffsetY = Convert.ToInt32(Math.Abs((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelHeight_um * 1.0f)).ToString().PadLeft(5, '0');
 
                             if (m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y >= 0)
                                 m_strEmptyOffsetDirY = "P";
@@ -84,7 +84,7 @@ namespace BRITETO
 
                             // The status text uses the same sign order as the direction letters,
                             // but shows two decimals instead of the rounded value.
-                            VisionCommon.SMMain.SendStatusMsg("Pick-up Head X Center = " + ((m_VPPRT.CrosshairPoint.X - m_VPPRT.EmptyOffsetX) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00") + " μm" + ", Pick-up Head Y Center = " + ((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00") + " μm");
+                            VisionCommon.SMMain.SendStatusMsg("Pick-up Head X Center = " + ((m_VPPRT.CrosshairPoint.X - m_VPPRT.EmptyOffsetX) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00") + " μm" + ", Pick-up Head Y Center = " + ((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelHeight_um).ToString("0.00") + " μm");
                             // Processed points are cleared on both outcomes, so the next check
                             // does not reuse them.
                             m_VPPRT.ClearProcessedPoints();

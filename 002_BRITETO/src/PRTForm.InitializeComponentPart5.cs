@@ -77,14 +77,14 @@ namespace BRITETO
             Place(this.rdbZoomROI, this.tpSetup, "rdbZoomROI", 10, 10, 200, 22, "Zoom ROI");
             Place(this.rdbSearchROI, this.tpSetup, "rdbSearchROI", 10, 35, 200, 22, "Search ROI");
             Place(this.rdbCrosshair, this.tpSetup, "rdbCrosshair", 10, 60, 200, 22, "Crosshair");
-            Place(this.gbCrosshair, this.tpSetup, "gbCrosshair", 10, 90, 235, 210, "Crosshair");
+            Place(this.gbCrosshair, this.tpSetup, "gbCrosshair", 10, 90, 235, 240, "Crosshair");
             Place(this.btnUp, this.gbCrosshair, "btnUp", 95, 22, 45, 30, "Up");
             Place(this.btnLeft, this.gbCrosshair, "btnLeft", 45, 56, 45, 30, "Left");
             Place(this.btnRight, this.gbCrosshair, "btnRight", 145, 56, 45, 30, "Right");
             Place(this.btnDown, this.gbCrosshair, "btnDown", 95, 90, 45, 30, "Down");
-            Place(this.lblPreviousCrosshair, this.gbCrosshair, "lblPreviousCrosshair", 10, 128, 215, 36);
-            Place(this.lblCurrentCrosshair, this.gbCrosshair, "lblCurrentCrosshair", 10, 166, 215, 36);
-            Place(this.lblSetupCalibration, this.tpSetup, "lblSetupCalibration", 10, 310, 235, 36);
+            Place(this.lblPreviousCrosshair, this.gbCrosshair, "lblPreviousCrosshair", 10, 126, 215, 52);
+            Place(this.lblCurrentCrosshair, this.gbCrosshair, "lblCurrentCrosshair", 10, 180, 215, 52);
+            Place(this.lblSetupCalibration, this.tpSetup, "lblSetupCalibration", 10, 340, 235, 52);
             #endregion
 
             #region Calibration page

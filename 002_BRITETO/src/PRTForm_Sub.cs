@@ -76,9 +76,7 @@ namespace BRITETO
                         else
                             m_strEmptyOffsetDirX = "N";
 
-                        // The Y offset also uses the pixel width, not the pixel height as the die
-                        // Y offset below does.
-                        m_strEmptyOffsetY = (Convert.ToInt32(Math.Abs(m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelWidth_um * 1.0f)).ToString().PadLeft(5, '0');
+                        m_strEmptyOffsetY = (Convert.ToInt32(Math.Abs(m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelHeight_um * 1.0f)).ToString().PadLeft(5, '0');
                         // The Y sign uses point minus crosshair, the reverse operand order of X,
                         // so both axes report in the handler's direction convention. Zero counts
                         // as P.
@@ -91,7 +89,7 @@ namespace BRITETO
 
                         // The logged centre keeps the sign and two decimals, while the packet
                         // carries a rounded magnitude plus a separate sign letter.
-                        SMMain.SendStatusMsg("Pick-up Head X Center = " + ((m_VPPRT.CrosshairPoint.X - m_VPPRT.EmptyOffsetX) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00") + " μm, Pick-up Head Y Center = " + ((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00") + " μm");
+                        SMMain.SendStatusMsg("Pick-up Head X Center = " + ((m_VPPRT.CrosshairPoint.X - m_VPPRT.EmptyOffsetX) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00") + " μm, Pick-up Head Y Center = " + ((m_VPPRT.EmptyOffsetY - m_VPPRT.CrosshairPoint.Y) * m_VPPRT.Calibration.PixelHeight_um).ToString("0.00") + " μm");
 
                         m_VPPRT.ClearProcessedPoints();
                     }

@@ -1,7 +1,7 @@
 // Example host of the BRITETO vision module. It does the vision program's part and no more: it names the data folder
 // (recipes, registry, templates, images and logs under one folder), loads the program's own settings from it, turns
-// the PRT vision and its lights on, then creates the module's form and runs it. No camera is attached, so the module
-// takes its own offline path.
+// the PRT vision and its lights on, logs an engineer in, then creates the module's form and runs it. No camera is
+// attached, so the module takes its own offline path.
 // Usage: VisionHostExample.exe [data folder]   (default: VisionHostData under the working directory)
 using System;
 using System.IO;
@@ -23,8 +23,10 @@ namespace VisionHostExample
             {
                 form.Location = new System.Drawing.Point(0, 0);
                 Application.Run(form);
+                // The program's exit: the module's threads and its socket to the handler, then the stop signal.
+                form.ClosePRTThread();
+                form.CloseSocket();
             }
-            // The program's stop signal for the module's worker loops.
             SMMain.ExitThread = true;
             return 0;
         }
@@ -47,6 +49,11 @@ namespace VisionHostExample
             SMMain.IsPRTVisionON = true;
             SMMain.IsPRT1SPON = SMMain.IsPRT1RLON = true;
             SMMain.IsPRT1BL1ON = SMMain.IsPRT1BL2ON = SMMain.IsPRT1BL3ON = SMMain.IsPRT1BL4ON = true;
+
+            // The program's login: an engineer, with every right the module gates.
+            SMMain.UserName = "Engineer";
+            SMMain.UserGroup = 1;
+            SMMain.CanCalibrate = SMMain.CanGrabLive = SMMain.CanLearn = SMMain.CanOfflineTest = SMMain.CanSetting = true;
         }
     }
 }

@@ -18,7 +18,7 @@ namespace VisionCommon.BGA
         COPLANARITY_BOTH = COPLANARITY | COPLANARITY_LOW
     }
 
-    public enum PadShape { Circle, Rectangle }
+    public enum PadShape { Circle }
 
     public enum PadDrawMode { VisionSTD }
 

@@ -11,19 +11,24 @@ namespace VisionCommon
     /// <summary>Result categories of a unit (several visions share the list, hence the mixed spellings).</summary>
     public enum VisionCategory
     {
-        NONE, NA, NoResult, PASS, Pass, GOOD, VS_DSC_PASS, FAIL, Reject, RejectCategory, Bad, EMPTY, SCORE, SCORE_FAIL,
-        ANGLE, ANGLE_FAIL, OFFSET, OFFSET_FAIL, SIZE, SIZE_FAIL, DIESIZE, DOUBLE_UNIT, DoubleUnit, EDGEFAIL, BoundaryFail,
-        CHIP, Chip, CHIPIN, CHIPOUT, CHIP_OUT, Side_Chip, FAIL_SIDE_CHIPPING, RED_EDGE_FAIL, YELLOW_EDGE_FAIL,
-        CRACK, Crack, CONTAM, CONTAMINATION, Contamination, SUBROI, SUBROI_FAIL, BUMP, Bump, AOIBump, Ball, PAD, Pad,
+        NONE, NA, NoResult, PASS, GOOD, VS_DSC_PASS, FAIL, Reject, RejectCategory, Bad, EMPTY, SCORE,
+        ANGLE, OFFSET, SIZE, DOUBLE_UNIT, EDGEFAIL, BoundaryFail,
+        CHIP, Chip, CHIP_OUT, Side_Chip, FAIL_SIDE_CHIPPING,
+        CRACK, CONTAMINATION, SUBROI, BUMP, AOIBump, Ball, PAD,
         Terminal_Missing, Wire, Burr, Stain, Particle, Mottling, RoughCoupling, BMTIssue, ABF, Misc, OTHERS,
-        VS_SIDEWALL, VS_DSC_UNKNOWN, NG_VISION_BL_TIMEOUT, FOV_Return_Fail
+        VS_SIDEWALL, VS_DSC_UNKNOWN, NG_VISION_BL_TIMEOUT, FOV_Return_Fail,
+        // One category under the several names the module sets, counts and displays it by.
+        Pass = PASS, SCORE_FAIL = SCORE, ANGLE_FAIL = ANGLE, OFFSET_FAIL = OFFSET, SIZE_FAIL = SIZE, DIESIZE = SIZE,
+        DoubleUnit = DOUBLE_UNIT, CHIPIN = CHIP, RED_EDGE_FAIL = CHIP, CHIPOUT = CHIP_OUT, YELLOW_EDGE_FAIL = CHIP_OUT,
+        Crack = CRACK, CONTAM = CONTAMINATION, Contamination = CONTAMINATION, SUBROI_FAIL = SUBROI, Bump = BUMP, Pad = PAD
     }
 
+    /// <summary>The first four are the snap choices of the setting page, in its list's order.</summary>
     public enum SnapMode
     {
-        Normal, SingleSnap, DualSnap, TripleSnap, Double, SnapDouble, SnapTriple, SnapTriple_BasedOnDigitNoGo,
-        SingleSnap5S, DualSnap5S, SnapSingle5S, SnapSingle5SBLTR, Auto5S, _5SAuto, _5SDarkField, _5SLeft, _5SRight,
-        SingleSnapBump, DualSnapBump, BumpSide, BumpSurface, BumpSurfaceAndSide, BUMP_ONLY, BUMP_SIDE_WALL,
+        SingleSnap, DualSnapBump, DualSnap5S, TripleSnap, Normal, DualSnap, Double, SnapDouble, SnapTriple, SnapTriple_BasedOnDigitNoGo,
+        SingleSnap5S, SnapSingle5S, SnapSingle5SBLTR, Auto5S, _5SAuto, _5SDarkField, _5SLeft, _5SRight,
+        SingleSnapBump, BumpSide, BumpSurface, BumpSurfaceAndSide, BUMP_ONLY, BUMP_SIDE_WALL,
         SIDE_WALL_ONLY, CONCURRENT_BUMP_BOTTOM_SIDE_WALL, DualBondSideSnap, SnapDualMainCamera, WithCollet, WithCollet2nd,
         BottomLeft, BottomRight, VerticalBotLeft, VerticalBotRight, VerticalTopLeft, VerticalTopRight,
         RGB, NoThresholdRGB, NoThresholdRGB2nd, ThresholdRGB, ThresholdRGB2nd, ThresholdNoRGB, ThresholdNoRGB2nd,
@@ -32,8 +37,10 @@ namespace VisionCommon
         SingleCam___WO___WF, WF___SingleCam___WO, WF___WF, WO___SingleCam___WO, WO___WF
     }
 
-    public enum TriggerSource { NORMAL, NORMAL_2ND, NORMAL_5_STROKE, NORMAL_COLLET, BL_NORMAL, TRIG_NORMAL }
+    /// <summary>The grab positions, numbered as SMPRT.nCurTrg counts them (TRIG_NORMAL is the top-right one).</summary>
+    public enum TriggerSource { NORMAL, NORMAL_2ND, NORMAL_5_STROKE, NORMAL_COLLET, TRIG_NORMAL, BL_NORMAL }
 
+    /// <summary>In the order of the setting page's FOV list.</summary>
     public enum FOVMode { FOV_Full, FOV_50, FOV_37, FOV_25, FOV_15 }
 
     /// <summary>Which vision a call is for.</summary>
@@ -53,8 +60,6 @@ namespace VisionCommon
     public enum eEmptyMethod { Auto, Manual }
 
     public enum VisionPane { PRT, AllVision }
-
-    public enum GCCollectCountType { None }
 
     /// <summary>Process capability of a series against its lower and upper limits.</summary>
     public class CPK

@@ -3,7 +3,6 @@
 // (SideWallComponent.Component.SideWallBase), whose inspection is not here and reports nothing.
 using System.Collections.Generic;
 using System.Drawing;
-using VisionCommon;
 
 namespace VisionCommon.Interface
 {

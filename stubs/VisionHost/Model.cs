@@ -129,13 +129,10 @@ namespace VisionCommon
 
         public VisionProcess(VisionCode code, int imageWidth, int imageHeight)
         {
-            Code = code;
             foreach (EImageBW8 image in new[] { bwMain, bwMain2nd, bwMain5S, bwMain5SBL, bwMain5STR, bwCalibration, bwRotated, bwRotated2nd, bwAdhesive, bwExtraMark, bwSideCrack })
                 image.SetSize(imageWidth, imageHeight);
             CrosshairPoint = new PointF(imageWidth / 2f, imageHeight / 2f);
         }
-
-        public VisionCode Code { get; private set; }
 
         /// <summary>Runs the learnt matchers of the first <paramref name="views"/> views in their search ROIs and keeps each best match.</summary>
         public void FSPatternMatching(int views, float minAngle, float maxAngle, float minScore, bool reserved1, bool reserved2, bool reserved3)
@@ -193,7 +190,7 @@ namespace VisionCommon
                 FSDieInfo[i].SWChipArea = FSDieInfo[i].SWChipLength = FSDieInfo[i].SWChipWidth = 0;
         }
 
-        /// <summary>Looks for the empty pocket: the centre of the pixels brighter than the image mean.</summary>
+        /// <summary>Looks for the empty pocket: the centre of the pixels above mid-grey of the image (halfway between its darkest and brightest).</summary>
         public bool CheckEmpty2()
         {
             RectangleF box;
@@ -204,7 +201,7 @@ namespace VisionCommon
             return true;
         }
 
-        /// <summary>Measures the collet: the extent of the pixels brighter than the image mean, in pixels.</summary>
+        /// <summary>Measures the collet: the extent of the pixels above mid-grey of the image, in pixels.</summary>
         public bool CheckColletSize()
         {
             RectangleF box;
@@ -221,16 +218,20 @@ namespace VisionCommon
             centre = PointF.Empty;
             if (image == null || image.IsVoid) return false;
             int step = Math.Max(1, Math.Max(image.Width, image.Height) / 256);
-            long sum = 0, count = 0;
+            int low = 255, high = 0;
             for (int y = 0; y < image.Height; y += step)
-                for (int x = 0; x < image.Width; x += step) { sum += image.GetPixel(x, y).Value; count++; }
-            int mean = (int)(sum / count);
+                for (int x = 0; x < image.Width; x += step)
+                {
+                    int value = image.GetPixel(x, y).Value;
+                    low = Math.Min(low, value); high = Math.Max(high, value);
+                }
+            int middle = (low + high) / 2;
             int minX = int.MaxValue, minY = int.MaxValue, maxX = -1, maxY = -1;
             double sx = 0, sy = 0; long bright = 0;
             for (int y = 0; y < image.Height; y += step)
                 for (int x = 0; x < image.Width; x += step)
                 {
-                    if (image.GetPixel(x, y).Value <= mean) continue;
+                    if (image.GetPixel(x, y).Value <= middle) continue;
                     minX = Math.Min(minX, x); maxX = Math.Max(maxX, x); minY = Math.Min(minY, y); maxY = Math.Max(maxY, y);
                     sx += x; sy += y; bright++;
                 }
@@ -495,8 +496,8 @@ namespace VisionCommon
         public int SWBumpInnerLengthCompPerc;
         public int SWBumpInnerLengthCompValue;
         public int SWChipThreshold;
-        public int SWFilterSensitivity;
-        public int SWFilterSize;
+        public int SWFilterSensitivity = 70;
+        public int SWFilterSize = 250;
         public int SWLeftChipThreshold;
         public int SWRightChipThreshold;
         public int SWTopChipThreshold;

@@ -1,0 +1,275 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using VisionCommon;
+using Xunit;
+
+namespace BRITETO.Tests
+{
+    /// <summary>
+    /// The module as the vision program runs it: the example host's Prepare, then PRTForm on its own UI thread.
+    /// Jobs are driven through the shared flags or the form's own handlers, on the UI thread.
+    /// </summary>
+    internal sealed class HostedForm : IDisposable
+    {
+        public PRTForm Form;
+        public readonly string Folder;
+        private readonly Thread m_ui;
+
+        public HostedForm(string folder = null)
+        {
+            Folder = folder ?? Path.Combine(Path.GetTempPath(), "prt-" + Guid.NewGuid().ToString("N"));
+            var ready = new ManualResetEvent(false);
+            m_ui = new Thread(() =>
+            {
+                VisionHostExample.Program.Prepare(Folder);
+                Form = new PRTForm();
+                Form.Shown += (s, e) => ready.Set();
+                Application.Run(Form);
+            });
+            m_ui.SetApartmentState(ApartmentState.STA);
+            m_ui.Start();
+            Assert.True(ready.WaitOne(60000), "the form did not start");
+        }
+
+        public object Call(string method, params object[] args)
+        {
+            MethodInfo m = typeof(PRTForm).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            return Form.Invoke(new Func<object>(() => m.Invoke(Form, args)));
+        }
+
+        public T Get<T>(string field)
+        {
+            return (T)typeof(PRTForm).GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        public VisionProcess VP { get { return Get<VisionProcess>("m_VPPRT"); } }
+
+        /// <summary>A die-like image of the camera's size: dark pocket, bright textured die centred on the crosshair, and what draw adds.</summary>
+        public string MakeImage(string name, Action<Graphics, Rectangle> draw = null, int dx = 0, int dy = 0)
+        {
+            int w = Get<int>("m_CameralinkImageWidth"), h = Get<int>("m_CameralinkImageLength");
+            PointF c = VP.CrosshairPoint;
+            var die = new Rectangle((int)c.X - 60 + dx, (int)c.Y - 40 + dy, 120, 80);
+            string path = Path.Combine(Folder, name + ".bmp");
+            using (var bmp = new Bitmap(w, h))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.FromArgb(30, 30, 30));
+                    for (int y = die.Top; y < die.Bottom; y += 8)
+                        for (int x = die.Left; x < die.Right; x += 8)
+                        {
+                            int v = ((x - die.Left) / 8 + (y - die.Top) / 8) % 2 == 0 ? 190 : 220;
+                            using (var b = new SolidBrush(Color.FromArgb(v, v, v)))
+                                g.FillRectangle(b, Rectangle.Intersect(die, new Rectangle(x, y, 8, 8)));
+                        }
+                    draw?.Invoke(g, die);
+                }
+                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            return path;
+        }
+
+        public void Dispose()
+        {
+            // The program closes the form, then its socket (CloseSocket), as the vision program does on exit.
+            Form.Invoke(new Action(() => Form.Close()));
+            m_ui.Join(30000);
+            Form.CloseSocket();
+        }
+    }
+
+    public class ProductionJobTests
+    {
+        private static readonly Brush Pocket = new SolidBrush(Color.FromArgb(30, 30, 30));
+
+        private static void SurfaceRecipe()
+        {
+            SMMain.r_IsWith5SFeature = false;
+            SMMain.r_IsWith5SSurfaceInspection = true;
+            SMPRT.IsNewBSWSequence = false;
+            SMPRT.IsSeperateBSWResult = false;
+            SMPRT.IsHandlerGoCenter = false;
+            SMPRT.IsCheckPUHOffset = false;
+            SMPRT.Is5SDualMove = true;
+            SMPRT.bIsLongerPRTProcess = false;
+            SMPRT.m_fPassScore = 0.5f;
+            SMPRT.IsCheckRedZoneChip = true;
+            SMPRT.IsCheckCrack = true;
+            SMPRT.IsCheckContam = false;
+            SMPRT.Template[0].IsBlackChip = true;
+            SMPRT.Template[0].ChipInThreshold = 100;
+            SMPRT.Template[0].CrackThreshold = 100;
+            SMPRT.Template[0].CrackValue = 5;
+            SMPRT.r_SearchROIPadArray[0, 0] = "0";
+            SMPRT.r_SearchROIPadArray[0, 1] = "0";
+            SMPRT.r_SearchROIPadArray[0, 2] = "100000";
+            SMPRT.r_SearchROIPadArray[0, 3] = "100000";
+        }
+
+        /// <summary>The handler's side of the socket: connects to the module and reads one 16-character result.</summary>
+        private static string ReadResult(TcpClient handler, int length = 16)
+        {
+            handler.Client.Blocking = true;
+            handler.ReceiveTimeout = 20000;
+            var buffer = new byte[length];
+            int n = 0;
+            while (n < length) n += handler.GetStream().Read(buffer, n, length - n);
+            return Encoding.ASCII.GetString(buffer);
+        }
+
+        private static TcpClient Connect(HostedForm host)
+        {
+            var handler = new TcpClient("127.0.0.1", 9003);
+            SynServerComm server = host.Get<SynServerComm>("m_WinsockServer");
+            for (int i = 0; i < 200 && server.SocketVision3 == null; i++) Thread.Sleep(10);
+            return handler;
+        }
+
+        [Fact]
+        public void EntryMethodSendsPassForAGoodDieAndFailForAChippedOne()
+        {
+            using (var host = new HostedForm())
+            using (TcpClient handler = Connect(host))
+            {
+                SurfaceRecipe();
+                host.Call("LoadImage", host.MakeImage("good"));
+                SMPRT.m_bIOProduction = SMPRT.m_bEntryMethod = true;
+                string good = ReadResult(handler);
+                host.Call("LoadImage", host.MakeImage("chip", (g, d) => g.FillRectangle(Pocket, d.Left, d.Top + 30, 12, 14)));
+                SMPRT.m_bIOProduction = SMPRT.m_bEntryMethod = true;
+                string chip = ReadResult(handler);
+                Assert.Equal("03PP00000P00000Y", good);
+                Assert.Equal("03H", chip.Substring(0, 3));
+                // The handler's reply to a unit, and a result it asks for later from the queue.
+                host.Form.SendUnitAcceptWinsock();
+                SMMain.IsProductionMode = true;
+                SMPRT.alVisionResult.Add("03FN00012P00034Y");
+                SMPRT.bIsProvideResult = true;
+                Assert.Equal("03UNITACCEPTED03FN00012P00034Y", ReadResult(handler, 30));
+                SMMain.IsProductionMode = false;
+            }
+        }
+
+        private static string Inspect(HostedForm host, string image)
+        {
+            host.Call("LoadImage", image);
+            SMPRT.m_bIOProduction = SMPRT.m_bEntryMethod = true;
+            for (int i = 0; i < 2000 && SMPRT.m_bEntryMethod; i++) Thread.Sleep(10);
+            return host.Get<string>("m_strProductionMessage");
+        }
+
+        [Fact]
+        public void SurfaceInspectionFindsCrackContaminationAndEmptyPocket()
+        {
+            using (var host = new HostedForm())
+            {
+                SurfaceRecipe();
+                SMPRT.IsCheckRedZoneChip = false;
+                string crack = Inspect(host, host.MakeImage("crack", (g, d) => g.DrawLine(new Pen(Color.FromArgb(40, 40, 40), 2), d.Left + 20, d.Top + 20, d.Left + 70, d.Top + 50)));
+                SMPRT.IsCheckCrack = false;
+                SMPRT.IsCheckContam = SMPRT.IsCheckContamArea = true;
+                SMPRT.Template[0].InnerAverage = 205;
+                SMPRT.Template[0].PixelSensitivity = 1;
+                SMPRT.Template[0].IntensityDifference = 40;
+                SMPRT.Template[0].ContamValue = 10;
+                string contam = Inspect(host, host.MakeImage("contam", (g, d) => g.FillEllipse(Brushes.Black, d.Left + 50, d.Top + 30, 10, 10)));
+                string empty = Inspect(host, host.MakeImage("empty", (g, d) => g.FillRectangle(Pocket, d)));
+                Assert.Equal("03K", crack.Substring(0, 3));
+                Assert.Equal("03N", contam.Substring(0, 3));
+                // No die in the pocket: no match, a fail with no offset.
+                Assert.Equal("03FP00000P00000Y", empty);
+            }
+        }
+
+        [Fact]
+        public void OfflineInspectionButtonInspectsTheLoadedImage()
+        {
+            using (var host = new HostedForm())
+            {
+                SurfaceRecipe();
+                SMPRT.Is5SDualMove = false;
+                host.Call("LoadImage", host.MakeImage("chip", (g, d) => g.FillRectangle(Pocket, d.Left, d.Top + 30, 12, 14)));
+                host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
+                Assert.Equal("03H", host.Get<string>("m_strProductionMessage").Substring(0, 3));
+            }
+        }
+
+        [Fact]
+        public void YieldCountersFollowTheUnitAndManualPass()
+        {
+            using (var host = new HostedForm())
+            {
+                SurfaceRecipe();
+                SMMain.IsHandlerProduction = SMMain.IsProductionMode = true;
+                int pass = SMPRT.PassCounter, chip = SMPRT.RedZoneChipCounter;
+                Inspect(host, host.MakeImage("chip", (g, d) => g.FillRectangle(Pocket, d.Left, d.Top + 30, 12, 14)));
+                Assert.Equal(chip + 1, SMPRT.RedZoneChipCounter);
+                SMPRT.m_bIsManualPASS = true;
+                for (int i = 0; i < 200 && SMPRT.m_bIsManualPASS; i++) Thread.Sleep(10);
+                Assert.Equal(pass + 1, SMPRT.PassCounter);
+                SMMain.IsHandlerProduction = SMMain.IsProductionMode = false;
+            }
+        }
+
+        [Fact]
+        public void ShutdownStopsTheThreadsAndFreesThePort()
+        {
+            var host = new HostedForm();
+            Thread io = (Thread)typeof(PRTIO).GetField("m_Thread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host.Get<PRTIO>("m_PRTIO"));
+            Thread result = host.Get<Thread>("ResultThread");
+            Assert.True(io.IsAlive && result.IsAlive);
+            host.Dispose();
+            Assert.True(io.Join(5000) && result.Join(5000));
+            var listener = new TcpListener(System.Net.IPAddress.Loopback, 9003);
+            listener.Start();
+            listener.Stop();
+        }
+
+        [Fact]
+        public void EmptyPocketOffsetScalesYByThePixelHeight()
+        {
+            using (var host = new HostedForm())
+            using (TcpClient handler = Connect(host))
+            {
+                SurfaceRecipe();
+                SMPRT.IsCheckPUHOffset = true;
+                host.VP.Calibration.PixelWidth_um = 2;
+                host.VP.Calibration.PixelHeight_um = 5;
+                host.Call("LoadImage", host.MakeImage("offset", null, 48, 48));
+                SMPRT.m_bIOProduction = SMPRT.m_bEntryMethod = true;
+                // The pocket is found 48 px right and down of the crosshair, to within the stand-in's sampling of 16 px.
+                string result = ReadResult(handler);
+                Assert.Equal("03PN", result.Substring(0, 4));
+                Assert.InRange(int.Parse(result.Substring(4, 5)), 2 * 40, 2 * 56);
+                Assert.InRange(int.Parse(result.Substring(10, 5)), 5 * 40, 5 * 56);
+            }
+        }
+
+        [Fact]
+        public void FiveSOffsetScalesYByThePixelHeight()
+        {
+            using (var host = new HostedForm())
+            {
+                SurfaceRecipe();
+                SMMain.r_IsWith5SFeature = true;
+                SMMain.r_IsWith5SSurfaceInspection = false;
+                host.VP.Calibration.PixelWidth_um = 2;
+                host.VP.Calibration.PixelHeight_um = 5;
+                SMPRT2.fCurrentDieOffsetX_pixel = 10;
+                SMPRT2.fCurrentDieOffsetY_pixel = 20;
+                SMPRT2.fCurrentDieWidth_pixel = 100;
+                SMPRT2.fCurrentDieLength_pixel = 80;
+                host.Call("EntryMethod");
+                Assert.Equal(new[] { 20f, 100f, 200f, 400f }, new[] { SMPRT.fCurrentDieOffsetX, SMPRT.fCurrentDieOffsetY, SMPRT.fCurrentDieWidth, SMPRT.fCurrentDieLength });
+                SMMain.r_IsWith5SFeature = false;
+            }
+        }
+    }
+}
