@@ -289,9 +289,8 @@ namespace BRITETO
 
             ProcessPosition();
 
-            // Width is also scaled by PixelHeight_um, which assumes square pixels.
             SMPRT.fCurrentDieLength = mfiFinderInfo.Height * m_VPPRT.Calibration.PixelHeight_um;
-            SMPRT.fCurrentDieWidth = mfiFinderInfo.Width * m_VPPRT.Calibration.PixelHeight_um;
+            SMPRT.fCurrentDieWidth = mfiFinderInfo.Width * m_VPPRT.Calibration.PixelWidth_um;
 
             SMPRT.fCurrentDieOffsetX = m_pfCurrOffset.X;
             SMPRT.fCurrentDieOffsetY = m_pfCurrOffset.Y;

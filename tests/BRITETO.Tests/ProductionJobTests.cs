@@ -154,6 +154,15 @@ namespace BRITETO.Tests
                 SMPRT.bIsProvideResult = true;
                 Assert.Equal("03UNITACCEPTED03FN00012P00034Y", ReadResult(handler, 30));
                 SMMain.IsProductionMode = false;
+                // The handler asks for the 5S pusher, then bypasses a unit: its image is kept and the end is reported.
+                SMPRT.IsCheck5SCondition = true;
+                Assert.Equal("V035SPUSHERDOWN", ReadResult(handler, 15));
+                SMPRT.m_SnapMode = SnapMode.PRT_PTH;
+                SMMain.IsSavePassBMP = true;
+                SMPRT.ProductionImageFileName = "bypassed";
+                SMPRT.IsBypassResult = true;
+                Assert.Equal("V03ENDBYPASSRESULT", ReadResult(handler, 18));
+                Assert.True(File.Exists(SMPath.PRT.Image.Bypass1stFolder() + "bypassed.bmp"));
             }
         }
 
@@ -233,7 +242,7 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void EmptyPocketOffsetScalesYByThePixelHeight()
+        public void NonSquarePixelsScaleThePocketAndDieByTheirOwnAxis()
         {
             using (var host = new HostedForm())
             using (TcpClient handler = Connect(host))
@@ -249,6 +258,8 @@ namespace BRITETO.Tests
                 Assert.Equal("03PN", result.Substring(0, 4));
                 Assert.InRange(int.Parse(result.Substring(4, 5)), 2 * 40, 2 * 56);
                 Assert.InRange(int.Parse(result.Substring(10, 5)), 5 * 40, 5 * 56);
+                // The die itself, 120 x 80 px.
+                Assert.Equal(new[] { 240f, 400f }, new[] { SMPRT.fCurrentDieWidth, SMPRT.fCurrentDieLength });
             }
         }
 
