@@ -730,9 +730,9 @@ namespace BRITETO
             // Image Y grows downward, so Up subtracts one pixel.
             m_VPPRT.CrosshairPoint = new PointF(m_VPPRT.CrosshairPoint.X, m_VPPRT.CrosshairPoint.Y - 1);
             this.SaveROI();
-            // The offset shown is the pixel distance from the reference times PixelHeight_um, used
-            // for both axes. For example, 4 px × 2.5 µm gives 10.0000 μm.
-            lblCurrentCrosshair.Text = "Current X      :  " + m_VPPRT.CrosshairPoint.X.ToString("0") + "   (" + (Math.Abs(m_VPPRT.CrosshairPoint.X - this.InitCrosshair.X) * m_VPPRT.Calibration.PixelHeight_um).ToString("0.0000 μm") + ")"
+            // The offset shown is the pixel distance from the reference times the pixel size of
+            // its axis. For example, 4 px × 2.5 µm gives 10.0000 μm.
+            lblCurrentCrosshair.Text = "Current X      :  " + m_VPPRT.CrosshairPoint.X.ToString("0") + "   (" + (Math.Abs(m_VPPRT.CrosshairPoint.X - this.InitCrosshair.X) * m_VPPRT.Calibration.PixelWidth_um).ToString("0.0000 μm") + ")"
                                         + "\n\rCurrent Y      :  " + m_VPPRT.CrosshairPoint.Y.ToString("0") + "   (" + (Math.Abs(m_VPPRT.CrosshairPoint.Y - this.InitCrosshair.Y) * m_VPPRT.Calibration.PixelHeight_um).ToString("0.0000 μm") + ")";
             lblCurrentCrosshair.Visible = true;
 

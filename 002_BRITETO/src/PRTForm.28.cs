@@ -43,11 +43,12 @@ namespace BRITETO
 
             if (SMPRT.nCurTrg == 0)
             {
-                // A stored gain of zero or less is raised to 1 before anything is shown. This
-                // branch does not push gain to the gain controls, so they keep whatever was last
-                // displayed.
+                // A stored gain of zero or less is raised to 1 before anything is shown.
                 if (SMPRT.CameraGain <= 0)
                     SMPRT.CameraGain = 1;
+
+                GainTxtBox.Text = SMPRT.CameraGain.ToString();
+                GainTrackBar.Value = SMPRT.CameraGain;
 
                 ShutterTxtBox.Text = SMPRT.CameraShutter.ToString();
                 // TrackBar.Value throws ArgumentOutOfRangeException when the value lies outside
@@ -132,10 +133,11 @@ namespace BRITETO
              }
             else if (SMPRT.nCurTrg == 2)
             {
-                // This branch sets gain and lights but not shutter, so the shutter controls keep
-                // the value from the previously shown position.
                 GainTxtBox.Text = SMPRT.CameraGain5S.ToString();
                 GainTrackBar.Value = SMPRT.CameraGain5S;
+
+                ShutterTxtBox.Text = SMPRT.CameraShutter5S.ToString();
+                ShutterTrackBar.Value = SMPRT.CameraShutter5S;
 
                 txbPRTSP.Text = SMPRT.PRTSPIntensity5S.ToString();
                 trbPRTSP.Value = SMPRT.PRTSPIntensity5S;

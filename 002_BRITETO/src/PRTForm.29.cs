@@ -450,10 +450,10 @@ namespace BRITETO
 
                     StatusDisplay("Fail", Color.Orange);
                 }
-                else if (SMPRT.fColletMeasuredHeight * m_VPPRT.Calibration.PixelWidth_um > SMMain.fDieHeight + 250)
+                else if (SMPRT.fColletMeasuredHeight * m_VPPRT.Calibration.PixelHeight_um > SMMain.fDieHeight + 250)
                 {
                     m_WinsockServer.SendMsg("03FY", m_WinsockServer.SocketVision3);
-                    SMMain.SendStatusMsg("Collet Check Fail.Measured Size = " + (SMPRT.fColletMeasuredHeight * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00um"));
+                    SMMain.SendStatusMsg("Collet Check Fail.Measured Size = " + (SMPRT.fColletMeasuredHeight * m_VPPRT.Calibration.PixelHeight_um).ToString("0.00um"));
 
                     StatusDisplay("Fail", Color.Orange);
                 }

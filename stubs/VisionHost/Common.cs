@@ -11,14 +11,14 @@ namespace VisionCommon
     /// <summary>Result categories of a unit (several visions share the list, hence the mixed spellings).</summary>
     public enum VisionCategory
     {
-        NONE, NA, NoResult, PASS, GOOD, VS_DSC_PASS, FAIL, Reject, RejectCategory, Bad, EMPTY, SCORE,
+        NONE, NA, NoResult, PASS, GOOD, FAIL, Reject, RejectCategory, Bad, EMPTY, SCORE,
         ANGLE, OFFSET, SIZE, DOUBLE_UNIT, EDGEFAIL, BoundaryFail,
         CHIP, Chip, CHIP_OUT, Side_Chip, FAIL_SIDE_CHIPPING,
         CRACK, CONTAMINATION, SUBROI, BUMP, AOIBump, Ball, PAD,
         Terminal_Missing, Wire, Burr, Stain, Particle, Mottling, RoughCoupling, BMTIssue, ABF, Misc, OTHERS,
-        VS_SIDEWALL, VS_DSC_UNKNOWN, NG_VISION_BL_TIMEOUT, FOV_Return_Fail,
+        VS_SIDEWALL, NG_VISION_BL_TIMEOUT, FOV_Return_Fail,
         // One category under the several names the module sets, counts and displays it by.
-        Pass = PASS, SCORE_FAIL = SCORE, ANGLE_FAIL = ANGLE, OFFSET_FAIL = OFFSET, SIZE_FAIL = SIZE, DIESIZE = SIZE,
+        Pass = PASS, VS_DSC_PASS = PASS, VS_DSC_UNKNOWN = NONE, SCORE_FAIL = SCORE, ANGLE_FAIL = ANGLE, OFFSET_FAIL = OFFSET, SIZE_FAIL = SIZE, DIESIZE = SIZE,
         DoubleUnit = DOUBLE_UNIT, CHIPIN = CHIP, RED_EDGE_FAIL = CHIP, CHIPOUT = CHIP_OUT, YELLOW_EDGE_FAIL = CHIP_OUT,
         Crack = CRACK, CONTAM = CONTAMINATION, Contamination = CONTAMINATION, SUBROI_FAIL = SUBROI, Bump = BUMP, Pad = PAD
     }

@@ -62,6 +62,7 @@ namespace VisionCommon
             template.FSPatternMatcher[0].LearnPattern(pattern);
             template.LearnPatternWidth = m_roi.Width;
             template.LearnPatternHeight = m_roi.Height;
+            template.IsTemplateExist = template.IsTemplateSelect = true;
             template.FSRectGauge[0].SetCenterXY(m_roi.OrgX + m_roi.Width / 2f, m_roi.OrgY + m_roi.Height / 2f);
             template.FSRectGauge[0].SetSize(m_roi.Width, m_roi.Height);
 

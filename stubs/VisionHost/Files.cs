@@ -20,6 +20,8 @@ namespace VisionCommon
 
         internal IniFile(string path)
         {
+            // The module names fixed Windows paths (D:\Setting\...): here they lie under the data folder.
+            if (path.Length > 2 && path[1] == ':') path = Path.Combine(SMPath.Root, path.Substring(3).Replace('\\', Path.DirectorySeparatorChar));
             m_path = path;
             if (!File.Exists(path)) return;
             Dictionary<string, string> section = Section("");

@@ -384,16 +384,16 @@ namespace VisionCommon
     public class TemplateInfo
     {
         public DPE_Pad BGA = new DPE_Pad();
-        public int ChipInThreshold;
-        public int ChipOutThreshold;
+        public int ChipInThreshold = 100;
+        public int ChipOutThreshold = 100;
         public float Contam2ndValue;
         public float ContamLength2ndValue;
         public float ContamLengthValue;
         public float ContamValue;
         public float ContamWidth2ndValue;
         public float ContamWidthValue;
-        public int CornerChipThreshold;
-        public int CrackThreshold;
+        public int CornerChipThreshold = 100;
+        public int CrackThreshold = 100;
         public float CrackValue;
         public EPatternFinder[] FSPatternFinder = Make.New<EPatternFinder>(5);
         public EMatcher[] FSPatternMatcher = Make.New<EMatcher>(5);
@@ -434,11 +434,11 @@ namespace VisionCommon
         public int LearnPatternHeight;
         public int LearnPatternWidth;
         public int MinChipAccumCompValue;
-        public int MinChipAccumDepthValue;
-        public int MinChipAccumValue;
-        public int MinChipAreaValue;
-        public int MinChipLengthValue;
-        public int MinChipWidthValue;
+        public int MinChipAccumDepthValue = 10;
+        public int MinChipAccumValue = 10;
+        public int MinChipAreaValue = 10;
+        public int MinChipLengthValue = 10;
+        public int MinChipWidthValue = 10;
         public float PixelSensitivity;
         public int SideWallAdvanceChipAccum;
         public float SideWallAdvanceChipArea;
@@ -488,7 +488,7 @@ namespace VisionCommon
         public int SWBackLeftChipThreshold;
         public int SWBackRightChipThreshold;
         public int SWBackTopChipThreshold;
-        public int SWBottomChipThreshold;
+        public int SWBottomChipThreshold = 100;
         public int SWBumpInnerLengthChipDepth;
         public int SWBumpInnerLengthChipDepthPerc;
         public int SWBumpInnerLengthChipLength;
@@ -498,9 +498,9 @@ namespace VisionCommon
         public int SWChipThreshold;
         public int SWFilterSensitivity = 70;
         public int SWFilterSize = 250;
-        public int SWLeftChipThreshold;
-        public int SWRightChipThreshold;
-        public int SWTopChipThreshold;
+        public int SWLeftChipThreshold = 100;
+        public int SWRightChipThreshold = 100;
+        public int SWTopChipThreshold = 100;
         public int WhiteChipInThreshold;
         public float InnerAverage2nd;
 
@@ -655,8 +655,8 @@ namespace VisionCommon
 
         public void LoadCalibration(string path)
         {
-            if (!File.Exists(path)) throw new FileNotFoundException("No calibration file", path);
             var ini = new IniFile(path);
+            if (ini.Get("Calibration", "PixelWidth_um") == null) throw new FileNotFoundException("No calibration file", path);
             PixelWidth_um = float.Parse(ini.Get("Calibration", "PixelWidth_um"), System.Globalization.CultureInfo.InvariantCulture);
             PixelHeight_um = float.Parse(ini.Get("Calibration", "PixelHeight_um"), System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -16,20 +16,27 @@ namespace BRITETO.Tests
     public class LearnSettingJobTests
     {
         // Runs a handler on the UI thread and clicks the named button of the host dialog it opens.
-        private static void Click(HostedForm host, string handler, string button)
+        private static string Click(HostedForm host, string handler, string button)
         {
+            string seen = "";
             IAsyncResult run = host.Form.BeginInvoke(new Action(() => Invoke(host, handler)));
             while (!run.IsCompleted)
             {
                 host.Form.Invoke(new Action(() =>
                 {
                     foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                        if (open != host.Form && open.Visible)
-                            AllButtons(open).FirstOrDefault(x => x.Text == button)?.PerformClick();
+                        if (open != host.Form && open.Visible && open.Modal)
+                        {
+                            // Mono's message box paints its text itself and keeps it in a field.
+                            FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            seen += open.Text + ":" + (text != null ? text.GetValue(open) : string.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text))) + "\n";
+                            (AllButtons(open).FirstOrDefault(x => x.Text == button) ?? AllButtons(open).First()).PerformClick();
+                        }
                 }));
                 Thread.Sleep(100);
             }
             host.Form.EndInvoke(run);
+            return seen;
         }
 
         private static void Invoke(HostedForm host, string handler)
@@ -40,6 +47,24 @@ namespace BRITETO.Tests
         private static Button[] AllButtons(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => (x is Button ? new[] { (Button)x } : new Button[0]).Concat(AllButtons(x))).ToArray();
+        }
+
+        private static T Control<T>(Control owner, string name) where T : Control
+        {
+            return (T)owner.Controls.Find(name, true).First();
+        }
+
+        // Waits for the form's update timer to show what the job changed.
+        private static void Until(HostedForm host, Func<bool> done)
+        {
+            // A repaint of the form asks for the update (Vision2Form_Paint).
+            for (int i = 0; i < 100 && !(bool)host.Form.Invoke(done); i++) { SMPRT.IsUpdateUI = true; Thread.Sleep(50); }
+            Assert.True((bool)host.Form.Invoke(done));
+        }
+
+        private static void UI(HostedForm host, Action action)
+        {
+            host.Form.Invoke(action);
         }
 
         private static string Log(HostedForm host, string name)
@@ -67,15 +92,237 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void Probe()
+        public void LearntTemplateIsKeptShownAndLoadsAtNextStart()
+        {
+            string folder;
+            SMPRT.m_SnapMode = SnapMode.Normal;
+            SMPRT.ProductionMode = eProductionMode.SurfaceCrack;
+            using (var host = new HostedForm())
+            {
+                folder = host.Folder;
+                host.Call("LoadImage", DieImage(host));
+                Assert.Contains("Learn Package", Click(host, "LearnTSBtn_Click", "Learn"));
+                Assert.True(File.Exists(SMPath.PRT.Package.MainFolder(0) + "\\5S\\Learn(Middle).MCH"));
+                Assert.Contains("Template 1 Learnt", Log(host, "Status"));
+                Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
+            }
+            SMPRT.Template[0].LearnImage = null;
+            using (var host = new HostedForm(folder))
+            {
+                Assert.True(SMPRT.Template[0].IsTemplateExist);
+                Assert.NotNull(SMPRT.Template[0].LearnImage);
+                Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
+                Assert.Equal(new[] { 0 }, SMPRT.InspectionTemplate.Cast<int>().ToArray());
+            }
+        }
+
+        [Fact]
+        public void EmptyPocketColletAnd5SLearningAndTemplateChoice()
         {
             using (var host = new HostedForm())
             {
-                Console.WriteLine("size " + host.Get<int>("m_CameralinkImageWidth"));
                 host.Call("LoadImage", DieImage(host));
-                Click(host, "LearnTSBtn_Click", "Learn");
-                Console.WriteLine(Log(host, "Status") + Log(host, "Exception"));
-                foreach (string f in Directory.GetFiles(host.Folder, "*", SearchOption.AllDirectories)) Console.WriteLine(f);
+                Click(host, "TSBLearnEmpty_Click", "Learn");
+                Assert.True(File.Exists(SMPath.PRT.EmptyPocket.EmptyBMP()));
+                // The learnt reference is loaded into the train picture (the template refresh then shows the templates).
+                var train = Control<PictureBox>(host.Form, "TrainDiePicBox");
+                Until(host, () => train.Image != null);
+                Click(host, "TSBLearnCollet_Click", "Learn");
+                Assert.True(File.Exists(SMPath.PRT.Collet.ColletBMP()));
+                Image empty = train.Image;
+                Until(host, () => train.Image != empty);
+                Assert.Contains("Learn 5S", Click(host, "TSBLearn5S_Click", "Learn"));
+                Assert.False(SMPRT.IsCancelLearn);
+                SMPRT.TemplateCount = Math.Max(2, SMPRT.TemplateCount);
+                Click(host, "TrainDiePicBox_DoubleClick", "OK");
+                Assert.False(SMPRT.IsUpdateTemplate);
+                Until(host, () => Control<Label>(host.Form, "lblTemplateNo").Text == "Template  1");
+            }
+        }
+
+        [Fact]
+        public void BumpSettingAndResultOpen()
+        {
+            using (var host = new HostedForm())
+            {
+                host.Call("btnBumpSetting_Click", host.Form, EventArgs.Empty);
+                Assert.True(host.Get<Form>("m_BGASettingForm").Visible);
+                host.Call("btnBGAResult_Click", host.Form, EventArgs.Empty);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "BGAResultForm");
+            }
+        }
+
+        [Fact]
+        public void SubROISettingAndResultShowInTheirTabs()
+        {
+            using (var host = new HostedForm())
+            {
+                host.Call("btnSettingSubROIs_Click", host.Form, EventArgs.Empty);
+                Assert.Equal("tpSettingSubROIs", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
+                Assert.Contains(host.Get<Form>("m_SubROISettingForm"), Control<TabPage>(host.Form, "tpSettingSubROIs").Controls.Cast<Control>());
+                host.Call("btnSettingMain_Click", host.Form, EventArgs.Empty);
+                Assert.Equal("tpSettingMain", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
+                host.Call("btnSubROIs_Click", host.Form, EventArgs.Empty);
+                Assert.Equal("tpInfoSubROIs", Control<TabControl>(host.Form, "tcInfo").SelectedTab.Name);
+            }
+        }
+
+        [Fact]
+        public void CalibrationMeasuresTheDotGrid()
+        {
+            string folder, pitch;
+            using (var host = new HostedForm())
+            {
+                int w = host.Get<int>("m_CameralinkImageWidth"), h = host.Get<int>("m_CameralinkImageLength");
+                string path = Path.Combine(host.Folder, "dots.bmp");
+                using (var bmp = new Bitmap(w, h))
+                {
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        g.Clear(Color.White);
+                        for (int y = 100; y < h - 50; y += 100)
+                            for (int x = 100; x < w - 50; x += 100) g.FillEllipse(Brushes.Black, x - 10, y - 10, 20, 20);
+                    }
+                    bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
+                host.Call("LoadImage", path);
+                host.Call("CalibrationTSBtn_Click", host.Form, EventArgs.Empty);
+                host.Call("ThresholdTB_Scroll", host.Form, EventArgs.Empty);
+                host.Call("btnMeasure_Click", host.Form, EventArgs.Empty);
+                Assert.True(int.Parse(Control<TextBox>(host.Form, "MinimumTxtBox").Text) > 200);
+                pitch = Control<ComboBox>(host.Form, "cbbDotPitch").SelectedItem.ToString();
+                Assert.Contains("Calibration Success", Click(host, "btnCalibrate_Click", "Yes"));
+                Assert.Equal(double.Parse(pitch) * 10, host.VP.Calibration.PixelWidth_um, 2);
+                Assert.Contains((double.Parse(pitch) * 10).ToString("0.0000"), Control<Label>(host.Form, "CalibrationLbl").Text);
+                Assert.Contains("Pitch Result", Click(host, "btnCalVerifaction_Click", "Close"));
+                folder = host.Folder;
+            }
+            using (var host = new HostedForm(folder))
+                Assert.Equal(double.Parse(pitch) * 10, host.VP.Calibration.PixelWidth_um, 2);
+        }
+
+        [Fact]
+        public void OsmPointsAndCrosshairMoves()
+        {
+            using (var host = new HostedForm())
+            {
+                OSM_SMemory.IsGettingPoints = true;
+                host.Call("RedrawPicBox_MouseClick", host.Form, new MouseEventArgs(MouseButtons.Left, 1, 100, 120, 0));
+                host.Call("RedrawPicBox_MouseClick", host.Form, new MouseEventArgs(MouseButtons.Left, 1, 300, 320, 0));
+                OSM_SMemory.IsGettingPoints = false;
+                Assert.True(OSM_SMemory.IsFinishGetPoints);
+                Assert.Equal(new PointF(Convert.ToInt32(300 / SMPRT.DisplayZoomScaleX), Convert.ToInt32(320 / SMPRT.DisplayZoomScaleY)), OSM_SMemory.TwoPoints[1]);
+                PointF start = host.VP.CrosshairPoint;
+                host.Call("btnRight_Click", host.Form, EventArgs.Empty);
+                host.Call("btnDown_Click", host.Form, EventArgs.Empty);
+                host.Call("PassOSM");
+                Assert.Equal(new PointF(start.X + 1, start.Y + 1), OSM_SMemory.CrosshairPoint);
+                Assert.StartsWith("Current X      :  " + (start.X + 1).ToString("0"), Control<Label>(host.Form, "lblCurrentCrosshair").Text);
+            }
+        }
+
+        [Fact]
+        public void CrosshairOffsetsUseThePixelSizeOfTheirAxis()
+        {
+            using (var host = new HostedForm())
+            {
+                host.VP.Calibration.PixelWidth_um = 2f;
+                host.VP.Calibration.PixelHeight_um = 3f;
+                UI(host, () => host.Form.GetType().GetField("InitCrosshair", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(host.Form, host.VP.CrosshairPoint));
+                host.Call("btnRight_Click", host.Form, EventArgs.Empty);
+                host.Call("btnUp_Click", host.Form, EventArgs.Empty);
+                string text = Control<Label>(host.Form, "lblCurrentCrosshair").Text;
+                Assert.Contains("(2.0000 μm)", text.Split('\n')[0]);
+                Assert.Contains("(3.0000 μm)", text.Split('\n')[1]);
+            }
+        }
+
+        [Fact]
+        public void SavedSettingsComeBackAfterRestart()
+        {
+            string folder;
+            using (var host = new HostedForm())
+            {
+                folder = host.Folder;
+                host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
+                UI(host, () => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "77");
+                Assert.Equal("", Click(host, "btnSaveSettings_Click", "OK"));
+                Assert.Equal(0.77f, SMPRT.m_fPassScore, 3);
+            }
+            SMPRT.m_fPassScore = 0.5f;
+            using (var host = new HostedForm(folder))
+                Assert.Equal("77", Control<TextBox>(host.Form, "SetScoreTxtBox").Text);
+        }
+
+        [Fact]
+        public void ScoreOutOfRangeIsRefusedAndNotSaved()
+        {
+            using (var host = new HostedForm())
+            {
+                float before = SMPRT.m_fPassScore;
+                UI(host, () => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "150");
+                Assert.Contains("Score", Click(host, "btnSaveSettings_Click", "OK"));
+                Assert.Equal(before, SMPRT.m_fPassScore);
+            }
+        }
+
+        [Fact]
+        public void RecipeUpdateFromTheHostReloadsTheTemplates()
+        {
+            using (var host = new HostedForm())
+            {
+                // The host has read the new recipe, then raises the flag.
+                SMPRT.m_fPassScore = 0.66f;
+                SMPRT.IsCameraConnected = SMPRT.IsUpdateRecipe = true;
+                try { Until(host, () => !SMPRT.IsUpdateRecipe); }
+                finally { SMPRT.IsCameraConnected = false; }
+                Assert.Equal("66", Control<TextBox>(host.Form, "SetScoreTxtBox").Text);
+            }
+        }
+
+        [Fact]
+        public void SideWallSettingScreenShowsAndSavesTheSettings()
+        {
+            using (var host = new HostedForm())
+            {
+                SMMain.IsInspectChipWithAutoThreshold = false;
+                host.Call("FiveSSettingBtn_Click", host.Form, EventArgs.Empty);
+                Control screen = host.Get<Control>("m_side_wall_setting");
+                Assert.Equal("tpSetting5S", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
+                TextBox min = Control<TextBox>(screen, "txbMinThickness");
+                Assert.Equal(SMPRT.MinThickness.ToString(), min.Text);
+                UI(host, () => min.Text = "150");
+                Assert.Equal("", Click(host, "btnSaveSettings_Click", "OK"));
+                Assert.Equal(150, SMPRT.MinThickness);
+                SMMain.IsInspectChipWithAutoThreshold = true;
+                try
+                {
+                    host.Call("FiveSSettingBtn_Click", host.Form, EventArgs.Empty);
+                    UI(host, () => host.Get<Control>("m_side_wall_auto_setting").GetType().GetMethod("LoadSetting").Invoke(host.Get<Control>("m_side_wall_auto_setting"), null));
+                    Assert.Equal("150", Control<TextBox>(host.Get<Control>("m_side_wall_auto_setting"), "txbMinThickness").Text);
+                }
+                finally { SMMain.IsInspectChipWithAutoThreshold = false; }
+            }
+        }
+
+        [Fact]
+        public void HostConfigSetsUserLevelAndCentralizesTemplateSettings()
+        {
+            using (var host = new HostedForm())
+            {
+                SMMain.CanLearn = false; SMMain.CanSetting = false; SMMain.UserGroup = 1; SMMain.IsSameSettings = true;
+                SMPRT.TemplateNo = 0;
+                SMPRT.Template[0].CrackValue = 7; SMPRT.Template[1].CrackValue = 3;
+                SMPRT.IsConfigDone = true;
+                Until(host, () => !SMPRT.IsConfigDone);
+                Assert.False(host.Get<ToolStripItem>("LearnTSBtn").Available);
+                Assert.False(host.Get<ToolStripItem>("SetupTSBtn").Available);
+                Assert.Equal(7, SMPRT.Template[1].CrackValue);
+                SMMain.CanLearn = true;
+                UI(host, () => { host.Form.SetUserLevel(); host.Form.HideSetting(); host.Form.DisableScore(); });
+                Assert.True(host.Get<ToolStripItem>("LearnTSBtn").Available);
+                Assert.False(host.Get<ToolStripItem>("SettingTSBtn").Available);
+                Assert.False(Control<TextBox>(host.Form, "SetScoreTxtBox").Enabled);
             }
         }
     }

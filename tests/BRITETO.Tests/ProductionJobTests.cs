@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
@@ -20,14 +21,17 @@ namespace BRITETO.Tests
         public PRTForm Form;
         public readonly string Folder;
         private readonly Thread m_ui;
+        private readonly FOVMode m_fov = SMPRT.m_FOVMode;
 
-        public HostedForm(string folder = null)
+        /// <summary>configure runs after the host's preparation, before the form is created.</summary>
+        public HostedForm(string folder = null, Action configure = null)
         {
             Folder = folder ?? Path.Combine(Path.GetTempPath(), "prt-" + Guid.NewGuid().ToString("N"));
             var ready = new ManualResetEvent(false);
             m_ui = new Thread(() =>
             {
                 VisionHostExample.Program.Prepare(Folder);
+                configure?.Invoke();
                 Form = new PRTForm();
                 Form.Shown += (s, e) => ready.Set();
                 Application.Run(Form);
@@ -82,11 +86,18 @@ namespace BRITETO.Tests
             Form.Invoke(new Action(() => Form.Close()));
             m_ui.Join(30000);
             Form.CloseSocket();
+            SMPRT.m_FOVMode = m_fov;
         }
     }
 
     public class ProductionJobTests
     {
+        /// <summary>The module on a quarter of the sensor, which keeps each inspection short.</summary>
+        private static HostedForm Start()
+        {
+            return new HostedForm(configure: () => SMPRT.m_FOVMode = FOVMode.FOV_25);
+        }
+
         private static readonly Brush Pocket = new SolidBrush(Color.FromArgb(30, 30, 30));
 
         private static void SurfaceRecipe()
@@ -135,7 +146,7 @@ namespace BRITETO.Tests
         [Fact]
         public void EntryMethodSendsPassForAGoodDieAndFailForAChippedOne()
         {
-            using (var host = new HostedForm())
+            using (var host = Start())
             using (TcpClient handler = Connect(host))
             {
                 SurfaceRecipe();
@@ -157,11 +168,13 @@ namespace BRITETO.Tests
                 // The handler asks for the 5S pusher, then bypasses a unit: its image is kept and the end is reported.
                 SMPRT.IsCheck5SCondition = true;
                 Assert.Equal("V035SPUSHERDOWN", ReadResult(handler, 15));
+                SnapMode snap = SMPRT.m_SnapMode;
                 SMPRT.m_SnapMode = SnapMode.PRT_PTH;
                 SMMain.IsSavePassBMP = true;
                 SMPRT.ProductionImageFileName = "bypassed";
                 SMPRT.IsBypassResult = true;
                 Assert.Equal("V03ENDBYPASSRESULT", ReadResult(handler, 18));
+                SMPRT.m_SnapMode = snap;
                 Assert.True(File.Exists(SMPath.PRT.Image.Bypass1stFolder() + "bypassed.bmp"));
             }
         }
@@ -177,7 +190,7 @@ namespace BRITETO.Tests
         [Fact]
         public void SurfaceInspectionFindsCrackContaminationAndEmptyPocket()
         {
-            using (var host = new HostedForm())
+            using (var host = Start())
             {
                 SurfaceRecipe();
                 SMPRT.IsCheckRedZoneChip = false;
@@ -190,30 +203,137 @@ namespace BRITETO.Tests
                 SMPRT.Template[0].ContamValue = 10;
                 string contam = Inspect(host, host.MakeImage("contam", (g, d) => g.FillEllipse(Brushes.Black, d.Left + 50, d.Top + 30, 10, 10)));
                 string empty = Inspect(host, host.MakeImage("empty", (g, d) => g.FillRectangle(Pocket, d)));
+                // A BGA die: the bumps are inspected on the rotated die and their mask kept for the crack check.
+                SMPRT.IsCheckContam = false;
+                SMPRT.IsCheckBump = true;
+                DieType dieType = SMMain.dieType;
+                SnapMode snap = SMPRT.m_SnapMode;
+                SMMain.dieType = DieType.BGA;
+                SMPRT.m_SnapMode = SnapMode.WF___WF;
+                string bump = Inspect(host, host.MakeImage("bga"));
+                SMPRT.IsCheckBump = false;
+                SMMain.dieType = dieType;
+                SMPRT.m_SnapMode = snap;
                 Assert.Equal("03K", crack.Substring(0, 3));
                 Assert.Equal("03N", contam.Substring(0, 3));
                 // No die in the pocket: no match, a fail with no offset.
                 Assert.Equal("03FP00000P00000Y", empty);
+                Assert.Equal("03PP00000P00000Y", bump);
+                Assert.NotNull(SMPRT.Template[0].BGA.GetBumpMask());
+            }
+        }
+
+        [Fact]
+        public void SideWallInspectionFailsTheUnitWithAChippedWall()
+        {
+            // Bottom-left view: left (1) and bottom (4) walls; top-right view: top (2) and right (3) walls.
+            Rectangle[] wall = { Rectangle.Empty, new Rectangle(40, 50, 50, 120), new Rectangle(40, 80, 120, 50), new Rectangle(240, 50, 50, 120), new Rectangle(220, 80, 120, 50) };
+            // A machine with the 5S feature: the module is loaded in its five-view mode.
+            using (var host = new HostedForm(configure: () => { SMPRT.m_FOVMode = FOVMode.FOV_25; SMMain.r_IsWith5SFeature = true; SMIPW.nPitchMatcherNo = 4; }))
+            {
+                Func<string, int, int, Rectangle, string> view = (name, a, b, chip) => host.MakeImage(name, (g, d) =>
+                {
+                    g.Clear(Color.FromArgb(30, 30, 30));
+                    g.FillRectangle(Brushes.White, wall[a]);
+                    g.FillRectangle(Brushes.White, wall[b]);
+                    g.FillRectangle(Pocket, chip);
+                });
+                SurfaceRecipe();
+                SMMain.r_IsWith5SFeature = true;
+                SMPRT.IsHandlerGoCenter = true;
+                SMPRT.ProductionMode = eProductionMode.With5S;
+                SnapMode snap = SMPRT.m_SnapMode;
+                SMPRT.m_SnapMode = SnapMode.VerticalTopLeft;
+                SMPRT.IsCheckSideWallChip = SMPRT.IsCheckSWChipArea = SMPRT.IsEnableSideWallBumpSide = true;
+                SMPRT.BumpSideCoverage = 1;
+                SMPRT.BumpSideWidthCoverage = 1000;
+                TemplateInfo template = SMPRT.Template[0];
+                template.IsTemplateSelect = template.IsBlackSWChip = true;
+                template.SWLeftChipThreshold = template.SWTopChipThreshold = template.SWRightChipThreshold = template.SWBottomChipThreshold = 100;
+                SMPRT.TemplateNo = 0;
+                SMPRT.TemplateCount = 1;
+                // The learnt walls of a good die.
+                host.Call("LoadImage5SBL", view("goodbl", 1, 4, Rectangle.Empty));
+                host.Call("LoadImage5STR", view("goodtr", 2, 3, Rectangle.Empty));
+                for (int side = 1; side <= 4; side++)
+                {
+                    var roi = new Euresys.Open_eVision_2_8.EROIBW8();
+                    Rectangle r = Rectangle.Inflate(wall[side], 10, 10);
+                    roi.Attach(side == 1 || side == 4 ? host.VP.bwMain5SBL : host.VP.bwMain5STR, r.X, r.Y, r.Width, r.Height);
+                    template.FSPatternMatcher[side].LearnPattern(roi);
+                    template.FSRectGauge[side].SetSize(wall[side].Width, wall[side].Height);
+                    r = Rectangle.Inflate(wall[side], 30, 30);
+                    SMPRT.r_SearchROIPadArray[side, 0] = r.X.ToString();
+                    SMPRT.r_SearchROIPadArray[side, 1] = r.Y.ToString();
+                    SMPRT.r_SearchROIPadArray[side, 2] = r.Width.ToString();
+                    SMPRT.r_SearchROIPadArray[side, 3] = r.Height.ToString();
+                }
+                // The unit's surface, then its four walls.
+                host.Call("LoadImage", host.MakeImage("top"));
+                host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
+                string good = host.Get<string>("m_strProductionMessage");
+                host.Call("LoadImage5SBL", view("chipbl", 1, 4, new Rectangle(40, 100, 8, 12)));
+                host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
+                string chip = host.Get<string>("m_strProductionMessage");
+                SMPRT.m_SnapMode = snap;
+                SMMain.r_IsWith5SFeature = false;
+                Assert.Equal("03P", good.Substring(0, 3));
+                Assert.Equal("03H", chip.Substring(0, 3));
             }
         }
 
         [Fact]
         public void OfflineInspectionButtonInspectsTheLoadedImage()
         {
-            using (var host = new HostedForm())
+            using (var host = Start())
             {
                 SurfaceRecipe();
                 SMPRT.Is5SDualMove = false;
                 host.Call("LoadImage", host.MakeImage("chip", (g, d) => g.FillRectangle(Pocket, d.Left, d.Top + 30, 12, 14)));
                 host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
                 Assert.Equal("03H", host.Get<string>("m_strProductionMessage").Substring(0, 3));
+                // The collet check on the same image: 120 x 80 px, measured against the die size plus 250 um. With
+                // 5 um high pixels the collet is 400 um high and fails.
+                host.VP.Calibration.PixelHeight_um = 5;
+                SMMain.fDieWidth = SMMain.fDieHeight = 0;
+                host.Call("ColletTSMI_Click", null, EventArgs.Empty);
+                host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
+                Assert.StartsWith("Collet Check Fail.Measured Size = 400.00um", SMMain.LastStatusMsg);
             }
         }
 
         [Fact]
-        public void YieldCountersFollowTheUnitAndManualPass()
+        public void RepeatabilityInspectsTheUnitAgainAndShowsTheCpk()
         {
-            using (var host = new HostedForm())
+            using (var host = Start())
+            {
+                SurfaceRecipe();
+                host.Call("LoadImage", host.MakeImage("good"));
+                // The operator answers the CPK message box with No.
+                string shown = null;
+                host.Form.Invoke(new Action(() =>
+                {
+                    var closer = new System.Windows.Forms.Timer { Interval = 200 };
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f != host.Form) { shown = f.Text; closer.Stop(); f.Close(); break; }
+                    };
+                    closer.Start();
+                }));
+                host.Call("RepeatabilityTSBtn_Click", null, EventArgs.Empty);
+                Assert.Equal("Repeatability Test", shown);
+                var values = (System.Collections.IList)typeof(CPK).GetField("m_values", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host.Get<CPK>("m_CpkDieWidth"));
+                Assert.Equal(33, values.Count);
+                Assert.All(values.Cast<double>(), w => Assert.Equal(120, w));
+            }
+        }
+
+        [Fact]
+        public void YieldCountersFollowTheUnitAndManualPassAndAreKeptAcrossARestart()
+        {
+            string folder;
+            using (var host = Start())
             {
                 SurfaceRecipe();
                 SMMain.IsHandlerProduction = SMMain.IsProductionMode = true;
@@ -224,13 +344,21 @@ namespace BRITETO.Tests
                 for (int i = 0; i < 200 && SMPRT.m_bIsManualPASS; i++) Thread.Sleep(10);
                 Assert.Equal(pass + 1, SMPRT.PassCounter);
                 SMMain.IsHandlerProduction = SMMain.IsProductionMode = false;
+                // Each saved image is counted under its category (pass 0, red zone chip 5) and the counts are kept.
+                Thread.Sleep(300);
+                folder = host.Folder;
+            }
+            using (var host = new HostedForm(folder, () => SMPRT.m_FOVMode = FOVMode.FOV_25))
+            {
+                int[] images = host.Get<int[]>("m_ImageSaveCounters");
+                Assert.Equal(new[] { 1, 1 }, new[] { images[0], images[5] });
             }
         }
 
         [Fact]
         public void ShutdownStopsTheThreadsAndFreesThePort()
         {
-            var host = new HostedForm();
+            var host = Start();
             Thread io = (Thread)typeof(PRTIO).GetField("m_Thread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host.Get<PRTIO>("m_PRTIO"));
             Thread result = host.Get<Thread>("ResultThread");
             Assert.True(io.IsAlive && result.IsAlive);
@@ -244,7 +372,7 @@ namespace BRITETO.Tests
         [Fact]
         public void NonSquarePixelsScaleThePocketAndDieByTheirOwnAxis()
         {
-            using (var host = new HostedForm())
+            using (var host = Start())
             using (TcpClient handler = Connect(host))
             {
                 SurfaceRecipe();
@@ -266,7 +394,7 @@ namespace BRITETO.Tests
         [Fact]
         public void FiveSOffsetScalesYByThePixelHeight()
         {
-            using (var host = new HostedForm())
+            using (var host = Start())
             {
                 SurfaceRecipe();
                 SMMain.r_IsWith5SFeature = true;
