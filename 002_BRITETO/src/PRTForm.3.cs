@@ -533,10 +533,8 @@ namespace BRITETO
             // The bitmap is opened only to read its size and pixel format. The vision image loads
             // the file again on its own.
             bitmapOpen = new Bitmap(ImagePath);
-            // Lower-casing the path makes the extension check case-insensitive; the lowered path
-            // is also the one passed to Load.
-            ImagePath = ImagePath.ToLower();
-            if (ImagePath.EndsWith(".bmp"))
+            // The extension check ignores case; the path is passed to Load as it is.
+            if (ImagePath.EndsWith(".bmp", System.StringComparison.OrdinalIgnoreCase))
             {
                 if ((bitmapOpen.Width == m_CameralinkImageWidth) && (bitmapOpen.Height == m_CameralinkImageLength))
                 {
@@ -548,7 +546,7 @@ namespace BRITETO
                     VisionCommon.SMMain.SendStatusMsg("Bump and Side Wall : Fail to Open Image. Image Resolution is not  " + m_CameralinkImageWidth + " X " + m_CameralinkImageLength);
                 }
             }//end of .bmp format
-            else if (ImagePath.EndsWith(".jpg"))
+            else if (ImagePath.EndsWith(".jpg", System.StringComparison.OrdinalIgnoreCase))
             {
                 if ((bitmapOpen.Width == m_CameralinkImageWidth) && (bitmapOpen.Height == m_CameralinkImageLength))
                 {
@@ -584,8 +582,7 @@ namespace BRITETO
         {
 
             bitmapOpen = new Bitmap(ImagePath);
-            ImagePath = ImagePath.ToLower();
-            if (ImagePath.EndsWith(".bmp"))
+            if (ImagePath.EndsWith(".bmp", System.StringComparison.OrdinalIgnoreCase))
             {
                 if ((bitmapOpen.Width == m_CameralinkImageWidth) && (bitmapOpen.Height == m_CameralinkImageLength))
                 {
@@ -597,7 +594,7 @@ namespace BRITETO
                     VisionCommon.SMMain.SendStatusMsg("Bump and Side Wall : Fail to Open Image. Image Resolution is not  " + m_CameralinkImageWidth + " X " + m_CameralinkImageLength);
                 }
             }//end of .bmp format
-            else if (ImagePath.EndsWith(".jpg"))
+            else if (ImagePath.EndsWith(".jpg", System.StringComparison.OrdinalIgnoreCase))
             {
                 if ((bitmapOpen.Width == m_CameralinkImageWidth) && (bitmapOpen.Height == m_CameralinkImageLength))
                 {
@@ -628,8 +625,7 @@ namespace BRITETO
         {
 
             bitmapOpen = new Bitmap(ImagePath);
-            ImagePath = ImagePath.ToLower();
-            if (ImagePath.EndsWith(".bmp"))
+            if (ImagePath.EndsWith(".bmp", System.StringComparison.OrdinalIgnoreCase))
             {
                 if ((bitmapOpen.Width == m_CameralinkImageWidth) && (bitmapOpen.Height == m_CameralinkImageLength))
                 {
@@ -641,7 +637,7 @@ namespace BRITETO
                     VisionCommon.SMMain.SendStatusMsg("Bump and Side Wall : Fail to Open Image. Image Resolution is not  " + m_CameralinkImageWidth + " X " + m_CameralinkImageLength);
                 }
             }//end of .bmp format
-            else if (ImagePath.EndsWith(".jpg"))
+            else if (ImagePath.EndsWith(".jpg", System.StringComparison.OrdinalIgnoreCase))
             {
                 if ((bitmapOpen.Width == m_CameralinkImageWidth) && (bitmapOpen.Height == m_CameralinkImageLength))
                 {
@@ -672,8 +668,7 @@ namespace BRITETO
         {
 
             bitmapOpen = new Bitmap(ImagePath);
-            ImagePath = ImagePath.ToLower();
-            if (ImagePath.EndsWith(".bmp"))
+            if (ImagePath.EndsWith(".bmp", System.StringComparison.OrdinalIgnoreCase))
             {
                 if ((bitmapOpen.Width == m_CameralinkImageWidth) && (bitmapOpen.Height == m_CameralinkImageLength))
                 {
@@ -685,7 +680,7 @@ namespace BRITETO
                     VisionCommon.SMMain.SendStatusMsg("Bump & Side Wall : Fail to Open Image. Image Resolution is not  " + m_CameralinkImageWidth + " X " + m_CameralinkImageLength);
                 }
             }//end of .bmp format
-            else if (ImagePath.EndsWith(".jpg"))
+            else if (ImagePath.EndsWith(".jpg", System.StringComparison.OrdinalIgnoreCase))
             {
                 if ((bitmapOpen.Width == m_CameralinkImageWidth) && (bitmapOpen.Height == m_CameralinkImageLength))
                 {

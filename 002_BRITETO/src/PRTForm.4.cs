@@ -22,11 +22,9 @@ namespace BRITETO
             // bitmapOpen field keeps whatever it held before. Any extension other than .bmp or
             // .jpg loads nothing and reports nothing.
             bitmapOpen = new System.Drawing.Bitmap(ImagePath);
-            // Lower-casing lets the extension test match .BMP or .JPG. The lowered path is also
-            // what gets passed to Load.
-            ImagePath = ImagePath.ToLower();
+            // The extension test matches .BMP or .JPG too; the path is passed to Load as it is.
 
-            if (ImagePath.EndsWith(".bmp"))
+            if (ImagePath.EndsWith(".bmp", System.StringComparison.OrdinalIgnoreCase))
             {
                 if (bitmapOpen.Width == m_CameralinkImageWidth && bitmapOpen.Height == m_CameralinkImageLength)
                 {
@@ -40,7 +38,7 @@ namespace BRITETO
 
 
             }
-            else if (ImagePath.EndsWith(".jpg"))//load jpg
+            else if (ImagePath.EndsWith(".jpg", System.StringComparison.OrdinalIgnoreCase))//load jpg
             {
                 if (bitmapOpen.Width == m_CameralinkImageWidth && bitmapOpen.Height == m_CameralinkImageLength)
                 {

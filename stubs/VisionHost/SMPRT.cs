@@ -436,7 +436,7 @@ namespace VisionCommon
         public static int SWBackChipHorizontalFilSize;
         public static int SWBackChipVerticalFilSize;
         public static IntPtr SWBottomHandle;
-        public static int SWBottomIntensityDifference;
+        public static int SWBottomIntensityDifference = 50;
         public static IntPtr SWChipBottomHandle;
         public static int SWChipHorizontalFilSize;
         public static IntPtr SWChipLeftHandle;
@@ -449,12 +449,12 @@ namespace VisionCommon
         public static IntPtr SWCrackRightHandle;
         public static IntPtr SWCrackTopHandle;
         public static IntPtr SWLeftHandle;
-        public static int SWLeftIntensityDifference;
+        public static int SWLeftIntensityDifference = 50;
         public static IntPtr SWRightHandle;
-        public static int SWRightIntensityDifference;
+        public static int SWRightIntensityDifference = 50;
         public static int SWSideTolerancePX;
         public static IntPtr SWTopHandle;
-        public static int SWTopIntensityDifference;
+        public static int SWTopIntensityDifference = 50;
         public static int tempCameraResolutionHeight;
         public static int tempCameraResolutionWidth;
         public static TemplateInfo[] Template = NewTemplates();

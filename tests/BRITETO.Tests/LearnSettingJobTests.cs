@@ -198,7 +198,11 @@ namespace BRITETO.Tests
                 folder = host.Folder;
             }
             using (var host = new HostedForm(folder))
+            {
+                // The vision program loads the module's stored settings after creating it.
+                host.Call("LoadFormSetting");
                 Assert.Equal(double.Parse(pitch) * 10, host.VP.Calibration.PixelWidth_um, 2);
+            }
         }
 
         [Fact]
@@ -297,8 +301,8 @@ namespace BRITETO.Tests
                 SMMain.IsInspectChipWithAutoThreshold = true;
                 try
                 {
+                    host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
                     host.Call("FiveSSettingBtn_Click", host.Form, EventArgs.Empty);
-                    UI(host, () => host.Get<Control>("m_side_wall_auto_setting").GetType().GetMethod("LoadSetting").Invoke(host.Get<Control>("m_side_wall_auto_setting"), null));
                     Assert.Equal("150", Control<TextBox>(host.Get<Control>("m_side_wall_auto_setting"), "txbMinThickness").Text);
                 }
                 finally { SMMain.IsInspectChipWithAutoThreshold = false; }

@@ -66,6 +66,7 @@ namespace BRITETO.User_Interface
 
             // Unit Thickness 
             chbUnithickness4Sides.Checked = m_enable_thickness_check;
+            txbMinThickness.Text          = m_min_thickness.ToString();
             txbMaxThickness.Text          = m_max_thickness.ToString();
             txbThicknessPartition.Text    = m_no_partition.ToString();
             txbThicknessDiff.Text         = m_thickness_diff.ToString();
