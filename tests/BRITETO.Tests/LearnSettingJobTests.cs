@@ -62,6 +62,12 @@ namespace BRITETO.Tests
             Assert.True((bool)host.Form.Invoke(done));
         }
 
+        // Closes the windows a job left open, so that the next test sees only its own.
+        private static void CloseOthers(HostedForm host)
+        {
+            UI(host, () => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != host.Form).ToArray()) f.Dispose(); });
+        }
+
         private static void UI(HostedForm host, Action action)
         {
             host.Form.Invoke(action);
@@ -73,34 +79,16 @@ namespace BRITETO.Tests
             return File.Exists(path) ? File.ReadAllText(path) : "";
         }
 
-        // A die: a bright textured rectangle on a dark pocket, at the camera's size.
-        private static string DieImage(HostedForm host)
-        {
-            int w = host.Get<int>("m_CameralinkImageWidth"), h = host.Get<int>("m_CameralinkImageLength");
-            string path = Path.Combine(host.Folder, "die.bmp");
-            using (var bmp = new Bitmap(w, h))
-            {
-                using (Graphics g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(Color.FromArgb(20, 20, 20));
-                    g.FillRectangle(Brushes.White, w / 3, h / 3, w / 3, h / 3);
-                    for (int i = 0; i < 8; i++) g.FillRectangle(Brushes.Gray, w / 3 + 10 + i * w / 30, h / 3 + 10, w / 60, h / 20);
-                }
-                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
-            }
-            return path;
-        }
-
         [Fact]
         public void LearntTemplateIsKeptShownAndLoadsAtNextStart()
         {
             string folder;
             SMPRT.m_SnapMode = SnapMode.Normal;
-            SMPRT.ProductionMode = eProductionMode.SurfaceCrack;
+            SMMain.r_IsWith5SFeature = false;
             using (var host = new HostedForm())
             {
                 folder = host.Folder;
-                host.Call("LoadImage", DieImage(host));
+                host.Call("LoadImage", host.MakeImage("die"));
                 Assert.Contains("Learn Package", Click(host, "LearnTSBtn_Click", "Learn"));
                 Assert.True(File.Exists(SMPath.PRT.Package.MainFolder(0) + "\\5S\\Learn(Middle).MCH"));
                 Assert.Contains("Template 1 Learnt", Log(host, "Status"));
@@ -114,6 +102,7 @@ namespace BRITETO.Tests
                 Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
                 Assert.Equal(new[] { 0 }, SMPRT.InspectionTemplate.Cast<int>().ToArray());
             }
+            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]
@@ -121,7 +110,7 @@ namespace BRITETO.Tests
         {
             using (var host = new HostedForm())
             {
-                host.Call("LoadImage", DieImage(host));
+                host.Call("LoadImage", host.MakeImage("die"));
                 Click(host, "TSBLearnEmpty_Click", "Learn");
                 Assert.True(File.Exists(SMPath.PRT.EmptyPocket.EmptyBMP()));
                 // The learnt reference is loaded into the train picture (the template refresh then shows the templates).
@@ -149,6 +138,7 @@ namespace BRITETO.Tests
                 Assert.True(host.Get<Form>("m_BGASettingForm").Visible);
                 host.Call("btnBGAResult_Click", host.Form, EventArgs.Empty);
                 Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "BGAResultForm");
+                CloseOthers(host);
             }
         }
 
@@ -164,6 +154,7 @@ namespace BRITETO.Tests
                 Assert.Equal("tpSettingMain", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
                 host.Call("btnSubROIs_Click", host.Form, EventArgs.Empty);
                 Assert.Equal("tpInfoSubROIs", Control<TabControl>(host.Form, "tcInfo").SelectedTab.Name);
+                CloseOthers(host);
             }
         }
 
@@ -195,6 +186,10 @@ namespace BRITETO.Tests
                 Assert.Equal(double.Parse(pitch) * 10, host.VP.Calibration.PixelWidth_um, 2);
                 Assert.Contains((double.Parse(pitch) * 10).ToString("0.0000"), Control<Label>(host.Form, "CalibrationLbl").Text);
                 Assert.Contains("Pitch Result", Click(host, "btnCalVerifaction_Click", "Close"));
+                // The circle gauges take over from measure and calibrate, with the threshold typed in.
+                UI(host, () => { Control<CheckBox>(host.Form, "ShowCircleGaugeChkBox").Checked = true; Control<TextBox>(host.Form, "RecGThresTxtBox").Text = "40"; });
+                Assert.False(Control<Button>(host.Form, "btnCalibrate").Enabled);
+                Assert.Equal(40u, host.VP.CalibrationCircleGauge2.Threshold);
                 folder = host.Folder;
             }
             using (var host = new HostedForm(folder))
@@ -248,12 +243,14 @@ namespace BRITETO.Tests
             using (var host = new HostedForm())
             {
                 folder = host.Folder;
+                SMPRT.IsSettingMode = false;
                 host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
                 UI(host, () => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "77");
                 Assert.Equal("", Click(host, "btnSaveSettings_Click", "OK"));
                 Assert.Equal(0.77f, SMPRT.m_fPassScore, 3);
             }
             SMPRT.m_fPassScore = 0.5f;
+            SMPRT.IsSettingMode = false;
             using (var host = new HostedForm(folder))
                 Assert.Equal("77", Control<TextBox>(host.Form, "SetScoreTxtBox").Text);
         }
@@ -301,11 +298,13 @@ namespace BRITETO.Tests
                 SMMain.IsInspectChipWithAutoThreshold = true;
                 try
                 {
+                    SMPRT.IsSettingMode = false;
                     host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
                     host.Call("FiveSSettingBtn_Click", host.Form, EventArgs.Empty);
+                    Console.WriteLine("DBG " + SMPRT.MinThickness + " " + SMMain.IsInspectChipWithAutoThreshold + " " + SMPRT.IsSettingMode + " " + string.Join(",", host.Get<Control>("m_side_wall_auto_setting").Controls.Find("txbMinThickness", true).Select(c => c.Parent.Parent + "=" + c.Text)));
                     Assert.Equal("150", Control<TextBox>(host.Get<Control>("m_side_wall_auto_setting"), "txbMinThickness").Text);
                 }
-                finally { SMMain.IsInspectChipWithAutoThreshold = false; }
+                finally { SMMain.IsInspectChipWithAutoThreshold = SMPRT.IsSettingMode = false; }
             }
         }
 
@@ -327,6 +326,7 @@ namespace BRITETO.Tests
                 Assert.True(host.Get<ToolStripItem>("LearnTSBtn").Available);
                 Assert.False(host.Get<ToolStripItem>("SettingTSBtn").Available);
                 Assert.False(Control<TextBox>(host.Form, "SetScoreTxtBox").Enabled);
+                SMMain.IsSameSettings = false;
             }
         }
     }

@@ -131,7 +131,12 @@ namespace BRITETO.Tests
             handler.ReceiveTimeout = 20000;
             var buffer = new byte[length];
             int n = 0;
-            while (n < length) n += handler.GetStream().Read(buffer, n, length - n);
+            while (n < length)
+            {
+                int read = handler.GetStream().Read(buffer, n, length - n);
+                Assert.True(read > 0, "the module closed the socket");
+                n += read;
+            }
             return Encoding.ASCII.GetString(buffer);
         }
 
@@ -275,10 +280,21 @@ namespace BRITETO.Tests
                 host.Call("LoadImage5SBL", view("chipbl", 1, 4, new Rectangle(40, 100, 8, 12)));
                 host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
                 string chip = host.Get<string>("m_strProductionMessage");
+                // The same unit from the handler in the new sequence (EntryMethodNew, ProcessResultNew).
+                string newSequence;
+                using (TcpClient handler = Connect(host))
+                {
+                    SMPRT.IsNewBSWSequence = true;
+                    SMPRT.m_bIOProduction = SMPRT.m_bEntryMethod = true;
+                    newSequence = ReadResult(handler);
+                    for (int i = 0; i < 500 && SMPRT.m_bEntryMethod; i++) Thread.Sleep(10);
+                    SMPRT.IsNewBSWSequence = false;
+                }
                 SMPRT.m_SnapMode = snap;
                 SMMain.r_IsWith5SFeature = false;
                 Assert.Equal("03P", good.Substring(0, 3));
                 Assert.Equal("03H", chip.Substring(0, 3));
+                Assert.Equal("03H", newSequence.Substring(0, 3));
             }
         }
 
@@ -317,7 +333,7 @@ namespace BRITETO.Tests
                     closer.Tick += (s, e) =>
                     {
                         foreach (Form f in Application.OpenForms)
-                            if (f != host.Form) { shown = f.Text; closer.Stop(); f.Close(); break; }
+                            if (f.Text == "Repeatability Test") { shown = f.Text; closer.Stop(); f.Close(); break; }
                     };
                     closer.Start();
                 }));
