@@ -272,7 +272,7 @@ namespace BRITETO
                             SMPRT.FSResult[2] = VisionCategory.Reject;
                             if (SMPRT.IsFailThicknessDiff[1])
                             {
-                                SMMain.SendStatusMsg("Bump and Side Wall : Up Unit Thickness difference is " + (SMPRT.fUpThickness * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00μm"));
+                                SMMain.SendStatusMsg("Bump and Side Wall : Up Unit Thickness difference is " + (SMPRT.fUpThickness * m_VPPRT.Calibration.PixelHeight_um).ToString("0.00μm"));
                             }
                             else
                             {
@@ -316,7 +316,7 @@ namespace BRITETO
                             SMPRT.FSResult[4] = VisionCategory.Reject;
                             if (SMPRT.IsFailThicknessDiff[3])
                             {
-                                SMMain.SendStatusMsg("Bump and Side Wall : Down Unit Thickness difference is " + (SMPRT.fDownThickness * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00μm"));
+                                SMMain.SendStatusMsg("Bump and Side Wall : Down Unit Thickness difference is " + (SMPRT.fDownThickness * m_VPPRT.Calibration.PixelHeight_um).ToString("0.00μm"));
                             }
                             else
                             {

@@ -539,11 +539,8 @@ namespace BRITETO
                                 {
                                     if (bIsFailCheckContamLength)
                                     {
-                                        // The logged length is scaled by pixel width, while the
-                                        // comparison above uses pixel height. The two numbers can
-                                        // differ with non-square pixels.
                                         SMMain.SendStatusMsg(string.Format("Bump and Side Wall : Contamination Fail. Current Die Contamination Length: {0}um, Setting Contamination Length: {1}um",
-                                                                (int)(m_VPPRT.CurrentDieInfo.ContamLength * m_VPPRT.Calibration.PixelWidth_um * SMPRT.Template[SMPRT.TemplateNo].PixelSensitivity),
+                                                                (int)(m_VPPRT.CurrentDieInfo.ContamLength * m_VPPRT.Calibration.PixelHeight_um * SMPRT.Template[SMPRT.TemplateNo].PixelSensitivity),
                                                                 SMPRT.Template[SMPRT.TemplateNo].ContamLengthValue.ToString()));
                                     }
                                 }
@@ -619,7 +616,7 @@ namespace BRITETO
                                         if (bIsFailCheckContamLength2nd)
                                         {
                                             SMMain.SendStatusMsg(string.Format("Bump and Side Wall : 2nd Snap Contamination Fail. Current Die Contamination Length: {0}um, Setting Contamination Length: {1}um",
-                                                                    (int)(m_VPPRT.CurrentDieInfo.ContamLength2nd * m_VPPRT.Calibration.PixelWidth_um * SMPRT.Template[SMPRT.TemplateNo].PixelSensitivity),
+                                                                    (int)(m_VPPRT.CurrentDieInfo.ContamLength2nd * m_VPPRT.Calibration.PixelHeight_um * SMPRT.Template[SMPRT.TemplateNo].PixelSensitivity),
                                                                     SMPRT.Template[SMPRT.TemplateNo].ContamLength2ndValue.ToString()));
                                         }
                                     }
@@ -982,7 +979,7 @@ namespace BRITETO
                             {
                                 SMPRT.FSResult[2] = VisionCategory.SCORE;
 
-                                if (SMPRT.IsFailThicknessDiff[1]) { SMMain.SendStatusMsg("Bump and Side Wall : Up Unit Thickness difference is " + (SMPRT.fUpThickness * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00μm")); }
+                                if (SMPRT.IsFailThicknessDiff[1]) { SMMain.SendStatusMsg("Bump and Side Wall : Up Unit Thickness difference is " + (SMPRT.fUpThickness * m_VPPRT.Calibration.PixelHeight_um).ToString("0.00μm")); }
                                 else { SMMain.SendStatusMsg("Bump and Side Wall : Up Unit Thickness Fail."); }
                             }
                         }
@@ -1030,7 +1027,7 @@ namespace BRITETO
                             {
                                 SMPRT.FSResult[4] = VisionCategory.SCORE;
 
-                                if (SMPRT.IsFailThicknessDiff[3]) { SMMain.SendStatusMsg("Bump and Side Wall : Down Unit Thickness difference is " + (SMPRT.fDownThickness * m_VPPRT.Calibration.PixelWidth_um).ToString("0.00μm")); }
+                                if (SMPRT.IsFailThicknessDiff[3]) { SMMain.SendStatusMsg("Bump and Side Wall : Down Unit Thickness difference is " + (SMPRT.fDownThickness * m_VPPRT.Calibration.PixelHeight_um).ToString("0.00μm")); }
                                 else { SMMain.SendStatusMsg("Bump and Side Wall : Down Unit Thickness Fail."); }
                             }
                         }

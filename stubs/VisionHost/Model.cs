@@ -280,7 +280,14 @@ namespace VisionCommon
         }
 
         // The module's Graphics carry its display scale, so everything is drawn in image coordinates.
-        public void Redraw(Graphics g) { bwMain.Draw(g); DrawDies(g); }
+        public void Redraw(Graphics g)
+        {
+            bwMain.Draw(g);
+            DrawDies(g);
+            // The ROIs being edited in setup mode: the zoom ROI, or the search ROIs.
+            if (SMPRT.IsDrawZoomROI) ZoomROI.DrawFrame(g, new ERGBColor(255, 255, 0), true, 1f, 1f);
+            if (SMMain.IsShowSearchROI) foreach (EROIBW8 roi in FSSearchROI) if (roi.Width > 0) roi.DrawFrame(g, new ERGBColor(0, 128, 255), true, 1f, 1f);
+        }
         public void Redraw2nd(Graphics g) { bwMain2nd.Draw(g); }
         public void Redraw3rd(Graphics g) { bwMain5S.Draw(g); }
         public void Redraw5SBL(Graphics g) { bwMain5SBL.Draw(g); }

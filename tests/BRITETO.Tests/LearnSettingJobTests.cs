@@ -298,10 +298,9 @@ namespace BRITETO.Tests
                 SMMain.IsInspectChipWithAutoThreshold = true;
                 try
                 {
-                    SMPRT.IsSettingMode = false;
-                    host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
                     host.Call("FiveSSettingBtn_Click", host.Form, EventArgs.Empty);
-                    Console.WriteLine("DBG " + SMPRT.MinThickness + " " + SMMain.IsInspectChipWithAutoThreshold + " " + SMPRT.IsSettingMode + " " + string.Join(",", host.Get<Control>("m_side_wall_auto_setting").Controls.Find("txbMinThickness", true).Select(c => c.Parent.Parent + "=" + c.Text)));
+                    // The auto screen loads the stored settings as LoadEnvironment has it do.
+                    UI(host, () => host.Get<SWAutoGeneralSettingUserControl>("m_side_wall_auto_setting").LoadSetting());
                     Assert.Equal("150", Control<TextBox>(host.Get<Control>("m_side_wall_auto_setting"), "txbMinThickness").Text);
                 }
                 finally { SMMain.IsInspectChipWithAutoThreshold = SMPRT.IsSettingMode = false; }

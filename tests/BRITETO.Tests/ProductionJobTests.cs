@@ -93,14 +93,14 @@ namespace BRITETO.Tests
     public class ProductionJobTests
     {
         /// <summary>The module on a quarter of the sensor, which keeps each inspection short.</summary>
-        private static HostedForm Start()
+        internal static HostedForm Start()
         {
             return new HostedForm(configure: () => SMPRT.m_FOVMode = FOVMode.FOV_25);
         }
 
-        private static readonly Brush Pocket = new SolidBrush(Color.FromArgb(30, 30, 30));
+        internal static readonly Brush Pocket = new SolidBrush(Color.FromArgb(30, 30, 30));
 
-        private static void SurfaceRecipe()
+        internal static void SurfaceRecipe()
         {
             SMMain.r_IsWith5SFeature = false;
             SMMain.r_IsWith5SSurfaceInspection = true;
@@ -125,7 +125,7 @@ namespace BRITETO.Tests
         }
 
         /// <summary>The handler's side of the socket: connects to the module and reads one 16-character result.</summary>
-        private static string ReadResult(TcpClient handler, int length = 16)
+        internal static string ReadResult(TcpClient handler, int length = 16)
         {
             handler.Client.Blocking = true;
             handler.ReceiveTimeout = 20000;
@@ -140,7 +140,7 @@ namespace BRITETO.Tests
             return Encoding.ASCII.GetString(buffer);
         }
 
-        private static TcpClient Connect(HostedForm host)
+        internal static TcpClient Connect(HostedForm host)
         {
             var handler = new TcpClient("127.0.0.1", 9003);
             SynServerComm server = host.Get<SynServerComm>("m_WinsockServer");
@@ -184,7 +184,7 @@ namespace BRITETO.Tests
             }
         }
 
-        private static string Inspect(HostedForm host, string image)
+        internal static string Inspect(HostedForm host, string image)
         {
             host.Call("LoadImage", image);
             SMPRT.m_bIOProduction = SMPRT.m_bEntryMethod = true;
