@@ -22,6 +22,7 @@ namespace VisionHostExample
             using (PRTForm form = new PRTForm())
             {
                 form.Location = new System.Drawing.Point(0, 0);
+                form.LoadFormSetting(); // the stored calibration, templates and settings
                 Application.Run(form);
                 // The program's exit: the module's threads and its socket to the handler, then the stop signal.
                 form.ClosePRTThread();
