@@ -10,7 +10,10 @@ for proj in tests/*/*.csproj; do
   if grep -q '<TargetFramework>net48<' "$proj"; then
     name=$(basename "$proj" .csproj)
     runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-    xvfb-run -a mono "$runner" "$(dirname "$proj")/bin/Debug/net48/$name.dll" -noappdomain
+    # One process per test class: each class starts the module with the host's process-wide state.
+    for class in $(grep -ho 'class [A-Za-z]*Tests\b' "$(dirname "$proj")"/*.cs | sort -u | cut -d' ' -f2); do
+      timeout 600 xvfb-run -a mono "$runner" "$(dirname "$proj")/bin/Debug/net48/$name.dll" -noappdomain -class "$name.$class"
+    done
   else
     dotnet test "$proj" --no-build
   fi
