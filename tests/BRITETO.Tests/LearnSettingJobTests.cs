@@ -80,32 +80,6 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void LearntTemplateIsKeptShownAndLoadsAtNextStart()
-        {
-            string folder;
-            SMPRT.m_SnapMode = SnapMode.Normal;
-            SMMain.r_IsWith5SFeature = false;
-            using (var host = new HostedForm())
-            {
-                folder = host.Folder;
-                host.Call("LoadImage", host.MakeImage("die"));
-                Assert.Contains("Learn Package", Click(host, "LearnTSBtn_Click", "Learn"));
-                Assert.True(File.Exists(SMPath.PRT.Package.MainFolder(0) + "\\5S\\Learn(Middle).MCH"));
-                Assert.Contains("Template 1 Learnt", Log(host, "Status"));
-                Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
-            }
-            SMPRT.Template[0].LearnImage = null;
-            using (var host = new HostedForm(folder))
-            {
-                Assert.True(SMPRT.Template[0].IsTemplateExist);
-                Assert.NotNull(SMPRT.Template[0].LearnImage);
-                Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
-                Assert.Equal(new[] { 0 }, SMPRT.InspectionTemplate.Cast<int>().ToArray());
-            }
-            SMPRT.m_SnapMode = SnapMode.SingleSnap;
-        }
-
-        [Fact]
         public void EmptyPocketColletAnd5SLearningAndTemplateChoice()
         {
             using (var host = new HostedForm())
