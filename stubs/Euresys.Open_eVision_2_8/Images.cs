@@ -214,7 +214,8 @@ namespace Euresys.Open_eVision_2_8
         /// <summary>Loads a BMP (or any file System.Drawing reads), converted to grey levels.</summary>
         public void Load(string path)
         {
-            using (Bitmap src = new Bitmap(path))
+            // GDI+ opens the file itself: the full path is the one the file calls see (with the module's backslashes mapped).
+            using (Bitmap src = new Bitmap(System.IO.Path.GetFullPath(path)))
             using (Bitmap bmp = new Bitmap(src.Width, src.Height, PixelFormat.Format32bppArgb))
             {
                 using (Graphics g = Graphics.FromImage(bmp)) g.DrawImage(src, 0, 0, src.Width, src.Height);
@@ -236,7 +237,7 @@ namespace Euresys.Open_eVision_2_8
         {
             string ext = System.IO.Path.GetExtension(path).ToLowerInvariant();
             ImageFormat format = ext == ".jpg" || ext == ".jpeg" ? ImageFormat.Jpeg : ext == ".png" ? ImageFormat.Png : ImageFormat.Bmp;
-            using (Bitmap bmp = ToBitmap()) bmp.Save(path, format);
+            using (Bitmap bmp = ToBitmap()) bmp.Save(System.IO.Path.GetFullPath(path), format);
         }
 
         public override void Dispose()

@@ -41,9 +41,11 @@ namespace VisionCommon
         private readonly EROIBW8 m_roi;
 
         public LearnPackageForm(EROIBW8 trainROI, VisionCode code, float pixelSensitivity, int views, float pixelWidth_um, float pixelHeight_um, int imageWidth, int imageHeight)
-            : base("Learn Package", "Learn template " + (SMPRT.TemplateNo + 1) + " from a " + trainROI.Width + " x " + trainROI.Height + " pixel region?")
+            : base("Learn Package", "Learn template " + (SMPRT.TemplateNo + 1) + " from the middle " + trainROI.Width / 4 + " x " + trainROI.Height / 4 + " pixels?")
         {
-            m_roi = trainROI;
+            // The operator draws the train region in the vision program; here it is the middle of the image, under the crosshair.
+            m_roi = new EROIBW8();
+            m_roi.Attach(trainROI, trainROI.Width * 3 / 8, trainROI.Height * 3 / 8, trainROI.Width / 4, trainROI.Height / 4);
             AddButton("Cancel", () => { });
             AddButton("Learn", Learn);
         }
@@ -73,7 +75,7 @@ namespace VisionCommon
             var gauge = new IniFile(folder + "\\5S\\RectGauge(Middle).EGC");
             gauge.WriteFields("Gauge", typeof(ERectangleGauge), template.FSRectGauge[0]);
             gauge.Save();
-            using (var bitmap = new Bitmap(folder + "\\5S\\Learn(Middle).bmp")) template.LearnImage = new Bitmap(bitmap);
+            using (var bitmap = new Bitmap(Path.GetFullPath(folder + "\\5S\\Learn(Middle).bmp"))) template.LearnImage = new Bitmap(bitmap);
             SMMain.IsLearn = true;
         }
     }

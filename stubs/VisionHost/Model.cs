@@ -556,7 +556,7 @@ namespace VisionCommon
         public void LoadLearnImage(string path, bool keepFileOpen)
         {
             Require(path);
-            using (var image = Image.FromFile(path)) LearnImage = new Bitmap(image);
+            using (var image = Image.FromFile(Path.GetFullPath(path))) LearnImage = new Bitmap(image);
         }
 
         public void LoadSubROI(EImageBW8 image, string folder) { subROIs.Load(image, folder); }

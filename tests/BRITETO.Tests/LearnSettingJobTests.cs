@@ -80,6 +80,69 @@ namespace BRITETO.Tests
         }
 
         [Fact]
+        public void LearntTemplateIsKeptShownAndLoadsAtNextStart()
+        {
+            string folder;
+            SMPRT.m_SnapMode = SnapMode.Normal;
+            SMMain.r_IsWith5SFeature = false;
+            using (var host = new HostedForm())
+            {
+                folder = host.Folder;
+                host.Call("LoadImage", host.MakeImage("die"));
+                Assert.Contains("Learn Package", Click(host, "LearnTSBtn_Click", "Learn"));
+                Assert.True(File.Exists(SMPath.PRT.Package.MainFolder(0) + "\\5S\\Learn(Middle).MCH"));
+                Assert.Contains("Template 1 Learnt", Log(host, "Status"));
+                Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
+            }
+            SMPRT.Template[0].LearnImage = null;
+            using (var host = new HostedForm(folder))
+            {
+                Assert.True(SMPRT.Template[0].IsTemplateExist);
+                Assert.NotNull(SMPRT.Template[0].LearnImage);
+                Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
+                Assert.Equal(new[] { 0 }, SMPRT.InspectionTemplate.Cast<int>().ToArray());
+            }
+            SMPRT.m_SnapMode = SnapMode.SingleSnap;
+        }
+
+        [Fact]
+        public void InspectionTakesTheLearntTemplateThatMatchesTheDieBest()
+        {
+            SMPRT.m_SnapMode = SnapMode.Normal;
+            using (var host = ProductionJobTests.Start())
+            {
+                ProductionJobTests.SurfaceRecipe();
+                SMPRT.TemplateCount = Math.Max(2, SMPRT.TemplateCount);
+                // The search region round the middle of the image, where the die and the learnt region lie.
+                string[] search = { "100", "100", "312", "312" };
+                for (int i = 0; i < 4; i++) SMPRT.r_SearchROIPadArray[0, i] = search[i];
+                SMPRT.IsSetSideWallSearchROI = true;
+                Until(host, () => host.VP.FSSearchROI[0].OrgX == 100);
+                string checkered = host.MakeImage("die");
+                string striped = host.MakeImage("striped", (g, d) => { for (int x = d.Left; x < d.Right; x += 16) g.FillRectangle(Brushes.White, x, d.Top, 8, d.Height); });
+                // Template 1 from the checkered die, template 2 from the striped one (the template dialog picks the number).
+                SMPRT.TemplateNo = 0;
+                host.Call("LoadImage", checkered);
+                Click(host, "LearnTSBtn_Click", "Learn");
+                SMPRT.TemplateNo = 1;
+                host.Call("LoadImage", striped);
+                Click(host, "LearnTSBtn_Click", "Learn");
+                Assert.Equal(new[] { 0, 1 }, SMPRT.InspectionTemplate.Cast<int>().ToArray());
+                // The new sequence sorts the templates before the inspection.
+                SMPRT.IsNewBSWSequence = true;
+                int[] chosen = new[] { checkered, striped }.Select(image =>
+                {
+                    host.Call("LoadImage", image);
+                    host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
+                    return SMPRT.TemplateNo;
+                }).ToArray();
+                SMPRT.IsNewBSWSequence = false;
+                Assert.Equal(new[] { 0, 1 }, chosen);
+            }
+            SMPRT.m_SnapMode = SnapMode.SingleSnap;
+        }
+
+        [Fact]
         public void EmptyPocketColletAnd5SLearningAndTemplateChoice()
         {
             using (var host = new HostedForm())
