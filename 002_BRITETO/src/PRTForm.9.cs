@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using Microsoft.VisualBasic;
 using Common;
+using Euresys;
 using SideWallComponent;
 using SideWallComponent.Component;
 

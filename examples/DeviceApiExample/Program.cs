@@ -6,7 +6,6 @@ using BRITETO.Models.ApiModels;
 using BRITETO.Models.ChangeModels;
 using BRITETO.Models.CommandModels;
 using BRITETO.Models.CommandModels.Parameters;
-using MemoryPack;
 
 const int deviceId = 7;
 const string key = "AAAABBBBCCCCDDDD";
@@ -25,7 +24,7 @@ Print("POST owner change", owner);
 
 // A file-list command's parameter, packed as a command carries it: Limit must be 1 to 5000.
 var parameter = new FileListCommandParameter { Path = "/var/log", Limit = 10000 };
-var valid = CommandParameterValidator.Validate(CommandType.FileList, MemoryPackSerializer.Serialize(parameter));
+var valid = CommandParameterValidator.Validate(CommandType.FileList, parameter.GetContent());
 Console.WriteLine($"FileList {{Path={parameter.Path}, Limit={parameter.Limit}}} valid: {valid}");
 
 static void Print<T>(string what, ApiOutput<T> output) =>

@@ -1,7 +1,6 @@
 // Stand-in for the MIE camera wrapper library (MIECameraWrapperProj): no camera is detected unless a host or test
 // attaches one. An attached camera hands out 8-bit frames of its AOI, cut from a frame the host gives (a Bitmap,
-// turned to grey) or, without one, from a generated pattern (a bright square "die" on a dark background), flipped
-// as it was told; it keeps the gain, exposure, AOI and flip values it is set to.
+// turned to grey), flipped as it was told; it keeps the gain, exposure, AOI and flip values it is set to.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -42,8 +41,8 @@ namespace MIECameraWrapperProj
             lock (m_cameras) return m_cameras[index];
         }
 
-        /// <summary>Used by a host or test to say that a camera is present; <paramref name="frame"/> may be null.</summary>
-        public MIECameraWrapper Attach(string serialNumber, int sensorWidth, int sensorHeight, Bitmap frame = null, ECameraType type = ECameraType.CAMERA_GIGE)
+        /// <summary>Used by a host or test to say that a camera is present, seeing <paramref name="frame"/>.</summary>
+        public MIECameraWrapper Attach(string serialNumber, int sensorWidth, int sensorHeight, Bitmap frame, ECameraType type = ECameraType.CAMERA_GIGE)
         {
             var camera = new MIECameraWrapper(serialNumber, sensorWidth, sensorHeight, frame, type);
             lock (m_cameras) m_cameras.Add(camera);
@@ -68,7 +67,7 @@ namespace MIECameraWrapperProj
             m_sensorHeight = sensorHeight;
             m_aoiWidth = (uint)sensorWidth;
             m_aoiHeight = (uint)sensorHeight;
-            m_sensor = frame != null ? Grey(frame, sensorWidth, sensorHeight) : Pattern(sensorWidth, sensorHeight);
+            m_sensor = Grey(frame, sensorWidth, sensorHeight);
         }
 
         public string SerialNumber { get; private set; }
@@ -128,16 +127,6 @@ namespace MIECameraWrapperProj
             Marshal.Copy(rows, 0, m_buffer, rows.Length);
             image = m_buffer;
             return true;
-        }
-
-        private static byte[] Pattern(int width, int height)
-        {
-            var pixels = new byte[width * height];
-            int x0 = width / 3, x1 = width - width / 3, y0 = height / 3, y1 = height - height / 3;
-            for (int y = 0; y < height; y++)
-                for (int x = 0; x < width; x++)
-                    pixels[y * width + x] = (byte)(x >= x0 && x < x1 && y >= y0 && y < y1 ? 200 : 30);
-            return pixels;
         }
 
         private static byte[] Grey(Bitmap frame, int width, int height)

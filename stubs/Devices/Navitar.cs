@@ -71,34 +71,13 @@ namespace Navitar
     public class NavitarControllerSingleton
     {
         private static readonly NavitarControllerSingleton s_instance = new NavitarControllerSingleton();
-        private readonly Dictionary<string, NavitarController> m_controllers = new Dictionary<string, NavitarController>();
 
         public static NavitarControllerSingleton GetInstance() => s_instance;
 
-        /// <summary>Number of boards attached (no USB bus is scanned; none unless the host attaches one).</summary>
-        public int GetTotalofDriver()
-        {
-            lock (m_controllers) return m_controllers.Count;
-        }
+        /// <summary>Number of boards attached: no USB bus is scanned, so none.</summary>
+        public int GetTotalofDriver() => 0;
 
-        /// <summary>The board on that port, or null when none is attached there.</summary>
-        public NavitarController GetController(string portName)
-        {
-            lock (m_controllers)
-            {
-                NavitarController controller;
-                return m_controllers.TryGetValue(portName, out controller) ? controller : null;
-            }
-        }
-
-        /// <summary>Used by a host or test to say that a lens board sits on the named port.</summary>
-        public NavitarController Attach(string portName)
-        {
-            lock (m_controllers)
-            {
-                if (!m_controllers.ContainsKey(portName)) m_controllers[portName] = new NavitarController(portName);
-                return m_controllers[portName];
-            }
-        }
+        /// <summary>The board on that port: none is attached.</summary>
+        public NavitarController GetController(string portName) => null;
     }
 }

@@ -55,7 +55,7 @@ namespace Euresys.Open_eVision_2_8
             int w = Math.Min(Math.Min(src1.Width, src2.Width), dst.Width), h = Math.Min(Math.Min(src1.Height, src2.Height), dst.Height);
             for (int y = 0; y < h; y++)
                 for (int x = 0; x < w; x++)
-                    dst[x, y] = op == EArithmeticLogicOperation.EInvert ? (byte)(255 - src1[x, y]) : src2[x, y] != 0 ? (byte)0 : src1[x, y];
+                    dst[x, y] = src2[x, y] != 0 ? (byte)0 : src1[x, y];
         }
 
         // Max (dilate) or min (erode) over a (2*hx+1) x (2*hy+1) box, clipped at the borders.

@@ -136,7 +136,6 @@ namespace Euresys.Open_eVision_2_8
         }
 
         public void Draw(Graphics graphics) { Draw(graphics, 1f, 1f); }
-        public void Draw(Graphics graphics, float zoom) { Draw(graphics, zoom, zoom); }
 
         /// <summary>Draws the pixels at the origin of the Graphics, scaled by zoomX and zoomY.</summary>
         public void Draw(Graphics graphics, float zoomX, float zoomY)
@@ -252,7 +251,6 @@ namespace Euresys.Open_eVision_2_8
     public class EBW8Vector : IDisposable
     {
         internal byte[] Values = new byte[0];
-        public int NumElements { get { return Values.Length; } }
         public void Dispose() { }
     }
 

@@ -114,7 +114,7 @@ namespace Euresys.Open_eVision_2_8
     public class EFoundPattern
     {
         public PointF Center;
-        public float Angle, Scale = 1, Score;
+        public float Angle, Score;
         public EQuadrangle Quadrangle;
     }
 
@@ -126,7 +126,6 @@ namespace Euresys.Open_eVision_2_8
         public uint MaxInstances = 1;
 
         public bool LearningDone { get { return m_pattern != null; } }
-        public void Learn(EROIBW8 pattern) { LearnPattern(pattern); }
 
         public EFoundPattern[] Find(EROIBW8 roi)
         {

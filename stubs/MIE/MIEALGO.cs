@@ -91,8 +91,7 @@ namespace MIEALGO
     {
         private readonly EImageBW8 m_image;
         private Rectangle m_search;
-        private float m_minScore, m_zoomX = 1, m_zoomY = 1;
-        private bool m_checkSubRoi;
+        private float m_minScore;
         private MatcherFinderInfo m_info;
         private readonly ERectangleGauge m_gauge = new ERectangleGauge();
         private EImageBW8 m_pattern = new EImageBW8();
@@ -105,9 +104,9 @@ namespace MIEALGO
         public void SetMinScore(float score) { m_minScore = score; }
         public void SetMinAngle(float angle) { }
         public void SetMaxAngle(float angle) { }
-        public void SetZoomRatio(float zoomX, float zoomY) { m_zoomX = zoomX; m_zoomY = zoomY; }
+        public void SetZoomRatio(float zoomX, float zoomY) { }
         public void SetTemplateInfo(IList templates, int count, bool isLearning, int templateNo) { }
-        public void SetCheckSubRoi(bool check) { m_checkSubRoi = check; }
+        public void SetCheckSubRoi(bool check) { }
 
         public bool Operate()
         {
@@ -156,8 +155,8 @@ namespace MIEALGO
 
         public bool IsSingleSnap = true;
         private EImageBW8 m_image, m_image2 = new EImageBW8(), m_rotated = new EImageBW8(), m_rotated2 = new EImageBW8();
-        private bool m_black, m_blackOut, m_checkIn, m_checkOut, m_accumulate, m_and, m_cornerBlack;
-        private int m_inThreshold = 128, m_cornerThreshold = 128, m_outThreshold = 128, m_outComp, m_minWidth, m_minLength, m_minLengthX;
+        private bool m_black, m_blackOut, m_checkIn, m_checkOut, m_and, m_cornerBlack, m_cornerInspect;
+        private int m_inThreshold = 128, m_cornerThreshold = 128, m_outThreshold = 128, m_outComp, m_minWidth, m_minLength;
         private float m_compL, m_compR, m_compT, m_compB, m_zoomX = 1, m_zoomY = 1, m_cornerDepth;
         private MatcherFinderInfo m_info;
         private ERectangleGauge m_gauge;
@@ -179,15 +178,15 @@ namespace MIEALGO
         public void SetCalibration(float pixelSize) { }
         public void SetRectangleGauge(ERectangleGauge gauge) { m_gauge = gauge; }
         public void SetAccumulateChipParam(float compensation, float depth, float length) { }
-        public void SetChipInAccumulate(bool accumulate) { m_accumulate = accumulate; }
+        public void SetChipInAccumulate(bool accumulate) { }
         public void SetZoomRatio(float zoomX, float zoomY) { m_zoomX = zoomX; m_zoomY = zoomY; }
-        public void SetUnitEdgeChip(int minWidth, int minLength, bool isAnd, int minLengthX) { m_minWidth = minWidth; m_minLength = minLength; m_and = isAnd; m_minLengthX = minLengthX; }
+        public void SetUnitEdgeChip(int minWidth, int minLength, bool isAnd, int minLengthX) { m_minWidth = minWidth; m_minLength = minLength; m_and = isAnd; }
         public void SetFlexibleChipArea(bool check, float value) { }
         public void SetFlexibleChipDepth(bool check, float value) { }
         public void SetFlexibleChipLength(bool check, float value) { }
         public void SetCheckChipOut(bool check) { m_checkOut = check; }
         public void SetChipOutSetting(int threshold, int compensation, bool black) { m_outThreshold = threshold; m_outComp = compensation; m_blackOut = black; }
-        public void SetIsInspectCornerChip(bool inspect, float maxEdgeDepth, bool black, bool display) { m_cornerDepth = maxEdgeDepth; m_cornerBlack = black; }
+        public void SetIsInspectCornerChip(bool inspect, float maxEdgeDepth, bool black, bool display) { m_cornerInspect = inspect; m_cornerDepth = maxEdgeDepth; m_cornerBlack = black; }
         public void SetInnerLength(bool check, float compensation, int depth) { }
 
         public bool Operate()
@@ -232,7 +231,7 @@ namespace MIEALGO
             for (int i = 0; i < 4; i++)
             {
                 var sq = new RectangleF(i % 2 == 0 ? corners[i].X : corners[i].X - c, i < 2 ? corners[i].Y : corners[i].Y - c, c, c);
-                m_cornerFail[i] = Pixels.Blobs(Pixels.Roi(m_rotated, sq), m_cornerThreshold, m_cornerBlack, (int)(c * c / 4) + 1, out areas).Count > 0;
+                m_cornerFail[i] = m_cornerInspect && Pixels.Blobs(Pixels.Roi(m_rotated, sq), m_cornerThreshold, m_cornerBlack, (int)(c * c / 4) + 1, out areas).Count > 0;
             }
             return true;
         }
@@ -265,19 +264,19 @@ namespace MIEALGO
     /// <summary>Cracks: the longest object of the crack polarity (darker than the threshold) inside the die, shrunk by the compensation.</summary>
     public class CrackAlgorithm
     {
-        private EImageBW8 m_input, m_original;
+        private EImageBW8 m_input;
         private PointF[] m_corners = new PointF[4];
-        private int m_threshold = 50, m_failing, m_comp;
+        private int m_threshold = 50, m_comp;
         private float m_pixelSize = 1, m_maxLength;
         private readonly List<RectangleF> m_cracks = new List<RectangleF>();
 
         public void SetInputImage(EImageBW8 image) { m_input = image; }
-        public void SetOriginalImage(EImageBW8 image) { m_original = image; }
+        public void SetOriginalImage(EImageBW8 image) { }
         public void SetDieSize(float width, float height) { }
         public void Set4Corners(PointF topLeft, PointF topRight, PointF bottomLeft, PointF bottomRight) { m_corners = new[] { topLeft, topRight, bottomLeft, bottomRight }; }
         public void SetCalibration(float pixelSize) { m_pixelSize = pixelSize; }
         public void SetThreshold(int threshold) { m_threshold = threshold; }
-        public void SetCrackFailingThreshold(int value) { m_failing = value; }
+        public void SetCrackFailingThreshold(int value) { }
         public void SetCompensation(int compensation) { m_comp = compensation; }
         public void SetCameraResolution(int width, int height) { }
 

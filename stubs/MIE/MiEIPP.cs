@@ -71,22 +71,17 @@ namespace VisionCommon
                     marks[x, y] = diff > thresholdOffset ? (byte)255 : (byte)0;
                     if (binImg != null && x < binImg.Width && y < binImg.Height) binImg[x, y] = marks[x, y];
                 }
-            int minArea = Math.Max(1, (int)(areaDenominator * Math.Max(operatorWidth, operatorHeight)));
-            var coded = new ECodedImage();
-            coded.SetThreshold(128);
-            coded.BuildObjects(marks);
-            float area = 0;
-            for (EListItem o = coded.FirstObjPtr; o != null; o = coded.GetNextObjPtr(o))
+            List<float> areas;
+            List<RectangleF> blobs = MIEALGO.Pixels.Blobs(marks, 128, false, Math.Max(1, (int)(areaDenominator * Math.Max(operatorWidth, operatorHeight))), out areas);
+            for (int i = 0; i < blobs.Count; i++)
             {
-                coded.GetObjectFeature(ELegacyFeature.EArea, o, ref area);
-                if (area < minArea) continue;
-                var r = new Rectangle(o.MinX, o.MinY, o.MaxX - o.MinX + 1, o.MaxY - o.MinY + 1);
+                Rectangle r = Rectangle.Truncate(blobs[i]);
                 float width = Math.Min(r.Width, r.Height), length = Math.Max(r.Width, r.Height);
                 axisAlignedRects.Add(r);
                 compactRectPtfs.Add(new[] { new PointF(r.Left, r.Top), new PointF(r.Right, r.Top), new PointF(r.Right, r.Bottom), new PointF(r.Left, r.Bottom) });
                 compactRectDim.Add(width * width);
                 compactRectArea.Add(width * width * length * length);
-                blobArea.Add(area);
+                blobArea.Add(areas[i]);
             }
         }
     }
@@ -127,15 +122,10 @@ namespace VisionCommon
                 Marshal.Copy(m_pixels + y * m_pitch, row, 0, m_width);
                 for (int x = 0; x < m_width; x++) image[x, y] = row[x];
             }
-            var coded = new ECodedImage();
-            coded.SetThreshold(1);
-            coded.BuildObjects(image);
-            float area = 0;
-            for (EListItem o = coded.FirstObjPtr; o != null; o = coded.GetNextObjPtr(o))
-            {
-                coded.GetObjectFeature(ELegacyFeature.EArea, o, ref area);
-                m_blobs.Add(new MIEIPP_BLOB_Data { BlobArea = (int)area, BlobRectangle = new Rectangle(m_orgX + o.MinX, m_orgY + o.MinY, o.MaxX - o.MinX + 1, o.MaxY - o.MinY + 1) });
-            }
+            List<float> areas;
+            List<RectangleF> blobs = MIEALGO.Pixels.Blobs(image, 1, false, 0, out areas);
+            for (int i = 0; i < blobs.Count; i++)
+                m_blobs.Add(new MIEIPP_BLOB_Data { BlobArea = (int)areas[i], BlobRectangle = Rectangle.Truncate(new RectangleF(m_orgX + blobs[i].X, m_orgY + blobs[i].Y, blobs[i].Width, blobs[i].Height)) });
         }
 
         public int GetNumberOfBlobs() { return m_blobs.Count; }

@@ -18,21 +18,14 @@ namespace SRMControl
 
 namespace Common
 {
-    /// <summary>The prism's motion controller: no axis is driven; each call succeeds (0) and the last move is kept.</summary>
+    /// <summary>The prism's motion controller: no axis is driven; each call succeeds (0).</summary>
     public class MitsLib
     {
-        public int LastAxis, LastPosition, LastSpeed;
-        public bool ParametersSet, CenterParametersSet;
+        public int SetParameter() { return 0; }
 
-        public int SetParameter() { ParametersSet = true; return 0; }
+        public int SetCenterParameter() { return 0; }
 
-        public int SetCenterParameter() { CenterParametersSet = true; return 0; }
-
-        public int LinearInterpolationStart(int axis, int position, int speed)
-        {
-            LastAxis = axis; LastPosition = position; LastSpeed = speed;
-            return 0;
-        }
+        public int LinearInterpolationStart(int axis, int position, int speed) { return 0; }
     }
 }
 
@@ -44,9 +37,7 @@ namespace SideWallComponent.Component
     {
         private readonly Dictionary<ESWResult, string> m_result = new Dictionary<ESWResult, string>();
 
-        public int TemplateNo { get; private set; }
-
-        public void SetTemplateNo(int templateNo) { TemplateNo = templateNo; }
+        public void SetTemplateNo(int templateNo) { }
 
         public void LoadSetting() { m_result.Clear(); }
 

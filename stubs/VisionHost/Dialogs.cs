@@ -64,6 +64,9 @@ namespace VisionCommon
             template.FSPatternMatcher[0].LearnPattern(pattern);
             template.LearnPatternWidth = m_roi.Width;
             template.LearnPatternHeight = m_roi.Height;
+            double sum = 0;
+            for (int y = 0; y < pattern.Height; y++) for (int x = 0; x < pattern.Width; x++) sum += pattern.GetPixel(x, y).Value;
+            template.InnerAverage = (float)(sum / (pattern.Width * pattern.Height));
             template.IsTemplateExist = template.IsTemplateSelect = true;
             template.FSRectGauge[0].SetCenterXY(m_roi.OrgX + m_roi.Width / 2f, m_roi.OrgY + m_roi.Height / 2f);
             template.FSRectGauge[0].SetSize(m_roi.Width, m_roi.Height);

@@ -163,20 +163,16 @@ namespace VisionCommon
             WriteAverages("InnerAverage", templates, t => t.InnerAverage);
         }
 
-        public static void WriteInnerAverage2nd(VisionCode code, ref TemplateInfo[] templates)
-        {
-            WriteAverages("InnerAverage2nd", templates, t => t.InnerAverage2nd);
-        }
+        // No second-snap average is learnt in this host: nothing to keep.
+        public static void WriteInnerAverage2nd(VisionCode code, ref TemplateInfo[] templates) { }
 
         public static void ReadInnerAverage(VisionCode code, ref TemplateInfo[] templates)
         {
             ReadAverages("InnerAverage", templates, (t, v) => t.InnerAverage = v);
         }
 
-        public static void ReadInnerAverage2nd(VisionCode code, ref TemplateInfo[] templates)
-        {
-            ReadAverages("InnerAverage2nd", templates, (t, v) => t.InnerAverage2nd = v);
-        }
+        // No second-snap average is learnt in this host: nothing to keep.
+        public static void ReadInnerAverage2nd(VisionCode code, ref TemplateInfo[] templates) { }
 
         private static void WriteAverages(string name, TemplateInfo[] templates, Func<TemplateInfo, float> average)
         {

@@ -259,11 +259,9 @@ namespace VisionCommon
             bwRotated2nd.SetSize(bwMain2nd.Width, bwMain2nd.Height);
         }
 
-        public void CalcRotatedMaxEdgeDepth(float depth) { MaxEdgeDepth = depth; }
+        public void CalcRotatedMaxEdgeDepth(float depth) { }
 
-        public void CalcRotatedPointGauge(float depth) { PointGaugeDepth = depth; }
-
-        public float MaxEdgeDepth, PointGaugeDepth;
+        public void CalcRotatedPointGauge(float depth) { }
 
         /// <summary>The focus ROI: the middle quarter of the main image.</summary>
         public void SetFocusROI()
@@ -299,6 +297,8 @@ namespace VisionCommon
         public void RedrawCircleGauge(Graphics g)
         {
             bwCalibration.Draw(g);
+            CalibrationCircleGauge1.Measure(bwCalibration);
+            CalibrationCircleGauge2.Measure(bwCalibration);
             CalibrationCircleGauge1.Draw(g, new ERGBColor(0, 255, 0), EDrawingMode.Actual);
             CalibrationCircleGauge2.Draw(g, new ERGBColor(0, 255, 0), EDrawingMode.Actual);
         }
@@ -509,7 +509,6 @@ namespace VisionCommon
         public int SWRightChipThreshold = 100;
         public int SWTopChipThreshold = 100;
         public int WhiteChipInThreshold;
-        public float InnerAverage2nd;
 
         private static void Require(string path)
         {
@@ -592,22 +591,16 @@ namespace VisionCommon
             var dots = new List<KeyValuePair<int, PointF>>();
             if (m_image == null || m_image.IsVoid) return dots;
             EROIBW8 roi = SearchROI != null && SearchROI.Parent != null ? SearchROI : m_image;
-            int w = roi.Width, h = roi.Height, ox = roi == m_image ? 0 : roi.OrgX, oy = roi == m_image ? 0 : roi.OrgY;
-            var seen = new bool[w * h];
-            var stack = new Stack<int>();
-            for (int start = 0; start < w * h; start++)
+            int ox = roi == m_image ? 0 : roi.OrgX, oy = roi == m_image ? 0 : roi.OrgY;
+            var coded = new ECodedImage { WhiteClass = 0, BlackClass = 1, Connexity = EConnexity.Connexity4 };
+            coded.BuildObjects(roi);
+            for (EListItem dot = coded.FirstObjPtr; dot != null; dot = coded.GetNextObjPtr(dot))
             {
-                if (seen[start] || roi.GetPixel(start % w, start / w).Value >= 128) continue;
-                int area = 0; double sx = 0, sy = 0;
-                seen[start] = true; stack.Push(start);
-                while (stack.Count > 0)
-                {
-                    int p = stack.Pop(), x = p % w, y = p / w;
-                    area++; sx += x; sy += y;
-                    foreach (int q in new[] { x > 0 ? p - 1 : -1, x < w - 1 ? p + 1 : -1, y > 0 ? p - w : -1, y < h - 1 ? p + w : -1 })
-                        if (q >= 0 && !seen[q] && roi.GetPixel(q % w, q / w).Value < 128) { seen[q] = true; stack.Push(q); }
-                }
-                dots.Add(new KeyValuePair<int, PointF>(area, new PointF(ox + (float)(sx / area), oy + (float)(sy / area))));
+                float area = 0, x = 0, y = 0;
+                coded.GetObjectFeature(ELegacyFeature.EArea, dot, ref area);
+                coded.GetObjectFeature(ELegacyFeature.EXBarycenter, dot, ref x);
+                coded.GetObjectFeature(ELegacyFeature.EYBarycenter, dot, ref y);
+                dots.Add(new KeyValuePair<int, PointF>((int)area, new PointF(ox + x, oy + y)));
             }
             return dots;
         }

@@ -13,9 +13,9 @@ namespace VisionCommon
         public static ArrayList al1stSnapImageList = new ArrayList();
         public static ArrayList al2ndSnapImageList = new ArrayList();
         public static ArrayList al3rdSnapImageList = new ArrayList();
-        public static ArrayList[] alChipPositions = NewLists(5);
-        public static ArrayList[] alChipPositions_backside = NewLists(5);
-        public static ArrayList[] alCrackPositions = NewLists(5);
+        public static ArrayList[] alChipPositions = Make.New<ArrayList>(5);
+        public static ArrayList[] alChipPositions_backside = Make.New<ArrayList>(5);
+        public static ArrayList[] alCrackPositions = Make.New<ArrayList>(5);
         public static ArrayList alImageCoordinateX = new ArrayList();
         public static ArrayList alImageCoordinateY = new ArrayList();
         public static ArrayList alVisionResult = new ArrayList();
@@ -457,7 +457,7 @@ namespace VisionCommon
         public static int SWTopIntensityDifference = 50;
         public static int tempCameraResolutionHeight;
         public static int tempCameraResolutionWidth;
-        public static TemplateInfo[] Template = NewTemplates();
+        public static TemplateInfo[] Template = Make.New<TemplateInfo>(10);
         public static int TemplateCount = 1;
         public static int TemplateNo;
         public static int ThicknessDifference = 100;
@@ -472,19 +472,5 @@ namespace VisionCommon
         public static int ZoomHome;
         public static int ZoomLimit;
         public static int ZoomLocation;
-
-        public static TemplateInfo[] NewTemplates()
-        {
-            var templates = new TemplateInfo[10];
-            for (int i = 0; i < templates.Length; i++) templates[i] = new TemplateInfo();
-            return templates;
-        }
-
-        private static ArrayList[] NewLists(int count)
-        {
-            var lists = new ArrayList[count];
-            for (int i = 0; i < count; i++) lists[i] = new ArrayList();
-            return lists;
-        }
     }
 }

@@ -98,14 +98,11 @@ namespace VisionCommon
             HostLog.Append("Debug", message);
         }
 
-        /// <summary>The status bar of the program: the last message is kept and logged to Status.log.</summary>
+        /// <summary>The status bar of the program: the message is logged to Status.log.</summary>
         public static void SendStatusMsg(string message)
         {
-            LastStatusMsg = message;
             HostLog.Append("Status", message);
         }
-
-        public static string LastStatusMsg = "";
     }
 
     /// <summary>Shared state of the second PRT vision.</summary>
@@ -116,7 +113,7 @@ namespace VisionCommon
         public static float fCurrentDieOffsetX_pixel;
         public static float fCurrentDieOffsetY_pixel;
         public static float fCurrentDieWidth_pixel;
-        public static TemplateInfo[] Template = SMPRT.NewTemplates();
+        public static TemplateInfo[] Template = Make.New<TemplateInfo>(10);
         public static int TemplateNo;
     }
 

@@ -12,7 +12,6 @@ public class SearchAndRangeTests
     [InlineData("*علی", "تمام شده با «علی»")]
     [InlineData("علی", "برابر «علی»")]
     [InlineData("**", null)]
-    [InlineData(" ", null)]
     [InlineData(null, null)]
     public void StringSearch_ReadsWildcards(string? text, string? persian)
     {

@@ -11,10 +11,14 @@ namespace BRITETO.Client.Tests;
 public sealed class StandInServer : IDisposable
 {
     private readonly Process _process;
+    public readonly int Port = FreePort();
 
-    public StandInServer()
+    public StandInServer() : this(null) { }
+
+    /// <summary>payload: the file served at /download/device/client/ (any existing file when null).</summary>
+    internal StandInServer(string? payload)
     {
-        int port = FreePort();
+        int port = Port;
         string server = Path.Combine(AppContext.BaseDirectory, "Server.dll");
         var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
         {
@@ -22,7 +26,7 @@ public sealed class StandInServer : IDisposable
             RedirectStandardError = true
         };
         // Any existing file does for the download; these tests don't fetch it.
-        foreach (string arg in new[] { server, port.ToString(), server }) start.ArgumentList.Add(arg);
+        foreach (string arg in new[] { server, port.ToString(), payload ?? server }) start.ArgumentList.Add(arg);
         _process = Process.Start(start)!;
         _process.OutputDataReceived += delegate { };
         _process.ErrorDataReceived += delegate { };

@@ -53,10 +53,6 @@ namespace BRITETO.Tests
 
         private static int Px(EImageBW8 image, float x, float y) { return image.GetPixel((int)x, (int)y).Value; }
 
-        private static void Ui(HostedForm host, Action action) { host.Form.Invoke(action); }
-
-        private static T Control<T>(HostedForm host, string name) { return host.Get<T>(name); }
-
         private static void Click(HostedForm host, string handler) { host.Call(handler, host.Form, EventArgs.Empty); }
 
         [Fact]
@@ -81,7 +77,7 @@ namespace BRITETO.Tests
                 Assert.NotSame(grabbed, host.VP.bwMain);
                 Click(host, "LiveTsBtn_ButtonClick");
                 Assert.False(host.Get<bool>("m_IsLive"));
-                Assert.True(Control<ToolStripSplitButton>(host, "GrabTsBtn").Enabled);
+                Assert.True(host.Get<ToolStripSplitButton>("GrabTsBtn").Enabled);
 
                 // The 5S bottom-left grab uses its own lights, then puts the stored ones back.
                 SMPRT.PRTSPIntensityBL = 42;
@@ -103,12 +99,12 @@ namespace BRITETO.Tests
                 SMPRT.CameraShutter2nd = 3333;
                 SMPRT.CameraShutter5S = 1234;
                 Click(host, "CameraTSBtn_Click");
-                var trigger = Control<ComboBox>(host, "CmbTrigger");
-                var gain = Control<TextBox>(host, "GainTxtBox");
-                var shutter = Control<TextBox>(host, "ShutterTxtBox");
-                Ui(host, () =>
+                var trigger = host.Get<ComboBox>("CmbTrigger");
+                var gain = host.Get<TextBox>("GainTxtBox");
+                var shutter = host.Get<TextBox>("ShutterTxtBox");
+                host.Ui(() =>
                 {
-                    Assert.Same(Control<TabPage>(host, "CameraPage"), Control<TabControl>(host, "InfoTabControl").SelectedTab);
+                    Assert.Same(host.Get<TabPage>("CameraPage"), host.Get<TabControl>("InfoTabControl").SelectedTab);
                     trigger.SelectedIndex = 1;
                     Assert.Equal("222", gain.Text);
                     Assert.Equal("3333", shutter.Text);
@@ -151,7 +147,7 @@ namespace BRITETO.Tests
                 Assert.Equal(Px(host.VP.bwMain, c.X, c.Y), Px(host.VP.bwMain2nd, c.X, c.Y));
 
                 // Dropped on the form while the 5S bottom-left image is shown, it loads there.
-                Ui(host, () => Control<RadioButton>(host, "rdb5SBL").Checked = true);
+                host.Ui(() => host.Get<RadioButton>("rdb5SBL").Checked = true);
                 var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { die }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
                 host.Call("Vision2Form_DragEnter", host.Form, drop);
                 Assert.Equal(DragDropEffects.Copy, drop.Effect);
@@ -202,7 +198,7 @@ namespace BRITETO.Tests
                 Assert.Equal(SMPRT.PRTSPIntensity, LEDI_Control.Intensities["0:PRT_SURFACE"]);
                 Assert.Equal(SMPRT.PRTBL2Intensity, LEDI_Control.Intensities["0:PRT_BL2"]);
                 SMPRT.nCurTrg = 0;
-                Ui(host, () => Control<TextBox>(host, "txbPRTSP").Text = "77");
+                host.Ui(() => host.Get<TextBox>("txbPRTSP").Text = "77");
                 Assert.Equal(77, LEDI_Control.Intensities["0:LC_PRT_SP"]);
                 Assert.Equal(77, host.Get<int>("m_PRTSPIntensityNormal"));
             }
@@ -223,9 +219,9 @@ namespace BRITETO.Tests
                 Assert.True(lens.Connected);
                 Assert.Equal(5000, lens.Read(18));
                 Assert.Equal(3000, lens.Read(34));
-                Assert.Equal(26500, Control<TrackBar>(host, "trbZoom").Maximum);
+                Assert.Equal(26500, host.Get<TrackBar>("trbZoom").Maximum);
 
-                Ui(host, () => Control<TrackBar>(host, "trbZoom").Value = 7000);
+                host.Ui(() => host.Get<TrackBar>("trbZoom").Value = 7000);
                 host.Call("trbZoom_MouseUp", host.Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.Equal(7000, lens.Read(18));
 
@@ -245,7 +241,7 @@ namespace BRITETO.Tests
             using (var host = new HostedForm())
             {
                 Click(host, "SetupTSBtn_Click");
-                Ui(host, () => Control<RadioButton>(host, "rdbSearchROI").Checked = true);
+                host.Ui(() => host.Get<RadioButton>("rdbSearchROI").Checked = true);
                 EROIBW8 roi = host.VP.FSSearchROI[0];
                 Assert.Equal(800, roi.Width);
                 // The right edge, grabbed on the screen (image pixels times the display scale), goes 100 pixels right.
@@ -258,7 +254,7 @@ namespace BRITETO.Tests
                 Assert.Equal(100, roi.OrgX);
                 Click(host, "SetupTSBtn_Click");
 
-                var box = Control<PictureBox>(host, "RedrawPicBox");
+                var box = host.Get<PictureBox>("RedrawPicBox");
                 float scale = SMPRT.DisplayZoomScaleX;
                 Click(host, "btnZoomIn_Click");
                 Assert.True(SMPRT.DisplayZoomScaleX > scale);
@@ -266,7 +262,7 @@ namespace BRITETO.Tests
                 host.Call("ResetZoom");
                 Assert.Equal(scale, SMPRT.DisplayZoomScaleX);
 
-                Ui(host, () => Control<RadioButton>(host, "Display5SRdButton").Checked = true);
+                host.Ui(() => host.Get<RadioButton>("Display5SRdButton").Checked = true);
                 Assert.True(host.Get<bool>("IsShow5SImage"));
                 Assert.False(host.Get<bool>("IsShow1stImage"));
             }
@@ -280,10 +276,10 @@ namespace BRITETO.Tests
                 SMPRT.IsCameraMode = true;
                 host.Call("LoadImage", host.MakeImage("sharp"));
                 host.Call("focus");
-                float sharp = float.Parse(Control<Label>(host, "mainFocusLabel").Text);
+                float sharp = float.Parse(host.Get<Label>("mainFocusLabel").Text);
                 host.Call("LoadImage", host.MakeImage("flat", (g, die) => g.FillRectangle(Brushes.Gray, die)));
                 host.Call("focus");
-                float flat = float.Parse(Control<Label>(host, "mainFocusLabel").Text);
+                float flat = float.Parse(host.Get<Label>("mainFocusLabel").Text);
                 SMPRT.IsCameraMode = false;
                 Assert.True(sharp > flat, sharp + " <= " + flat);
             }

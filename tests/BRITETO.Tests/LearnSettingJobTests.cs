@@ -16,10 +16,10 @@ namespace BRITETO.Tests
     public class LearnSettingJobTests
     {
         // Runs a handler on the UI thread and clicks the named button of the host dialog it opens.
-        private static string Click(HostedForm host, string handler, string button)
+        internal static string Click(HostedForm host, string handler, string button)
         {
             string seen = "";
-            IAsyncResult run = host.Form.BeginInvoke(new Action(() => Invoke(host, handler)));
+            IAsyncResult run = host.Form.BeginInvoke(new Action(() => host.Call(handler, host.Form, EventArgs.Empty)));
             while (!run.IsCompleted)
             {
                 host.Form.Invoke(new Action(() =>
@@ -37,11 +37,6 @@ namespace BRITETO.Tests
             }
             host.Form.EndInvoke(run);
             return seen;
-        }
-
-        private static void Invoke(HostedForm host, string handler)
-        {
-            typeof(PRTForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(host.Form, new object[] { host.Form, EventArgs.Empty });
         }
 
         private static Button[] AllButtons(Control c)
@@ -65,12 +60,7 @@ namespace BRITETO.Tests
         // Closes the windows a job left open, so that the next test sees only its own.
         private static void CloseOthers(HostedForm host)
         {
-            UI(host, () => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != host.Form).ToArray()) f.Dispose(); });
-        }
-
-        private static void UI(HostedForm host, Action action)
-        {
-            host.Form.Invoke(action);
+            host.Ui(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != host.Form).ToArray()) f.Dispose(); });
         }
 
         private static string Log(HostedForm host, string name)
@@ -224,7 +214,7 @@ namespace BRITETO.Tests
                 Assert.Contains((double.Parse(pitch) * 10).ToString("0.0000"), Control<Label>(host.Form, "CalibrationLbl").Text);
                 Assert.Contains("Pitch Result", Click(host, "btnCalVerifaction_Click", "Close"));
                 // The circle gauges take over from measure and calibrate, with the threshold typed in.
-                UI(host, () => { Control<CheckBox>(host.Form, "ShowCircleGaugeChkBox").Checked = true; Control<TextBox>(host.Form, "RecGThresTxtBox").Text = "40"; });
+                host.Ui(() => { Control<CheckBox>(host.Form, "ShowCircleGaugeChkBox").Checked = true; Control<TextBox>(host.Form, "RecGThresTxtBox").Text = "40"; });
                 Assert.False(Control<Button>(host.Form, "btnCalibrate").Enabled);
                 Assert.Equal(40u, host.VP.CalibrationCircleGauge2.Threshold);
                 folder = host.Folder;
@@ -264,7 +254,7 @@ namespace BRITETO.Tests
             {
                 host.VP.Calibration.PixelWidth_um = 2f;
                 host.VP.Calibration.PixelHeight_um = 3f;
-                UI(host, () => host.Form.GetType().GetField("InitCrosshair", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(host.Form, host.VP.CrosshairPoint));
+                host.Ui(() => host.Form.GetType().GetField("InitCrosshair", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(host.Form, host.VP.CrosshairPoint));
                 host.Call("btnRight_Click", host.Form, EventArgs.Empty);
                 host.Call("btnUp_Click", host.Form, EventArgs.Empty);
                 string text = Control<Label>(host.Form, "lblCurrentCrosshair").Text;
@@ -282,7 +272,7 @@ namespace BRITETO.Tests
                 folder = host.Folder;
                 SMPRT.IsSettingMode = false;
                 host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
-                UI(host, () => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "77");
+                host.Ui(() => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "77");
                 Assert.Equal("", Click(host, "btnSaveSettings_Click", "OK"));
                 Assert.Equal(0.77f, SMPRT.m_fPassScore, 3);
             }
@@ -298,7 +288,7 @@ namespace BRITETO.Tests
             using (var host = new HostedForm())
             {
                 float before = SMPRT.m_fPassScore;
-                UI(host, () => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "150");
+                host.Ui(() => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "150");
                 Assert.Contains("Score", Click(host, "btnSaveSettings_Click", "OK"));
                 Assert.Equal(before, SMPRT.m_fPassScore);
             }
@@ -329,7 +319,7 @@ namespace BRITETO.Tests
                 Assert.Equal("tpSetting5S", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
                 TextBox min = Control<TextBox>(screen, "txbMinThickness");
                 Assert.Equal(SMPRT.MinThickness.ToString(), min.Text);
-                UI(host, () => min.Text = "150");
+                host.Ui(() => min.Text = "150");
                 Assert.Equal("", Click(host, "btnSaveSettings_Click", "OK"));
                 Assert.Equal(150, SMPRT.MinThickness);
                 SMMain.IsInspectChipWithAutoThreshold = true;
@@ -337,7 +327,7 @@ namespace BRITETO.Tests
                 {
                     host.Call("FiveSSettingBtn_Click", host.Form, EventArgs.Empty);
                     // The auto screen loads the stored settings as LoadEnvironment has it do.
-                    UI(host, () => host.Get<SWAutoGeneralSettingUserControl>("m_side_wall_auto_setting").LoadSetting());
+                    host.Ui(() => host.Get<SWAutoGeneralSettingUserControl>("m_side_wall_auto_setting").LoadSetting());
                     Assert.Equal("150", Control<TextBox>(host.Get<Control>("m_side_wall_auto_setting"), "txbMinThickness").Text);
                 }
                 finally { SMMain.IsInspectChipWithAutoThreshold = SMPRT.IsSettingMode = false; }
@@ -358,7 +348,7 @@ namespace BRITETO.Tests
                 Assert.False(host.Get<ToolStripItem>("SetupTSBtn").Available);
                 Assert.Equal(7, SMPRT.Template[1].CrackValue);
                 SMMain.CanLearn = true;
-                UI(host, () => { host.Form.SetUserLevel(); host.Form.HideSetting(); host.Form.DisableScore(); });
+                host.Ui(() => { host.Form.SetUserLevel(); host.Form.HideSetting(); host.Form.DisableScore(); });
                 Assert.True(host.Get<ToolStripItem>("LearnTSBtn").Available);
                 Assert.False(host.Get<ToolStripItem>("SettingTSBtn").Available);
                 Assert.False(Control<TextBox>(host.Form, "SetScoreTxtBox").Enabled);

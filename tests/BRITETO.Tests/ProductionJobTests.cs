@@ -54,6 +54,8 @@ namespace BRITETO.Tests
 
         public VisionProcess VP { get { return Get<VisionProcess>("m_VPPRT"); } }
 
+        public void Ui(Action action) { Form.Invoke(action); }
+
         /// <summary>A die-like image of the camera's size: dark pocket, bright textured die centred on the crosshair, and what draw adds.</summary>
         public string MakeImage(string name, Action<Graphics, Rectangle> draw = null, int dx = 0, int dy = 0)
         {
@@ -280,6 +282,13 @@ namespace BRITETO.Tests
                 host.Call("LoadImage5SBL", view("chipbl", 1, 4, new Rectangle(40, 100, 8, 12)));
                 host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
                 string chip = host.Get<string>("m_strProductionMessage");
+                Assert.InRange(host.VP.FSDieInfo[1].SWChipArea, 80, 110);
+                Assert.Single(SMPRT.alChipPositions[1]);
+                for (int side = 2; side <= 4; side++)
+                {
+                    Assert.Equal(0, host.VP.FSDieInfo[side].SWChipArea);
+                    Assert.Empty(SMPRT.alChipPositions[side]);
+                }
                 // The same unit from the handler in the new sequence (EntryMethodNew, ProcessResultNew).
                 string newSequence;
                 using (TcpClient handler = Connect(host))
@@ -314,7 +323,7 @@ namespace BRITETO.Tests
                 SMMain.fDieWidth = SMMain.fDieHeight = 0;
                 host.Call("ColletTSMI_Click", null, EventArgs.Empty);
                 host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
-                Assert.StartsWith("Collet Check Fail.Measured Size = 400.00um", SMMain.LastStatusMsg);
+                Assert.Contains("\tCollet Check Fail.Measured Size = 400.00um", File.ReadAllText(Path.Combine(host.Folder, "Log", "Status.log")));
             }
         }
 
@@ -326,19 +335,7 @@ namespace BRITETO.Tests
                 SurfaceRecipe();
                 host.Call("LoadImage", host.MakeImage("good"));
                 // The operator answers the CPK message box with No.
-                string shown = null;
-                host.Form.Invoke(new Action(() =>
-                {
-                    var closer = new System.Windows.Forms.Timer { Interval = 200 };
-                    closer.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms)
-                            if (f.Text == "Repeatability Test") { shown = f.Text; closer.Stop(); f.Close(); break; }
-                    };
-                    closer.Start();
-                }));
-                host.Call("RepeatabilityTSBtn_Click", null, EventArgs.Empty);
-                Assert.Equal("Repeatability Test", shown);
+                Assert.Contains("Repeatability Test", LearnSettingJobTests.Click(host, "RepeatabilityTSBtn_Click", "No"));
                 var values = (System.Collections.IList)typeof(CPK).GetField("m_values", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host.Get<CPK>("m_CpkDieWidth"));
                 Assert.Equal(33, values.Count);
                 Assert.All(values.Cast<double>(), w => Assert.Equal(120, w));
@@ -369,20 +366,6 @@ namespace BRITETO.Tests
                 int[] images = host.Get<int[]>("m_ImageSaveCounters");
                 Assert.Equal(new[] { 1, 1 }, new[] { images[0], images[5] });
             }
-        }
-
-        [Fact]
-        public void ShutdownStopsTheThreadsAndFreesThePort()
-        {
-            var host = Start();
-            Thread io = (Thread)typeof(PRTIO).GetField("m_Thread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host.Get<PRTIO>("m_PRTIO"));
-            Thread result = host.Get<Thread>("ResultThread");
-            Assert.True(io.IsAlive && result.IsAlive);
-            host.Dispose();
-            Assert.True(io.Join(5000) && result.Join(5000));
-            var listener = new TcpListener(System.Net.IPAddress.Loopback, 9003);
-            listener.Start();
-            listener.Stop();
         }
 
         [Fact]

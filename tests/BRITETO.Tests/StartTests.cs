@@ -72,6 +72,10 @@ namespace BRITETO.Tests
             }
             // Closing the form stops the result, side-wall and IO threads.
             Assert.All(threads, t => Assert.True(t.Join(10000)));
+            // and frees the handler's port.
+            var listener = new TcpListener(System.Net.IPAddress.Loopback, 9003);
+            listener.Start();
+            listener.Stop();
         }
     }
 }

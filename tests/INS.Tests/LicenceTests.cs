@@ -5,6 +5,7 @@ using Avalonia.Controls;
 using Avalonia.Headless;
 using Avalonia.Input;
 using Avalonia.Input.Platform;
+using BRITETO.Client.Tests;
 using INS.Pages;
 using Xunit;
 
@@ -74,7 +75,7 @@ public class LicenceTests(StandIn standIn) : IDisposable
     [Fact]
     public Task Check_ShortKeyUnreachableServerAndOverlongPaste() => Ui.Run(async () =>
     {
-        Environment.SetEnvironmentVariable("INSTALLER_API_HOST", $"http://127.0.0.1:{StandIn.FreePort()}");
+        Environment.SetEnvironmentVariable("INSTALLER_API_HOST", $"http://127.0.0.1:{StandInServer.FreePort()}");
         var (window, page) = Open();
         // Too short: refused before any call (a call would find no server).
         Fill(page, "ABC");

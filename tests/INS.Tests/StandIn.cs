@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
@@ -8,6 +7,7 @@ using System.Text.RegularExpressions;
 using Avalonia.Controls;
 using Avalonia.Interactivity;
 using Avalonia.LogicalTree;
+using BRITETO.Client.Tests;
 using INS.Components.Platform;
 using Xunit;
 
@@ -32,38 +32,15 @@ public sealed class StandIn : IDisposable
         .Select(dir => Path.Combine(Environment.GetEnvironmentVariable("HOME")!, dir, "raadapplication.desktop")).ToArray();
     private readonly string _dir = Directory.CreateTempSubdirectory("ins-tests-").FullName;
     private readonly string _startDirectory = Environment.CurrentDirectory;
-    private readonly Process _server;
-    public readonly int Port = FreePort();
+    private readonly StandInServer _server;
+    public int Port => _server.Port;
     public readonly byte[] Zip;
 
     public StandIn()
     {
         Assert.False(Platform.IsInstalled(), "a client is installed on this machine");
         Zip = File.ReadAllBytes(MakeZip());
-        var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
-        {
-            RedirectStandardOutput = true,
-            RedirectStandardError = true
-        };
-        foreach (string arg in new[] { Path.Combine(AppContext.BaseDirectory, "Server.dll"), Port.ToString(), Path.Combine(_dir, "payload.zip") })
-            start.ArgumentList.Add(arg);
-        _server = Process.Start(start)!;
-        _server.OutputDataReceived += delegate { };
-        _server.ErrorDataReceived += delegate { };
-        _server.BeginOutputReadLine();
-        _server.BeginErrorReadLine();
-        for (var deadline = DateTime.UtcNow.AddSeconds(60); ; Thread.Sleep(100))
-        {
-            try
-            {
-                using var probe = new TcpClient();
-                probe.Connect(IPAddress.Loopback, Port);
-                break;
-            }
-            catch (SocketException) when (DateTime.UtcNow < deadline && !_server.HasExited)
-            {
-            }
-        }
+        _server = new StandInServer(Path.Combine(_dir, "payload.zip"));
         Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(_dir, "work")).FullName;
         Reset();
     }
@@ -117,21 +94,11 @@ public sealed class StandIn : IDisposable
         return root;
     }
 
-    public static int FreePort()
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        return port;
-    }
-
     public void Dispose()
     {
         Reset();
         Environment.CurrentDirectory = _startDirectory;
-        _server.Kill(entireProcessTree: true);
-        _server.WaitForExit();
+        _server.Dispose();
         Directory.Delete(_dir, true);
     }
 }

@@ -20,12 +20,11 @@ public class HeadlessApp
 public class StartTests
 {
     /// <summary>Opens MainWindow, draws one frame (which loads the fonts and icon) and returns the page it shows.</summary>
-    private static Task<Type?> StartPage() => HeadlessApp.Session.Dispatch(() =>
+    private static Task<Type> StartPage() => HeadlessApp.Session.Dispatch(() =>
     {
-        var window = new MainWindow();
-        window.Show();
+        var window = Ui.Window();
         window.CaptureRenderedFrame();
-        var page = window.FindControl<ContentControl>("MainFrame")!.Content?.GetType();
+        var page = window.Page().GetType();
         window.Close();
         return page;
     }, CancellationToken.None);
