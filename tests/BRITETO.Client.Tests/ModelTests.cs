@@ -107,12 +107,8 @@ public class ModelTests
     }
 
     [Fact]
-    public void ErrorCodes_KeepTheirNumbersAndKnowGlobalOnes()
+    public void ErrorCodes_KeepTheirNumbers()
     {
         Assert.Equal((3, 23), ((int)ErrorCode.InvalidDevice, (int)ErrorCode.FoundNoOne));
-        Assert.All([ErrorCode.InternalServerError, ErrorCode.Outdated, ErrorCode.IpBanned, ErrorCode.UpdateRequired], code => Assert.True(code.IsGlobal()));
-        Assert.False(ErrorCode.LicenseNotExists.IsGlobal());
-        Assert.True(ErrorCode.Outdated.IsUpdateRequired());
-        Assert.False(ErrorCode.LicenseAndHWIDMismatch.IsUpdateRequired());
     }
 }

@@ -56,6 +56,7 @@ public class SearchAndRangeTests
         Assert.False(DateTimeRange.TryParse("~1403/02/15", out _));
         Assert.False(DateTimeRange.TryParse("1403/02/15~1403/01/15", out _));
         Assert.False(DateTimeRange.TryParse("دیروز", out _));
+        Assert.False(DateTimeRange.TryParse("1403/07/31", out _)); // a solar date that does not exist
     }
 
     [Fact]

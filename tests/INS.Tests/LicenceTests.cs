@@ -34,10 +34,10 @@ public class LicenceTests(StandIn standIn) : IDisposable
         for (var i = 0; i < 4; i++) Box(page, i + 1).Text = string.Concat(key.Skip(i * 4).Take(4));
     }
 
-    private static async Task Paste(MainWindow window, LicensePage page, string text)
+    private static async Task Paste(MainWindow window, LicensePage page, string text, int box = 1)
     {
         await window.Clipboard!.SetTextAsync(text);
-        Box(page, 1).Focus();
+        Box(page, box).Focus();
         window.KeyPress(Key.V, RawInputModifiers.Control, PhysicalKey.V, "v");
     }
 
@@ -52,6 +52,10 @@ public class LicenceTests(StandIn standIn) : IDisposable
         Assert.Equal(("", Message("WrongKeyboard")), (Box(page, 2).Text ?? "", page.Text("ErrorTextBlock")));
         window.KeyPress(Key.Back, RawInputModifiers.None, PhysicalKey.Backspace, null);
         Assert.True(Box(page, 1).IsFocused);
+        // Only box 1 takes a paste: into box 2 nothing goes, past the character filter or not.
+        await Paste(window, page, "س!-x", 2);
+        await Task.Delay(300);
+        Assert.Equal("", Box(page, 2).Text ?? "");
 
         Box(page, 1).Text = "";
         await Paste(window, page, "AAAA-BBBB-CCCC-DDDD");

@@ -43,8 +43,8 @@ public partial class LicensePage : UserControl
         {
             box.AddHandler(TextInputEvent, TextBox_TextInput, RoutingStrategies.Tunnel);
             box.AddHandler(KeyDownEvent, TextBox_PreviewKeyDown, RoutingStrategies.Tunnel);
+            box.AddHandler(KeyDownEvent, TextBox_PreviewExecuted, RoutingStrategies.Tunnel);
         }
-        TextBox1.AddHandler(KeyDownEvent, TextBox_PreviewExecuted, RoutingStrategies.Tunnel);
     }
     
     /// <summary>

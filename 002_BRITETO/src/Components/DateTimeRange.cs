@@ -19,11 +19,26 @@ public class DateTimeRange
     public static bool TryParse(string? text, [NotNullWhen(true)] out DateTimeRange? range)
     {
         range = null;
-        if (!RangeText.TryParse(text, value => value.ParseDateTime(), out bool isRange, out DateTime? start, out DateTime? end) || start == null)
+        if (!RangeText.TryParse(text, Parse, out bool isRange, out DateTime? start, out DateTime? end) || start == null)
             return false;
 
         range = isRange ? start.Value.Range(end) : new DateTimeRange { Start = start.Value };
         return true;
+    }
+
+    /// <summary>
+    /// Null, as for text that is no date, for a solar date that does not exist ("1403/07/31").
+    /// </summary>
+    private static DateTime? Parse(string value)
+    {
+        try
+        {
+            return value.ParseDateTime();
+        }
+        catch (ArgumentOutOfRangeException)
+        {
+            return null;
+        }
     }
 
     public string ToPersian()
