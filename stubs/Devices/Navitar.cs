@@ -1,7 +1,7 @@
 // Stand-in for the Navitar motorized-lens controller library (Navitar namespace): a controller on a named port
 // that opens no real port. It keeps the registers it is written and answers reads the way the module expects:
-// a write to a target register moves the lens there, a write of 0 to a home register resets its state, and a
-// write of 1 homes the axis (state 0x200 on the legacy board, 0xE00 on the newer one).
+// a write to a target register moves the lens there and ends with the state 0 (idle), a write of 0 to a home
+// register resets its state, and a write of 1 homes the axis (state 0x200 on the legacy board, 0xE00 on the newer one).
 using System.Collections.Generic;
 
 namespace Navitar
@@ -47,8 +47,8 @@ namespace Navitar
                 m_registers[register] = value;
                 switch (register)
                 {
-                    case 0x10: m_registers[0x12] = value; break;
-                    case 0x20: m_registers[0x22] = value; break;
+                    case 0x10: m_registers[0x12] = value; m_registers[0x14] = 0; break;
+                    case 0x20: m_registers[0x22] = value; m_registers[0x24] = 0; break;
                     case 0x13: Home(0x12, 0x14, value); break;
                     case 0x23: Home(0x22, 0x24, value); break;
                 }

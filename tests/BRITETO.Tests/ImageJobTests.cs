@@ -221,9 +221,16 @@ namespace BRITETO.Tests
                 Assert.Equal(3000, lens.Read(34));
                 Assert.Equal(26500, host.Get<TrackBar>("trbZoom").Maximum);
 
+                Click(host, "CameraTSBtn_Click");
                 host.Ui(() => host.Get<TrackBar>("trbZoom").Value = 7000);
                 host.Call("trbZoom_MouseUp", host.Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.Equal(7000, lens.Read(18));
+                // The finished move reads idle on the Camera page, which then lets the position be saved and the page be left.
+                for (int i = 0; i < 40 && host.Get<Label>("ZoomReadingLbl").Text != "7000"; i++) Thread.Sleep(50);
+                host.Ui(() => Assert.True(host.Get<Button>("btnSaveCamera").Enabled && host.Get<ToolStripButton>("CameraTSBtn").Enabled));
+                Click(host, "btnSaveCamera_Click");
+                Assert.Equal(7000, SMPRT.ZoomLocation);
+                Assert.False(SMPRT.IsCameraMode);
 
                 // A recipe zoom beyond the lens limit is clamped to it.
                 SMPRT.ZoomLocation = 99999;
