@@ -85,9 +85,11 @@ namespace Euresys.Open_eVision_2_8
         public EBW8 GetPixel(int x, int y) { return new EBW8(this[x, y]); }
         public void SetPixel(EBW8 value, int x, int y) { this[x, y] = value.Value; }
 
+        /// <summary>Picks the handle under (x, y); a drag that follows starts from this point.</summary>
         public EDragHandle HitTest(int x, int y)
         {
             int ax = AbsX, ay = AbsY;
+            m_lastX = x; m_lastY = y;
             const int tol = 5;
             if (Math.Abs(x - ax) <= tol && y >= ay && y <= ay + Height) return EDragHandle.OrgX;
             if (Math.Abs(y - ay) <= tol && x >= ax && x <= ax + Width) return EDragHandle.OrgY;

@@ -259,6 +259,14 @@ namespace BRITETO.Tests
                 host.Call("RedrawPicBox_MouseUp", host.Form, at(1000, 400));
                 Assert.InRange(roi.Width, 899, 901);
                 Assert.Equal(100, roi.OrgX);
+                // A second drag, picked inside, moves the ROI by the mouse's travel from where it was picked.
+                host.Call("RedrawPicBox_MouseDown", host.Form, at(500, 400));
+                host.Call("RedrawPicBox_MouseMove", host.Form, at(550, 420));
+                host.Call("RedrawPicBox_MouseUp", host.Form, at(550, 420));
+                // One screen pixel is a few image pixels.
+                Assert.InRange(roi.OrgX, 146, 154);
+                Assert.InRange(roi.OrgY, 116, 124);
+                Assert.InRange(roi.Width, 899, 901);
                 Click(host, "SetupTSBtn_Click");
 
                 var box = host.Get<PictureBox>("RedrawPicBox");
