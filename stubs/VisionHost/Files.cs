@@ -59,19 +59,20 @@ namespace VisionCommon
             File.WriteAllText(m_path, text.ToString());
         }
 
-        /// <summary>Writes the simple (number, text, flag, enum) fields of a type, or of one object, into a section.</summary>
-        internal void WriteFields(string section, Type type, object target)
+        /// <summary>Writes the simple (number, text, flag, enum) fields of a type, or of one object, into a section;
+        /// those <paramref name="skip"/> names are left out.</summary>
+        internal void WriteFields(string section, Type type, object target, Func<FieldInfo, bool> skip = null)
         {
             var values = Section(section);
-            foreach (FieldInfo field in Simple(type, target))
+            foreach (FieldInfo field in Simple(type, target, skip))
                 values[field.Name] = Convert.ToString(field.GetValue(target), CultureInfo.InvariantCulture);
         }
 
         /// <summary>Reads back what <see cref="WriteFields"/> wrote; keys that are missing keep their value.</summary>
-        internal void ReadFields(string section, Type type, object target)
+        internal void ReadFields(string section, Type type, object target, Func<FieldInfo, bool> skip = null)
         {
             var values = Section(section);
-            foreach (FieldInfo field in Simple(type, target))
+            foreach (FieldInfo field in Simple(type, target, skip))
             {
                 string text;
                 if (!values.TryGetValue(field.Name, out text)) continue;
@@ -81,12 +82,12 @@ namespace VisionCommon
             }
         }
 
-        private static IEnumerable<FieldInfo> Simple(Type type, object target)
+        private static IEnumerable<FieldInfo> Simple(Type type, object target, Func<FieldInfo, bool> skip)
         {
             var flags = BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance);
             foreach (FieldInfo field in type.GetFields(flags))
                 if (!field.IsInitOnly && (field.FieldType.IsPrimitive || field.FieldType.IsEnum || field.FieldType == typeof(string))
-                    && field.FieldType != typeof(IntPtr))
+                    && field.FieldType != typeof(IntPtr) && (skip == null || !skip(field)))
                     yield return field;
         }
     }
@@ -99,11 +100,37 @@ namespace VisionCommon
     {
         private static IniFile Open(string name) { return new IniFile(SMPath.Recipe() + name + ".ini"); }
 
+        // SMPRT's run state, which a recipe neither keeps nor restores: the modes, the devices' state, the requests
+        // and handshakes of the program, the handler and the module, the last unit's results, the display scale and
+        // the yield counters (…Counter).
+        private static readonly HashSet<string> s_runState = new HashSet<string>
+        {
+            "IsCalibrationMode", "IsCameraMode", "IsOfflineMode", "IsSettingMode", "IsSetupMode",
+            "IsCameraConnected", "IsConnectMotor", "IsConnectFocusMotor", "IsConnectZoomMotor", "IsHomeX", "IsHomeY",
+            "IsHomingDone", "IsRestartMotorDisconnect", "IsStartHoming", "isResolutionChange",
+            "IsUpdateAllVisionHandler", "IsUpdateDebug", "IsUpdateRecipe", "IsUpdateTemplate", "IsUpdateUI", "IsConfigDone",
+            "IsLoadImagePreviewImage", "IsLoadSubROIs", "IsInitiateSaveFolder", "IsSetLive", "IsResetLive", "IsCancelLearn",
+            "IsDrawCollet", "IsDrawFocusROI", "IsDrawPUHOffset", "IsDrawZoomROI",
+            "m_bEntryMethod", "m_bIOProduction", "m_bIsManualPASS", "m_IORetry", "bIsProvideResult", "bIsNewLot",
+            "bIsClearAllPRTImageandResult", "IsBypassResult", "IsCheck5SCondition", "IsCheckColletTeachPoint",
+            "IsCheckColletTeachPointDone", "IsCheckUnitTeachPoint", "IsCheckUnitTeachPointDone", "IsCheckPUHColletSize",
+            "IsTrigger5SInspection", "IsTriggerSurfaceInspection", "IsSurfaceInspectionDone", "IsProcessResultDone",
+            "IsCompleteInspectionDualMove", "IsRunningSideInspection", "IsRunningSurfaceInspection", "Is5SPositionReady",
+            "Is5SPusherDown", "IsWaiting5SPosition", "IsGoingTRSnap", "IsStartMoveBL", "IsStopAutorun", "IsReceiveACSASON",
+            "HasReceiveCenterResult",
+            "CurrentDieResult", "PreviousUnitResult", "ProductionImageFileName", "fCurrentDieAngle", "fCurrentDieLength",
+            "fCurrentDieOffsetX", "fCurrentDieOffsetY", "fCurrentDieWidth", "fColletMeasuredHeight", "fColletMeasuredWidth",
+            "IsCurrentDieOffsetNDimensionOK", "IsPassColletCheck", "IsPassUnitCheck",
+            "DisplayZoomScaleX", "DisplayZoomScaleY", "nResultCount",
+        };
+
+        private static bool IsRunState(FieldInfo field) { return s_runState.Contains(field.Name) || field.Name.EndsWith("Counter"); }
+
         /// <summary>Writes SMPRT's settings and the search ROIs into the vision recipe.</summary>
         public static void WriteVisionRecipeXML()
         {
             IniFile ini = Open("Vision");
-            ini.WriteFields("SMPRT", typeof(SMPRT), null);
+            ini.WriteFields("SMPRT", typeof(SMPRT), null, IsRunState);
             WriteSearchROI(ini);
             ini.Save();
         }
@@ -112,7 +139,7 @@ namespace VisionCommon
         public static void ReadVisionRecipeXML()
         {
             IniFile ini = Open("Vision");
-            ini.ReadFields("SMPRT", typeof(SMPRT), null);
+            ini.ReadFields("SMPRT", typeof(SMPRT), null, IsRunState);
             for (int i = 0; i < SMPRT.r_SearchROIPadArray.GetLength(0); i++)
             {
                 string roi = ini.Get("SearchROI", i.ToString());

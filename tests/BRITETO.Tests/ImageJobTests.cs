@@ -128,6 +128,8 @@ namespace BRITETO.Tests
                 RecipeFile.ReadVisionRecipeXML();
                 Assert.Equal(150, SMPRT.CameraGain);
                 Assert.Equal(2000, SMPRT.CameraShutter);
+                // The recipe keeps the settings, not the page they were saved on.
+                Assert.False(SMPRT.IsCameraMode);
             });
         }
 

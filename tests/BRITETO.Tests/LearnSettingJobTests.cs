@@ -299,11 +299,19 @@ namespace BRITETO.Tests
         {
             using (var host = new HostedForm())
             {
-                // The host has read the new recipe, then raises the flag.
-                SMPRT.m_fPassScore = 0.66f;
-                SMPRT.IsCameraConnected = SMPRT.IsUpdateRecipe = true;
+                // The recipe to switch to, saved without a camera.
+                SMPRT.IsSettingMode = false;
+                host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
+                host.Ui(() => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "66");
+                Assert.Equal("", Click(host, "btnSaveSettings_Click", "OK"));
+                host.Ui(() => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "50");
+                SMPRT.m_fPassScore = 0.5f;
+                // The host, with its camera connected, reads the new recipe, then raises the flag.
+                SMPRT.IsCameraConnected = true;
+                RecipeFile.ReadVisionRecipeXML();
+                SMPRT.IsUpdateRecipe = true;
                 try { Until(host, () => !SMPRT.IsUpdateRecipe); }
-                finally { SMPRT.IsCameraConnected = false; }
+                finally { SMPRT.IsCameraConnected = SMPRT.IsSettingMode = false; }
                 Assert.Equal("66", Control<TextBox>(host.Form, "SetScoreTxtBox").Text);
             }
         }
