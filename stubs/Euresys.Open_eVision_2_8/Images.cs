@@ -139,7 +139,8 @@ namespace Euresys.Open_eVision_2_8
 
         public void Draw(Graphics graphics) { Draw(graphics, 1f, 1f); }
 
-        /// <summary>Draws the pixels at the origin of the Graphics, scaled by zoomX and zoomY.</summary>
+        /// <summary>Draws the pixels at the origin of the Graphics, in image pixels: the module scales its Graphics to
+        /// the zoom it passes, so the zoom is not applied again.</summary>
         public void Draw(Graphics graphics, float zoomX, float zoomY)
         {
             if (graphics == null || IsVoid) return;
@@ -147,21 +148,21 @@ namespace Euresys.Open_eVision_2_8
             {
                 var old = graphics.InterpolationMode;
                 graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-                graphics.DrawImage(bmp, 0f, 0f, Width * zoomX, Height * zoomY);
+                graphics.DrawImage(bmp, 0f, 0f, Width, Height);
                 graphics.InterpolationMode = old;
             }
         }
 
-        /// <summary>Draws the ROI's outline in its parent's coordinates.</summary>
+        /// <summary>Draws the ROI's outline in its parent's coordinates (image pixels, as Draw).</summary>
         public void DrawFrame(Graphics graphics, ERGBColor color, bool handles, float zoomX, float zoomY)
         {
             if (graphics == null) return;
             using (Pen pen = new Pen(color.ToColor()))
             {
-                graphics.DrawRectangle(pen, AbsX * zoomX, AbsY * zoomY, Width * zoomX, Height * zoomY);
+                graphics.DrawRectangle(pen, AbsX, AbsY, Width, Height);
                 if (handles)
                     foreach (PointF p in new[] { new PointF(AbsX, AbsY), new PointF(AbsX + Width, AbsY + Height) })
-                        graphics.DrawRectangle(pen, p.X * zoomX - 2, p.Y * zoomY - 2, 4, 4);
+                        graphics.DrawRectangle(pen, p.X - 2, p.Y - 2, 4, 4);
             }
         }
 

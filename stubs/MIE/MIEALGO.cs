@@ -157,7 +157,7 @@ namespace MIEALGO
         private EImageBW8 m_image, m_image2 = new EImageBW8(), m_rotated = new EImageBW8(), m_rotated2 = new EImageBW8();
         private bool m_black, m_blackOut, m_checkIn, m_checkOut, m_and, m_cornerBlack, m_cornerInspect;
         private int m_inThreshold = 128, m_cornerThreshold = 128, m_outThreshold = 128, m_outComp, m_minWidth, m_minLength;
-        private float m_compL, m_compR, m_compT, m_compB, m_zoomX = 1, m_zoomY = 1, m_cornerDepth;
+        private float m_compL, m_compR, m_compT, m_compB, m_cornerDepth;
         private MatcherFinderInfo m_info;
         private ERectangleGauge m_gauge;
         private RectangleF m_die;
@@ -179,7 +179,7 @@ namespace MIEALGO
         public void SetRectangleGauge(ERectangleGauge gauge) { m_gauge = gauge; }
         public void SetAccumulateChipParam(float compensation, float depth, float length) { }
         public void SetChipInAccumulate(bool accumulate) { }
-        public void SetZoomRatio(float zoomX, float zoomY) { m_zoomX = zoomX; m_zoomY = zoomY; }
+        public void SetZoomRatio(float zoomX, float zoomY) { }
         public void SetUnitEdgeChip(int minWidth, int minLength, bool isAnd, int minLengthX) { m_minWidth = minWidth; m_minLength = minLength; m_and = isAnd; }
         public void SetFlexibleChipArea(bool check, float value) { }
         public void SetFlexibleChipDepth(bool check, float value) { }
@@ -252,13 +252,14 @@ namespace MIEALGO
         public bool IsCornerChipFail(ECornerChip corner) { return m_cornerFail[(int)corner]; }
         public Dictionary<EDieSide, float> GetAccumulateChipResult() { return m_accum; }
 
+        // The module scales its Graphics to the display zoom it passes: the boxes are drawn in image pixels.
         public void DrawChipin(Graphics g, float zoomX, float zoomY)
         {
-            Pixels.DrawRects(g, m_chipsIn, Color.Red, zoomX, zoomY);
-            Pixels.DrawRects(g, m_chipsOut, Color.Yellow, zoomX, zoomY);
+            Pixels.DrawRects(g, m_chipsIn, Color.Red, 1, 1);
+            Pixels.DrawRects(g, m_chipsOut, Color.Yellow, 1, 1);
         }
         public void DrawDebugChipin(Graphics g) { DrawChipin(g, 1, 1); }
-        public void DrawDebugRedZoneChip(Graphics g, List<PointF> corners) { Pixels.DrawRects(g, m_chipsIn, Color.Red, m_zoomX, m_zoomY); }
+        public void DrawDebugRedZoneChip(Graphics g, List<PointF> corners) { Pixels.DrawRects(g, m_chipsIn, Color.Red, 1, 1); }
     }
 
     /// <summary>Cracks: the longest object of the crack polarity (darker than the threshold) inside the die, shrunk by the compensation.</summary>

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BRITETO;
+using Euresys.Open_eVision_2_8;
 using VisionCommon;
 using Xunit;
 
@@ -217,6 +218,31 @@ namespace BRITETO.Tests
                 host.Ui(() => { Control<CheckBox>(host.Form, "ShowCircleGaugeChkBox").Checked = true; Control<TextBox>(host.Form, "RecGThresTxtBox").Text = "40"; });
                 Assert.False(Control<Button>(host.Form, "btnCalibrate").Enabled);
                 Assert.Equal(40u, host.VP.CalibrationCircleGauge2.Threshold);
+                // On an image with discs where the gauges start (the centre and a third of the image), each gauge measures
+                // its disc, draws the circle on it, and is picked where it is drawn.
+                string discs = Path.Combine(host.Folder, "discs.bmp");
+                using (var bmp = new Bitmap(w, h))
+                {
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        g.Clear(Color.White);
+                        foreach (int d in new[] { 2, 3 }) g.FillEllipse(Brushes.Black, w / d - 30, h / d - 30, 60, 60);
+                    }
+                    bmp.Save(discs, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
+                host.Call("LoadImage", discs);
+                host.Call("ThresholdTB_Scroll", host.Form, EventArgs.Empty);
+                using (Bitmap shown = host.Shown())
+                    foreach (int d in new[] { 2, 3 })
+                    {
+                        ECircle circle = (d == 2 ? host.VP.CalibrationCircleGauge1 : host.VP.CalibrationCircleGauge2).MeasuredCircle;
+                        Assert.InRange(circle.Diameter, 56, 64);
+                        foreach (var p in new[] { new PointF(-30, 0), new PointF(30, 0), new PointF(0, -30), new PointF(0, 30) })
+                            Assert.True(HostedForm.ShownNear(shown, w / d + p.X, h / d + p.Y, c => c.G > 150 && c.R < 100), "no circle at " + p + " of disc " + d);
+                    }
+                host.Call("RedrawPicBox_MouseDown", host.Form, new MouseEventArgs(MouseButtons.Left, 1, (int)(w / 2 * SMPRT.DisplayZoomScaleX), (int)(h / 2 * SMPRT.DisplayZoomScaleY), 0));
+                Assert.Equal(EDragHandle.Inside, host.VP.CalibrationCircleGaugeHandle1);
+                host.Call("RedrawPicBox_MouseUp", host.Form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 folder = host.Folder;
             }
             using (var host = new HostedForm(folder))

@@ -82,6 +82,34 @@ namespace BRITETO.Tests
             return path;
         }
 
+        /// <summary>What the module draws on its picture box at its next update, caught in a bitmap through a Graphics
+        /// scaled as the module scales the box's.</summary>
+        public Bitmap Shown()
+        {
+            FieldInfo redraw = typeof(PRTForm).GetField("m_gRedraw", BindingFlags.Instance | BindingFlags.NonPublic);
+            Size size = Get<PictureBox>("RedrawPicBox").Size;
+            var shown = new Bitmap(size.Width, size.Height);
+            object screen = null;
+            using (Graphics g = Graphics.FromImage(shown))
+            {
+                g.ScaleTransform(SMPRT.DisplayZoomScaleX, SMPRT.DisplayZoomScaleY);
+                Ui(() => { screen = redraw.GetValue(Form); redraw.SetValue(Form, g); SMPRT.IsUpdateUI = true; });
+                for (int i = 0; i < 100 && SMPRT.IsUpdateUI; i++) Thread.Sleep(20);
+                Ui(() => redraw.SetValue(Form, screen));
+            }
+            return shown;
+        }
+
+        /// <summary>Whether a pixel of the colour is shown within two screen pixels of the image point (x, y).</summary>
+        public static bool ShownNear(Bitmap shown, float x, float y, Func<Color, bool> colour)
+        {
+            int sx = (int)Math.Round(x * SMPRT.DisplayZoomScaleX), sy = (int)Math.Round(y * SMPRT.DisplayZoomScaleY);
+            for (int j = sy - 2; j <= sy + 2; j++)
+                for (int i = sx - 2; i <= sx + 2; i++)
+                    if (i >= 0 && j >= 0 && i < shown.Width && j < shown.Height && colour(shown.GetPixel(i, j))) return true;
+            return false;
+        }
+
         public void Dispose()
         {
             // The program closes the form, then its socket (CloseSocket), as the vision program does on exit.
@@ -317,6 +345,19 @@ namespace BRITETO.Tests
                 host.Call("LoadImage", host.MakeImage("chip", (g, d) => g.FillRectangle(Pocket, d.Left, d.Top + 30, 12, 14)));
                 host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
                 Assert.Equal("03H", host.Get<string>("m_strProductionMessage").Substring(0, 3));
+                // The red chip box is drawn on the chip (12 x 14 px at the die's left edge), in the normal view and over the
+                // unit's image in the chipping view.
+                PointF c = host.VP.CrosshairPoint;
+                foreach (string view in new[] { "DisplayNormalRdButton", "DisplayChippingRdButton" })
+                {
+                    host.Ui(() => host.Get<RadioButton>(view).Checked = true);
+                    using (Bitmap shown = host.Shown())
+                    {
+                        foreach (var corner in new[] { new PointF(c.X - 60, c.Y - 10), new PointF(c.X - 48, c.Y + 4) })
+                            Assert.True(HostedForm.ShownNear(shown, corner.X, corner.Y, p => p.R > 150 && p.G < 100 && p.B < 100), "no chip box at " + corner + " in " + view);
+                        Assert.True(HostedForm.ShownNear(shown, c.X - 50, c.Y + 20, p => p.R > 150 && p.G > 150), "no die edge in " + view);
+                    }
+                }
                 // The collet check on the same image: 120 x 80 px, measured against the die size plus 250 um. With
                 // 5 um high pixels the collet is 400 um high and fails.
                 host.VP.Calibration.PixelHeight_um = 5;
