@@ -47,8 +47,9 @@ namespace VisionCommon
         public float CrackLength;
         public int CrackThreshold;
         public PointF CrosshairPoint;
-        public int CrosshairPointX;
-        public int CrosshairPointY;
+        // The crosshair's other names (the activity log reads them): the same point.
+        public int CrosshairPointX { get { return Convert.ToInt32(CrosshairPoint.X); } }
+        public int CrosshairPointY { get { return Convert.ToInt32(CrosshairPoint.Y); } }
         public EROIBW8 CrosshairROI = new EROIBW8();
         public EDragHandle CrossHairROIHandler;
         public DieInfo CurrentDieInfo = new DieInfo();
@@ -281,6 +282,12 @@ namespace VisionCommon
         public void Redraw(Graphics g)
         {
             bwMain.Draw(g);
+            // The crosshair, as the module draws it over the main image: a line across the image each way.
+            using (var pen = new Pen(Color.FromArgb(50, 50, 255)))
+            {
+                g.DrawLine(pen, 0, CrosshairPoint.Y, bwMain.Width, CrosshairPoint.Y);
+                g.DrawLine(pen, CrosshairPoint.X, 0, CrosshairPoint.X, bwMain.Height);
+            }
             DrawDies(g);
             // The ROIs being edited in setup mode: the zoom ROI, or the search ROIs.
             if (SMPRT.IsDrawZoomROI) ZoomROI.DrawFrame(g, new ERGBColor(255, 255, 0), true, 1f, 1f);

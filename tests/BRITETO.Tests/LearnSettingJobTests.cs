@@ -264,9 +264,16 @@ namespace BRITETO.Tests
                 OSM_SMemory.IsGettingPoints = false;
                 Assert.True(OSM_SMemory.IsFinishGetPoints);
                 Assert.Equal(new PointF(Convert.ToInt32(300 / SMPRT.DisplayZoomScaleX), Convert.ToInt32(320 / SMPRT.DisplayZoomScaleY)), OSM_SMemory.TwoPoints[1]);
+                // On the setup page, the arrows move the crosshair; it is drawn at its new point and logged on leaving.
                 PointF start = host.VP.CrosshairPoint;
+                host.Call("SetupTSBtn_Click", host.Form, EventArgs.Empty);
                 host.Call("btnRight_Click", host.Form, EventArgs.Empty);
                 host.Call("btnDown_Click", host.Form, EventArgs.Empty);
+                using (Bitmap shown = host.Shown())
+                    foreach (var point in new[] { new PointF(start.X + 1, 10), new PointF(10, start.Y + 1) })
+                        Assert.True(HostedForm.ShownNear(shown, point.X, point.Y, c => c.B > 200 && c.R < 100 && c.G < 100), "no crosshair at " + point);
+                host.Call("SetupTSBtn_Click", host.Form, EventArgs.Empty);
+                Assert.Contains("After : Crosshair X = " + (start.X + 1) + ", Crosshair Y = " + (start.Y + 1), Log(host, "Activities"));
                 host.Call("PassOSM");
                 Assert.Equal(new PointF(start.X + 1, start.Y + 1), OSM_SMemory.CrosshairPoint);
                 Assert.StartsWith("Current X      :  " + (start.X + 1).ToString("0"), Control<Label>(host.Form, "lblCurrentCrosshair").Text);
