@@ -60,7 +60,7 @@ namespace VisionCommon
         }
 
         /// <summary>Writes the simple (number, text, flag, enum) fields of a type, or of one object, into a section;
-        /// those <paramref name="skip"/> names are left out.</summary>
+        /// the fields <paramref name="skip"/> picks are left out.</summary>
         internal void WriteFields(string section, Type type, object target, Func<FieldInfo, bool> skip = null)
         {
             var values = Section(section);
