@@ -85,8 +85,10 @@ namespace MIEALGO
         public List<EROIBW8> FailedSubRoi = new List<EROIBW8>();
     }
 
-    /// <summary>Finds the die in the search ROI: the bounding box of the pixels brighter than
-    /// the ROI's Otsu threshold (dies show bright on the pocket), at angle 0.</summary>
+    /// <summary>Finds the die in the search ROI: the pixels brighter than the ROI's Otsu threshold
+    /// (dies show bright on the pocket), in the largest such object. Its angle is the turn of the
+    /// smallest rectangle round its edge pixels. With templates learnt, the score is the best
+    /// correlation of a learnt middle pattern round the die, and that template is the match.</summary>
     public class PackageLocation : IDisposable
     {
         private readonly EImageBW8 m_image;
@@ -97,6 +99,8 @@ namespace MIEALGO
         private EImageBW8 m_pattern = new EImageBW8();
         private readonly List<PointF> m_points = new List<PointF>();
         private readonly SubROIMatchInfo m_subRoi = new SubROIMatchInfo();
+        private IList m_templates;
+        private int m_templateCount, m_templateNo;
 
         public PackageLocation(EImageBW8 image) { m_image = image; }
 
@@ -105,7 +109,7 @@ namespace MIEALGO
         public void SetMinAngle(float angle) { }
         public void SetMaxAngle(float angle) { }
         public void SetZoomRatio(float zoomX, float zoomY) { }
-        public void SetTemplateInfo(IList templates, int count, bool isLearning, int templateNo) { }
+        public void SetTemplateInfo(IList templates, int count, bool isLearning, int templateNo) { m_templates = templates; m_templateCount = count; }
         public void SetCheckSubRoi(bool check) { }
 
         public bool Operate()
@@ -120,16 +124,62 @@ namespace MIEALGO
             int best = 0;
             for (int i = 1; i < blobs.Count; i++) if (areas[i] > areas[best]) best = i;
             RectangleF r = blobs[best];
-            // Score: how much of the found box the die pixels fill.
-            float score = areas[best] / Math.Max(1, r.Width * r.Height);
+            // The first and last die pixel of each row (they hold the die's outline), then the turn
+            // (to a tenth of a degree, within 45) that fits them in the smallest box. Positive turns
+            // clockwise on screen.
+            var edge = new List<PointF>();
+            for (int y = (int)r.Top; y < (int)r.Bottom; y++)
+            {
+                int first = -1, last = -1;
+                for (int x = (int)r.Left; x < (int)r.Right; x++) if (m_image[x, y] >= t) { if (first < 0) first = x; last = x; }
+                if (first >= 0) { edge.Add(new PointF(first + 0.5f, y + 0.5f)); edge.Add(new PointF(last + 0.5f, y + 0.5f)); }
+            }
+            float angle = 0, bestArea = float.MaxValue;
+            RectangleF box = r;
+            for (int tenth = -450; tenth < 450; tenth++)
+            {
+                double a = tenth * Math.PI / 1800, c = Math.Cos(a), s = Math.Sin(a);
+                float x0 = float.MaxValue, y0 = float.MaxValue, x1 = float.MinValue, y1 = float.MinValue;
+                foreach (PointF p in edge)
+                {
+                    float u = (float)(p.X * c + p.Y * s), v = (float)(-p.X * s + p.Y * c);
+                    x0 = Math.Min(x0, u); x1 = Math.Max(x1, u); y0 = Math.Min(y0, v); y1 = Math.Max(y1, v);
+                }
+                if ((x1 - x0 + 1) * (y1 - y0 + 1) < bestArea - 0.01f) { bestArea = (x1 - x0 + 1) * (y1 - y0 + 1); angle = tenth / 10f; box = RectangleF.FromLTRB(x0 - 0.5f, y0 - 0.5f, x1 + 0.5f, y1 + 0.5f); }
+            }
+            double ra = angle * Math.PI / 180, rc = Math.Cos(ra), rs = Math.Sin(ra);
+            Func<float, float, PointF> turn = (u, v) => new PointF((float)(u * rc - v * rs), (float)(u * rs + v * rc));
+            PointF centre = turn(box.X + box.Width / 2, box.Y + box.Height / 2);
+            // Score: how much of the found box the die pixels fill, or how well the best learnt template fits.
+            float score = areas[best] / Math.Max(1, box.Width * box.Height);
+            m_templateNo = 0;
+            Point at = Point.Empty;
+            EMatcher matcher = null;
+            float bestFit = -1;
+            for (int i = 0; m_templates != null && i < Math.Min(m_templateCount, m_templates.Count); i++)
+            {
+                dynamic template = m_templates[i];
+                EMatcher m = template.FSPatternMatcher[0];
+                if (!template.IsTemplateExist || !template.IsTemplateSelect || m == null || !m.PatternLearnt) continue;
+                // The pattern centred on the die, give or take 4 pixels.
+                EROIBW8 near = Pixels.Roi(m_image, new RectangleF(centre.X - m.PatternWidth / 2f - 4, centre.Y - m.PatternHeight / 2f - 4, m.PatternWidth + 8, m.PatternHeight + 8));
+                List<EMatchPosition> found = m.Search(near, 1, -1);
+                if (found.Count == 0 || found[0].Score <= bestFit) continue;
+                bestFit = found[0].Score;
+                m_templateNo = i;
+                matcher = m;
+                at = new Point(near.OrgX + (int)(found[0].CenterX - m.PatternWidth / 2f), near.OrgY + (int)(found[0].CenterY - m.PatternHeight / 2f));
+            }
+            if (matcher != null) score = bestFit;
             if (score < m_minScore) return false;
-            m_info = new MatcherFinderInfo { CenterPoint = new PointF(r.X + r.Width / 2, r.Y + r.Height / 2), Width = (int)r.Width, Height = (int)r.Height, Angle = 0, Score = score };
-            m_gauge.SetCenterXY(m_info.CenterPoint.X, m_info.CenterPoint.Y);
-            m_gauge.SetSize(r.Width, r.Height);
+            m_info = new MatcherFinderInfo { CenterPoint = centre, Width = (int)Math.Round(box.Width), Height = (int)Math.Round(box.Height), Angle = angle, Score = score };
+            m_gauge.SetCenterXY(centre.X, centre.Y);
+            m_gauge.SetSize(box.Width, box.Height);
+            m_gauge.Angle = angle;
             m_gauge.Threshold = (uint)t;
             m_gauge.Measure(m_image);
             m_points.Clear();
-            m_points.AddRange(new[] { new PointF(r.Left, r.Top), new PointF(r.Right, r.Top), new PointF(r.Left, r.Bottom), new PointF(r.Right, r.Bottom) });
+            m_points.AddRange(new[] { turn(box.Left, box.Top), turn(box.Right, box.Top), turn(box.Left, box.Bottom), turn(box.Right, box.Bottom) });
             m_pattern = new EImageBW8((int)r.Width, (int)r.Height);
             EasyImage.Copy(Pixels.Roi(m_image, r), m_pattern);
             return true;
@@ -138,7 +188,7 @@ namespace MIEALGO
         public List<PointF> GetPointList() { return m_points; }
         public MatcherFinderInfo GetMatchInfo() { return m_info; }
         public ERectangleGauge GetRectangleGauge() { return m_gauge; }
-        public int GetMatchTemplateNo() { return 0; }
+        public int GetMatchTemplateNo() { return m_templateNo; }
         public EImageBW8 GetPattern() { return m_pattern; }
         public SubROIMatchInfo GetSubROIMatchInfo() { return m_subRoi; }
         public void Dispose() { }

@@ -127,7 +127,21 @@ namespace BRITETO.Tests
                     return SMPRT.TemplateNo;
                 }).ToArray();
                 SMPRT.IsNewBSWSequence = false;
+                // The surface inspection takes the bump settings of the template that the die fits.
+                SMPRT.IsCheckBump = true;
+                DieType dieType = SMMain.dieType;
+                SMMain.dieType = DieType.BGA;
+                int[] pads = new[] { checkered, striped }.Select(image =>
+                {
+                    host.Call("LoadImage", image);
+                    host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
+                    var pad = host.Get<VisionCommon.BGA.DPE_Pad>("m_BGA");
+                    return Array.FindIndex(SMPRT.Template, t => t.BGA == pad);
+                }).ToArray();
+                SMPRT.IsCheckBump = false;
+                SMMain.dieType = dieType;
                 Assert.Equal(new[] { 0, 1 }, chosen);
+                Assert.Equal(new[] { 0, 1 }, pads);
             }
             SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }

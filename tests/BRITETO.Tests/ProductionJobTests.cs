@@ -210,6 +210,18 @@ namespace BRITETO.Tests
                 SMPRT.Template[0].ContamValue = 10;
                 string contam = Inspect(host, host.MakeImage("contam", (g, d) => g.FillEllipse(Brushes.Black, d.Left + 50, d.Top + 30, 10, 10)));
                 string empty = Inspect(host, host.MakeImage("empty", (g, d) => g.FillRectangle(Pocket, d)));
+                // A die turned by 8 degrees, where 0 +/- 3 passes.
+                SMPRT.IsCheckAngle = true;
+                SMPRT.m_fPassAngle = 3;
+                string turned = Inspect(host, host.MakeImage("turned", (g, d) =>
+                {
+                    g.FillRectangle(Pocket, d);
+                    g.TranslateTransform(d.X + 60, d.Y + 40);
+                    g.RotateTransform(8);
+                    g.FillRectangle(Brushes.LightGray, -60, -40, 120, 80);
+                }));
+                float angle = host.VP.FSDieInfo[0].Angle;
+                SMPRT.IsCheckAngle = false;
                 // A BGA die: the bumps are inspected on the rotated die and their mask kept for the crack check.
                 SMPRT.IsCheckContam = false;
                 SMPRT.IsCheckBump = true;
@@ -225,6 +237,8 @@ namespace BRITETO.Tests
                 Assert.Equal("03N", contam.Substring(0, 3));
                 // No die in the pocket: no match, a fail with no offset.
                 Assert.Equal("03FP00000P00000Y", empty);
+                Assert.Equal("03T", turned.Substring(0, 3));
+                Assert.InRange(angle, 7.7f, 8.3f);
                 Assert.Equal("03PP00000P00000Y", bump);
                 Assert.NotNull(SMPRT.Template[0].BGA.GetBumpMask());
             }
