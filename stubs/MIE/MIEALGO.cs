@@ -98,9 +98,10 @@ namespace MIEALGO
         private readonly ERectangleGauge m_gauge = new ERectangleGauge();
         private EImageBW8 m_pattern = new EImageBW8();
         private readonly List<PointF> m_points = new List<PointF>();
-        private readonly SubROIMatchInfo m_subRoi = new SubROIMatchInfo();
+        private SubROIMatchInfo m_subRoi = new SubROIMatchInfo();
         private IList m_templates;
         private int m_templateCount, m_templateNo;
+        private bool m_checkSubRoi;
 
         public PackageLocation(EImageBW8 image) { m_image = image; }
 
@@ -110,7 +111,7 @@ namespace MIEALGO
         public void SetMaxAngle(float angle) { }
         public void SetZoomRatio(float zoomX, float zoomY) { }
         public void SetTemplateInfo(IList templates, int count, bool isLearning, int templateNo) { m_templates = templates; m_templateCount = count; }
-        public void SetCheckSubRoi(bool check) { }
+        public void SetCheckSubRoi(bool check) { m_checkSubRoi = check; }
 
         public bool Operate()
         {
@@ -182,7 +183,33 @@ namespace MIEALGO
             m_points.AddRange(new[] { turn(box.Left, box.Top), turn(box.Right, box.Top), turn(box.Left, box.Bottom), turn(box.Right, box.Bottom) });
             m_pattern = new EImageBW8((int)r.Width, (int)r.Height);
             EasyImage.Copy(Pixels.Roi(m_image, r), m_pattern);
+            m_subRoi = new SubROIMatchInfo();
+            if (m_checkSubRoi && matcher != null) CheckSubRois(((dynamic)m_templates[m_templateNo]).subROIs.ReturnScore(), matcher, at);
             return true;
+        }
+
+        /// <summary>Scores each sub-ROI (template coordinates) of the unit, where the template was
+        /// found at <paramref name="at"/>, against the same region of the learnt pattern.</summary>
+        private void CheckSubRois(System.Data.DataTable subRois, EMatcher template, Point at)
+        {
+            System.Data.DataTable result = m_subRoi.SubROIResult;
+            foreach (string column in new[] { "Name", "X", "Y", "Size", "Score", "Setting", "Pass" }) result.Columns.Add(column);
+            foreach (System.Data.DataRow row in subRois.Rows)
+            {
+                if (Array.Exists(row.ItemArray, v => v is DBNull)) continue;
+                int x = Convert.ToInt32(row["X"]), y = Convert.ToInt32(row["Y"]), w = Convert.ToInt32(row["Width"]), h = Convert.ToInt32(row["Height"]);
+                float min = Convert.ToSingle(row["MinScore"]);
+                var learnt = new EROIBW8();
+                learnt.Attach(template.m_pattern, x, y, w, h);
+                EROIBW8 unit = Pixels.Roi(m_image, new Rectangle(at.X + x, at.Y + y, w, h));
+                var sub = new EMatcher();
+                sub.LearnPattern(learnt);
+                List<EMatchPosition> found = sub.Search(unit, 1, -1);
+                float score = found.Count == 0 ? 0 : Math.Max(0, found[0].Score);
+                bool pass = score >= min;
+                result.Rows.Add(row["Name"], x, y, w + " x " + h, (score * 100).ToString("0.0"), (min * 100).ToString("0.0"), pass);
+                if (!pass) { m_subRoi.IsSubROIPass = false; m_subRoi.FailedSubRoi.Add(unit); }
+            }
         }
 
         public List<PointF> GetPointList() { return m_points; }

@@ -1,5 +1,6 @@
 // Stand-in for the vision program's sub-ROI feature: the sub-ROIs learnt with a template (SubROIs, a table saved as
-// SubROI.xml in the template's sub-ROI folder), its setting window and its result window, each a table view.
+// SubROI.xml in the template's sub-ROI folder; regions in the learnt pattern's coordinates), its setting window
+// (a table view that saves there) and its result window, each a table view.
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ namespace VisionCommon.SubROI
 {
     public class SubROIs
     {
+        internal const string FileName = "SubROI.xml";
         private readonly DataTable m_table = NewTable();
 
         private static DataTable NewTable()
@@ -24,7 +26,7 @@ namespace VisionCommon.SubROI
         public void Load(EImageBW8 image, string folder)
         {
             m_table.Clear();
-            string path = Path.Combine(folder, "SubROI.xml");
+            string path = Path.Combine(folder, FileName);
             if (File.Exists(path)) m_table.ReadXml(path);
         }
 
@@ -44,9 +46,21 @@ namespace VisionCommon.SubROI
         }
     }
 
+    /// <summary>Edits the sub-ROIs of the template in use; Save writes them where the template's sub-ROIs are loaded from.</summary>
     public class SubROISettingForm : SubROITableForm
     {
-        public SubROISettingForm(DataTable subROIs, VisionCode code) : base(subROIs, "Sub ROI Setting", false) { }
+        public SubROISettingForm(DataTable subROIs, VisionCode code) : base(subROIs, "Sub ROI Setting", false)
+        {
+            var save = new Button { Text = "Save", Dock = DockStyle.Bottom };
+            save.Click += (s, e) =>
+            {
+                BindingContext[subROIs].EndCurrentEdit();
+                string folder = SMPath.PRT.Package.SubROIFolder(SMPRT.TemplateNo);
+                Directory.CreateDirectory(folder);
+                subROIs.WriteXml(Path.Combine(folder, SubROIs.FileName), XmlWriteMode.WriteSchema);
+            };
+            Controls.Add(save);
+        }
     }
 
     public class SubROIResult : SubROITableForm

@@ -184,19 +184,53 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void SubROISettingAndResultShowInTheirTabs()
+        public void SubROIsAreSavedKeptAfterRestartAndFailAChangedRegion()
         {
-            using (var host = new HostedForm())
+            string folder, good, changed;
+            SMPRT.m_SnapMode = SnapMode.Normal;
+            using (var host = ProductionJobTests.Start())
             {
+                folder = host.Folder;
+                good = host.MakeImage("die");
+                changed = host.MakeImage("changed", (g, d) => g.FillRectangle(Brushes.White, d.Left + 8, d.Top + 8, 24, 24));
+                host.Call("LoadImage", good);
+                Click(host, "LearnTSBtn_Click", "Learn");
+                SMPRT.IsSettingMode = false;
+                host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
                 host.Call("btnSettingSubROIs_Click", host.Form, EventArgs.Empty);
                 Assert.Equal("tpSettingSubROIs", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
-                Assert.Contains(host.Get<Form>("m_SubROISettingForm"), Control<TabPage>(host.Form, "tpSettingSubROIs").Controls.Cast<Control>());
+                Form setting = host.Get<Form>("m_SubROISettingForm");
+                Assert.Contains(setting, Control<TabPage>(host.Form, "tpSettingSubROIs").Controls.Cast<Control>());
+                // The die's top-left squares, in the coordinates of the learnt pattern (the middle quarter of the image).
+                int w = host.VP.bwMain.Width, h = host.VP.bwMain.Height;
+                host.Ui(() =>
+                {
+                    SMPRT.Template[0].subROIs.ReturnScore().Rows.Add("Pad1", w / 2 - 60 + 8 - w * 3 / 8, h / 2 - 40 + 8 - h * 3 / 8, 24, 24, 0.7f);
+                    AllButtons(setting).First(b => b.Text == "Save").PerformClick();
+                });
                 host.Call("btnSettingMain_Click", host.Form, EventArgs.Empty);
                 Assert.Equal("tpSettingMain", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
-                host.Call("btnSubROIs_Click", host.Form, EventArgs.Empty);
-                Assert.Equal("tpInfoSubROIs", Control<TabControl>(host.Form, "tcInfo").SelectedTab.Name);
+                SMPRT.IsSettingMode = false;
                 CloseOthers(host);
             }
+            SMPRT.Template[0].subROIs.ReturnScore().Clear();
+            using (var host = new HostedForm(folder, () => SMPRT.m_FOVMode = FOVMode.FOV_25))
+            {
+                Assert.Equal("Pad1", SMPRT.Template[0].subROIs.ReturnScore().Rows[0]["Name"]);
+                ProductionJobTests.SurfaceRecipe();
+                SMPRT.IsCheckSubROI = SMPRT.IsCheckScore = true;
+                string pass = ProductionJobTests.Inspect(host, good), fail = ProductionJobTests.Inspect(host, changed);
+                SMPRT.IsCheckSubROI = SMPRT.IsCheckScore = false;
+                Assert.Equal("03P", pass.Substring(0, 3));
+                Assert.Equal("03F", fail.Substring(0, 3));
+                Assert.Contains("Sub-ROI Fail. Template 1. Name : Pad1. Score : 0.0%, Setting Score : 70.0%", Log(host, "Status"));
+                Assert.Single(host.VP.FSDieInfo[0].FailedSubROI);
+                host.Call("btnSubROIs_Click", host.Form, EventArgs.Empty);
+                Assert.Equal("tpInfoSubROIs", Control<TabControl>(host.Form, "tcInfo").SelectedTab.Name);
+                Assert.Equal("False", host.VP.FSDieInfo[0].SubROIResult.Rows[0]["Pass"].ToString());
+                CloseOthers(host);
+            }
+            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]
