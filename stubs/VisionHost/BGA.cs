@@ -1,10 +1,15 @@
-// Stand-in for the vision program's bump (BGA) inspection: the pad template (DPE_Pad with its TempleteBuilt limits
-// and Blob settings), its result flags, and its setting and result windows. Settings are saved to and loaded from
-// ini files; the program's pad measuring engine is not here: an inspection finds the bright pixels of the die (the
-// bump mask) and sets no failure flag.
+// Stand-in for the vision program's bump (BGA) inspection: the pad template (DPE_Pad with its TempleteBuilt limits,
+// Blob settings and learnt bump layout), its result flags, and its setting and result windows. Settings are saved to
+// and loaded from ini files. The program's pad measuring engine is not here: bumps are the objects above the
+// threshold inside the die; an inspection compares them with the learnt layout (positions from the die centre) and
+// flags a missing or an extra bump, and measures no pad.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Euresys.Open_eVision_2_8;
 
 namespace VisionCommon.BGA
@@ -71,6 +76,8 @@ namespace VisionCommon.BGA
         public Blob Blob = new Blob();
         private PointF[] m_boundaries;
         private EImageBW8 m_mask;
+        // Learnt bumps: centre offsets from the die centre (X, Y) and diameter (Width).
+        private List<RectangleF> m_layout = new List<RectangleF>();
 
         public void Clear()
         {
@@ -81,12 +88,47 @@ namespace VisionCommon.BGA
 
         public void SetBoundaries(EROIBW8 roi, PointF[] corners) { m_boundaries = corners; }
 
-        /// <summary>Builds the bump mask of the region (pixels above Threshold2nd); no limit is measured, so no flag is set.</summary>
+        /// <summary>Builds the bump mask of the region (pixels above Threshold2nd) and flags a learnt bump with no bump
+        /// near it (missing) and a bump near no learnt one (extra), within the die's boundaries.</summary>
         public void Inspect(EROIBW8 roi, float centerX, float centerY, float angle)
         {
             Result = InspectResult.ENUM_RESULT_UNINSPECTED;
             m_mask = new EImageBW8(roi.Width, roi.Height);
             EasyImage.Threshold(roi, m_mask, Threshold2nd);
+            if (m_layout.Count == 0) return;
+            RectangleF die = new RectangleF(0, 0, roi.Width, roi.Height);
+            if (m_boundaries != null && m_boundaries.Length > 0)
+                die = RectangleF.FromLTRB(m_boundaries.Min(p => p.X) - roi.OrgX, m_boundaries.Min(p => p.Y) - roi.OrgY, m_boundaries.Max(p => p.X) - roi.OrgX, m_boundaries.Max(p => p.Y) - roi.OrgY);
+            List<RectangleF> found = Bumps(roi, die, centerX, centerY);
+            Func<RectangleF, RectangleF, bool> near = (learnt, bump) => Math.Abs(learnt.X - bump.X) <= learnt.Width / 2 && Math.Abs(learnt.Y - bump.Y) <= learnt.Width / 2;
+            if (m_layout.Any(l => !found.Any(b => near(l, b)))) Result |= InspectResult.MISSINGBUMP;
+            if (found.Any(b => !m_layout.Any(l => near(l, b)))) Result |= InspectResult.EXTRABUMP;
+        }
+
+        /// <summary>Learns the layout: the bumps in the die box of the image.</summary>
+        internal void Learn(EROIBW8 image, RectangleF die, PointF center) { m_layout = Bumps(image, die, center.X, center.Y); }
+
+        /// <summary>The objects above Threshold2nd in the box (in ROI pixels): centre from the die centre and diameter.</summary>
+        private List<RectangleF> Bumps(EROIBW8 roi, RectangleF box, float centerX, float centerY)
+        {
+            int x0 = Math.Max(0, (int)box.Left), y0 = Math.Max(0, (int)box.Top);
+            var area = new EROIBW8();
+            area.Attach(roi, x0, y0, Math.Min(roi.Width, (int)Math.Ceiling(box.Right)) - x0, Math.Min(roi.Height, (int)Math.Ceiling(box.Bottom)) - y0);
+            var coded = new ECodedImage();
+            coded.SetThreshold(Threshold2nd);
+            coded.BuildObjects(area);
+            var bumps = new List<RectangleF>();
+            float size = 0, x = 0, y = 0, d = 0;
+            for (EListItem o = coded.FirstObjPtr; o != null; o = coded.GetNextObjPtr(o))
+            {
+                coded.GetObjectFeature(ELegacyFeature.EArea, o, ref size);
+                if (size < 4) continue;
+                coded.GetObjectFeature(ELegacyFeature.EXBarycenter, o, ref x);
+                coded.GetObjectFeature(ELegacyFeature.EYBarycenter, o, ref y);
+                coded.GetObjectFeature(ELegacyFeature.EMaxOFeret, o, ref d);
+                bumps.Add(new RectangleF(roi.OrgX + x0 + x - centerX, roi.OrgY + y0 + y - centerY, d, d));
+            }
+            return bumps;
         }
 
         public EImageBW8 GetBumpMask() { return m_mask; }
@@ -106,6 +148,7 @@ namespace VisionCommon.BGA
             var ini = new IniFile(path);
             ini.WriteFields("TempleteBuilt", typeof(TempleteBuilt), TempleteBuilt);
             ini.Section("Pad")["Threshold2nd"] = Threshold2nd.ToString();
+            ini.Section("Pad")["Bumps"] = string.Join(";", m_layout.Select(b => string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", b.X, b.Y, b.Width)));
             ini.Save();
         }
 
@@ -115,6 +158,11 @@ namespace VisionCommon.BGA
             ini.ReadFields("TempleteBuilt", typeof(TempleteBuilt), TempleteBuilt);
             uint threshold;
             if (uint.TryParse(ini.Get("Pad", "Threshold2nd"), out threshold)) Threshold2nd = threshold;
+            m_layout = (ini.Get("Pad", "Bumps") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(b =>
+            {
+                float[] v = b.Split(',').Select(n => float.Parse(n, CultureInfo.InvariantCulture)).ToArray();
+                return new RectangleF(v[0], v[1], v[2], v[2]);
+            }).ToList();
         }
 
         /// <summary>The inspection settings every template shares: which checks run.</summary>
@@ -131,19 +179,38 @@ namespace VisionCommon.BGA
         }
     }
 
-    /// <summary>The bump settings window: shows the pad template's checks and limits.</summary>
+    /// <summary>The bump settings window: the pad template's checks and threshold; Learn takes the bumps of the die in
+    /// the current image as the layout and saves the template where the module loads it.</summary>
     public class BGASettingForm : HostDialog
     {
-        public BGASettingForm(VisionCode code, float pixelWidth_um, float pixelHeight_um, DPE_Pad pad) : base("Bump Setting", Describe(pad.TempleteBuilt))
+        public BGASettingForm(VisionCode code, float pixelWidth_um, float pixelHeight_um, DPE_Pad pad) : base("Bump Setting", "")
         {
+            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoScroll = true };
+            var threshold = new NumericUpDown { Name = "Threshold2nd", Maximum = 255, Value = pad.Threshold2nd };
+            panel.Controls.Add(threshold);
+            foreach (var field in typeof(TempleteBuilt).GetFields().Where(f => f.FieldType == typeof(bool)))
+            {
+                var box = new CheckBox { Name = field.Name, Text = field.Name, AutoSize = true, Checked = (bool)field.GetValue(pad.TempleteBuilt) };
+                box.CheckedChanged += (s, e) => field.SetValue(pad.TempleteBuilt, box.Checked);
+                panel.Controls.Add(box);
+            }
+            Controls.Remove(Body);
+            Controls.Add(panel);
+            panel.BringToFront();
+            ClientSize = new Size(360, 420);
             AddButton("Close", () => { });
-        }
-
-        internal static string Describe(TempleteBuilt template)
-        {
-            var text = new StringBuilder();
-            foreach (var field in typeof(TempleteBuilt).GetFields()) text.Append(field.Name).Append(" = ").Append(field.GetValue(template)).Append("; ");
-            return text.ToString();
+            AddButton("Learn", () =>
+            {
+                pad.Threshold2nd = (uint)threshold.Value;
+                EImageBW8 image = VisionProcess.PRT.bwMain;
+                var location = new MIEALGO.PackageLocation(image);
+                location.SetSearchROI(0, 0, image.Width, image.Height);
+                if (!location.Operate()) return;
+                MatcherFinderInfo die = location.GetMatchInfo();
+                pad.Learn(image, new RectangleF(die.CenterPoint.X - die.Width / 2f, die.CenterPoint.Y - die.Height / 2f, die.Width, die.Height), die.CenterPoint);
+                pad.Save(SMPath.PRT.Package.MainFolder(SMPRT.TemplateNo) + "\\BGA.xml");
+                pad.SaveBGASetting("D:\\Setting\\Recipe\\" + SMMain.r_Recipe + "\\PreTape\\BGASetting.xml");
+            });
         }
     }
 

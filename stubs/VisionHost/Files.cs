@@ -20,8 +20,7 @@ namespace VisionCommon
 
         internal IniFile(string path)
         {
-            // The module names fixed Windows paths (D:\Setting\...): here they lie under the data folder.
-            if (path.Length > 2 && path[1] == ':') path = Path.Combine(SMPath.Root, path.Substring(3).Replace('\\', Path.DirectorySeparatorChar));
+            path = Local(path);
             m_path = path;
             if (!File.Exists(path)) return;
             Dictionary<string, string> section = Section("");
@@ -31,6 +30,12 @@ namespace VisionCommon
                 if (line.StartsWith("[") && line.EndsWith("]")) section = Section(line.Substring(1, line.Length - 2));
                 else if (line.IndexOf('=') > 0) section[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
             }
+        }
+
+        /// <summary>The module names fixed Windows paths (D:\Setting\...): here they lie under the data folder.</summary>
+        internal static string Local(string path)
+        {
+            return path.Length > 2 && path[1] == ':' ? Path.Combine(SMPath.Root, path.Substring(3).Replace('\\', Path.DirectorySeparatorChar)) : path;
         }
 
         internal Dictionary<string, string> Section(string name)

@@ -127,8 +127,12 @@ namespace VisionCommon
         public EROIBW8 ZoomROI = new EROIBW8();
         public EDragHandle ZoomROIHandler;
 
+        /// <summary>The PRT vision's process, whose current image the program's setting windows work on.</summary>
+        internal static VisionProcess PRT;
+
         public VisionProcess(VisionCode code, int imageWidth, int imageHeight)
         {
+            if (code == VisionCode.PRT) PRT = this;
             foreach (EImageBW8 image in new[] { bwMain, bwMain2nd, bwMain5S, bwMain5SBL, bwMain5STR, bwCalibration, bwRotated, bwRotated2nd, bwAdhesive, bwExtraMark, bwSideCrack })
                 image.SetSize(imageWidth, imageHeight);
             CrosshairPoint = new PointF(imageWidth / 2f, imageHeight / 2f);
@@ -512,7 +516,7 @@ namespace VisionCommon
 
         private static void Require(string path)
         {
-            if (!File.Exists(path)) throw new EException("Missing file: " + path);
+            if (!File.Exists(IniFile.Local(path))) throw new EException("Missing file: " + path);
         }
 
         private static EMatcher LoadMatcher(string path)

@@ -171,16 +171,55 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void BumpSettingAndResultOpen()
+        public void BumpSettingLearnsTheLayoutWhichLoadsAtStartAndFailsAMissingBump()
         {
-            using (var host = new HostedForm())
+            string folder, good, missing, extra;
+            SMPRT.m_SnapMode = SnapMode.Normal;
+            // Four bright bumps on the die, three, or a fifth in the middle.
+            Func<int, Action<Graphics, Rectangle>> bumps = n => (g, d) =>
             {
+                for (int i = 0; i < n; i++) g.FillEllipse(Brushes.White, i == 4 ? d.Left + 55 : i % 2 == 0 ? d.Left + 20 : d.Right - 30, i == 4 ? d.Top + 35 : i < 2 ? d.Top + 20 : d.Bottom - 30, 10, 10);
+            };
+            using (var host = ProductionJobTests.Start())
+            {
+                folder = host.Folder;
+                good = host.MakeImage("bga", bumps(4));
+                missing = host.MakeImage("missing", bumps(3));
+                extra = host.MakeImage("extra", bumps(5));
+                host.Call("LoadImage", good);
+                Click(host, "LearnTSBtn_Click", "Learn");
                 host.Call("btnBumpSetting_Click", host.Form, EventArgs.Empty);
-                Assert.True(host.Get<Form>("m_BGASettingForm").Visible);
+                Form setting = host.Get<Form>("m_BGASettingForm");
+                host.Ui(() =>
+                {
+                    Control<NumericUpDown>(setting, "Threshold2nd").Value = 240;
+                    Control<CheckBox>(setting, "IsCheckMissingBump").Checked = Control<CheckBox>(setting, "IsCheckExtraBump").Checked = true;
+                    AllButtons(setting).First(b => b.Text == "Learn").PerformClick();
+                });
+                CloseOthers(host);
+            }
+            SMPRT.Template[0].BGA = new VisionCommon.BGA.DPE_Pad();
+            // A machine with bump inspection: the module loads the bump template at start.
+            using (var host = new HostedForm(folder, () => { SMPRT.m_FOVMode = FOVMode.FOV_25; SMPRT.IsCheckBump = true; }))
+            {
+                Assert.DoesNotContain("missing some files", Log(host, "Status"));
+                ProductionJobTests.SurfaceRecipe();
+                SMPRT.IsCheckCrack = false;
+                SMPRT.IsCheckBump = true;
+                DieType dieType = SMMain.dieType;
+                SMMain.dieType = DieType.BGA;
+                SMPRT.m_SnapMode = SnapMode.WF___WF;
+                string[] results = new[] { good, missing, extra }.Select(image => ProductionJobTests.Inspect(host, image).Substring(0, 3)).ToArray();
                 host.Call("btnBGAResult_Click", host.Form, EventArgs.Empty);
                 Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "BGAResultForm");
                 CloseOthers(host);
+                SMPRT.IsCheckBump = false;
+                SMMain.dieType = dieType;
+                Assert.Equal(new[] { "03P", "03B", "03B" }, results);
+                Assert.Contains("Bump Fail : Bump Missing Fail. Template 1", Log(host, "Status"));
+                Assert.Contains("Bump Fail : Extra Bump Fail. Template 1", Log(host, "Status"));
             }
+            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]
