@@ -83,13 +83,55 @@ namespace VisionCommon
         }
     }
 
-    /// <summary>The 5S (side views) learn dialog: closed without learning here.</summary>
+    /// <summary>Teaches the side views (5S): in each side's search ROI, where the operator placed it round the side's
+    /// view, the wall (the object under the ROI's centre, as the rectangle gauge finds it) becomes the side's pattern,
+    /// with 10 pixels round it, and its gauge. In dual move the bottom-left view holds the left and bottom walls, the
+    /// top-right view the top and right ones, and only the view chosen in the mode dialog is learnt.</summary>
     public class Learn5SForm : HostDialog
     {
+        private static readonly string[] Names = { "(Middle)", "(Left)", "(Up)", "(Right)", "(Down)" };
+
         public Learn5SForm(EImageBW8 image, EImageBW8 image2nd, EImageBW8 image5S, float pixelSensitivity, float pixelWidth_um, float pixelHeight_um, int imageWidth, int imageHeight)
-            : base("Learn 5S", "The side-view learning of the vision program is not available in this host.")
+            : base("Learn 5S", "Learn the side walls of template " + (SMPRT.TemplateNo + 1) + " in their search regions?")
         {
-            AddButton("Close", () => { });
+            AddButton("Cancel", () => { });
+            AddButton("Learn", Learn);
+        }
+
+        /// <summary>Learns the matcher, the gauge and the learn image of each side, saved where the module loads them.</summary>
+        private static void Learn()
+        {
+            TemplateInfo template = SMPRT.Template[SMPRT.TemplateNo];
+            for (int side = 1; side <= 4; side++)
+            {
+                EImageBW8 view = !SMPRT.Is5SDualMove ? SMMain.m_SourceROI5S : side == 1 || side == 4 ? SMMain.m_SourceROI5S_BL : SMMain.m_SourceROI5S_TR;
+                if (view == null || view.IsVoid) continue;
+                int[] search = new int[4];
+                for (int j = 0; j < 4; j++) search[j] = int.Parse(SMPRT.r_SearchROIPadArray[side, j]);
+                var gauge = new ERectangleGauge();
+                gauge.SetCenterXY(search[0] + search[2] / 2f, search[1] + search[3] / 2f);
+                gauge.SetSize(search[2], search[3]);
+                gauge.Measure(view);
+                ERectangle wall = gauge.MeasuredRectangle;
+                int x = Math.Max(0, (int)(wall.CenterX - wall.SizeX / 2) - 10), y = Math.Max(0, (int)(wall.CenterY - wall.SizeY / 2) - 10);
+                var roi = new EROIBW8();
+                roi.Attach(view, x, y, Math.Min(view.Width - x, (int)wall.SizeX + 20), Math.Min(view.Height - y, (int)wall.SizeY + 20));
+                var pattern = new EImageBW8(roi.Width, roi.Height);
+                EasyImage.Copy(roi, pattern);
+                template.FSPatternMatcher[side] = new EMatcher();
+                template.FSPatternMatcher[side].LearnPattern(pattern);
+                template.FSRectGauge[side] = new ERectangleGauge();
+                template.FSRectGauge[side].SetCenterXY(wall.CenterX, wall.CenterY);
+                template.FSRectGauge[side].SetSize(wall.SizeX, wall.SizeY);
+
+                Directory.CreateDirectory(Path.GetDirectoryName(SMPath.PRT.Package.Learn5S(SMPRT.TemplateNo)));
+                template.FSPatternMatcher[side].Save(SMPath.PRT.Package.Learn5S(SMPRT.TemplateNo) + Names[side] + ".MCH");
+                pattern.Save(SMPath.PRT.Package.Learn5S(SMPRT.TemplateNo) + Names[side] + ".bmp");
+                var file = new IniFile(SMPath.PRT.Package.RectGauge5SEGC(SMPRT.TemplateNo) + Names[side] + ".EGC");
+                file.WriteFields("Gauge", typeof(ERectangleGauge), template.FSRectGauge[side]);
+                file.Save();
+                SMMain.IsLearn = true;
+            }
         }
     }
 

@@ -15,8 +15,8 @@ namespace BRITETO.Tests
     /// as the example host starts it; the host's dialogs are answered by clicking their buttons.</summary>
     public class LearnSettingJobTests
     {
-        // Runs a handler on the UI thread and clicks the named button of the host dialog it opens.
-        internal static string Click(HostedForm host, string handler, string button)
+        // Runs a handler on the UI thread and clicks a named button of each host dialog it opens.
+        internal static string Click(HostedForm host, string handler, params string[] buttons)
         {
             string seen = "";
             IAsyncResult run = host.Form.BeginInvoke(new Action(() => host.Call(handler, host.Form, EventArgs.Empty)));
@@ -30,7 +30,7 @@ namespace BRITETO.Tests
                             // Mono's message box paints its text itself and keeps it in a field.
                             FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                             seen += open.Text + ":" + (text != null ? text.GetValue(open) : string.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text))) + "\n";
-                            (AllButtons(open).FirstOrDefault(x => x.Text == button) ?? AllButtons(open).First()).PerformClick();
+                            (AllButtons(open).FirstOrDefault(x => buttons.Contains(x.Text)) ?? AllButtons(open).First()).PerformClick();
                         }
                 }));
                 Thread.Sleep(100);

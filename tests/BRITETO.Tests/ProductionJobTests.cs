@@ -248,7 +248,7 @@ namespace BRITETO.Tests
         public void SideWallInspectionFailsTheUnitWithAChippedWall()
         {
             // Bottom-left view: left (1) and bottom (4) walls; top-right view: top (2) and right (3) walls.
-            Rectangle[] wall = { Rectangle.Empty, new Rectangle(40, 50, 50, 120), new Rectangle(40, 80, 120, 50), new Rectangle(240, 50, 50, 120), new Rectangle(220, 80, 120, 50) };
+            Rectangle[] wall = { Rectangle.Empty, new Rectangle(40, 50, 50, 120), new Rectangle(240, 50, 50, 120), new Rectangle(340, 230, 120, 50), new Rectangle(140, 230, 120, 50) };
             // A machine with the 5S feature: the module is loaded in its five-view mode.
             using (var host = new HostedForm(configure: () => { SMPRT.m_FOVMode = FOVMode.FOV_25; SMMain.r_IsWith5SFeature = true; SMIPW.nPitchMatcherNo = 4; }))
             {
@@ -264,7 +264,6 @@ namespace BRITETO.Tests
                 SMPRT.IsHandlerGoCenter = true;
                 SMPRT.ProductionMode = eProductionMode.With5S;
                 SnapMode snap = SMPRT.m_SnapMode;
-                SMPRT.m_SnapMode = SnapMode.VerticalTopLeft;
                 SMPRT.IsCheckSideWallChip = SMPRT.IsCheckSWChipArea = SMPRT.IsEnableSideWallBumpSide = true;
                 SMPRT.BumpSideCoverage = 1;
                 SMPRT.BumpSideWidthCoverage = 1000;
@@ -273,22 +272,23 @@ namespace BRITETO.Tests
                 template.SWLeftChipThreshold = template.SWTopChipThreshold = template.SWRightChipThreshold = template.SWBottomChipThreshold = 100;
                 SMPRT.TemplateNo = 0;
                 SMPRT.TemplateCount = 1;
-                // The learnt walls of a good die.
-                host.Call("LoadImage5SBL", view("goodbl", 1, 4, Rectangle.Empty));
-                host.Call("LoadImage5STR", view("goodtr", 2, 3, Rectangle.Empty));
+                // Each side's search region round its wall, then Learn 5S on a good die's two views, in a snap mode it learns in.
                 for (int side = 1; side <= 4; side++)
                 {
-                    var roi = new Euresys.Open_eVision_2_8.EROIBW8();
-                    Rectangle r = Rectangle.Inflate(wall[side], 10, 10);
-                    roi.Attach(side == 1 || side == 4 ? host.VP.bwMain5SBL : host.VP.bwMain5STR, r.X, r.Y, r.Width, r.Height);
-                    template.FSPatternMatcher[side].LearnPattern(roi);
-                    template.FSRectGauge[side].SetSize(wall[side].Width, wall[side].Height);
-                    r = Rectangle.Inflate(wall[side], 30, 30);
+                    Rectangle r = Rectangle.Inflate(wall[side], 30, 30);
                     SMPRT.r_SearchROIPadArray[side, 0] = r.X.ToString();
                     SMPRT.r_SearchROIPadArray[side, 1] = r.Y.ToString();
                     SMPRT.r_SearchROIPadArray[side, 2] = r.Width.ToString();
                     SMPRT.r_SearchROIPadArray[side, 3] = r.Height.ToString();
                 }
+                SMPRT.m_SnapMode = SnapMode.V_DARK;
+                host.Call("LoadImage5SBL", view("goodbl", 1, 4, Rectangle.Empty));
+                host.Call("LoadImage5STR", view("goodtr", 2, 3, Rectangle.Empty));
+                Assert.Contains("Learn 5S:Learn the side walls", LearnSettingJobTests.Click(host, "TSBLearn5S_Click", "Bottom Left", "Learn"));
+                LearnSettingJobTests.Click(host, "TSBLearn5S_Click", "Top Right", "Learn");
+                Assert.True(File.Exists(SMPath.PRT.Package.Learn5S(0) + "(Right).MCH"));
+                // The walls are cut out of the two views in the vertical snap modes.
+                SMPRT.m_SnapMode = SnapMode.VerticalTopLeft;
                 // The unit's surface, then its four walls.
                 host.Call("LoadImage", host.MakeImage("top"));
                 host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
