@@ -187,6 +187,7 @@ namespace VisionCommon.BGA
         {
             var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoScroll = true };
             var threshold = new NumericUpDown { Name = "Threshold2nd", Maximum = 255, Value = pad.Threshold2nd };
+            panel.Controls.Add(new Label { Text = "Bump threshold", AutoSize = true });
             panel.Controls.Add(threshold);
             foreach (var field in typeof(TempleteBuilt).GetFields().Where(f => f.FieldType == typeof(bool)))
             {
