@@ -16,8 +16,8 @@ namespace BRITETO.Tests
     /// as the example host starts it; the host's dialogs are answered by clicking their buttons.</summary>
     public class LearnSettingJobTests
     {
-        // Runs a handler on the UI thread and clicks the named button of the host dialog it opens.
-        internal static string Click(HostedForm host, string handler, string button)
+        // Runs a handler on the UI thread and clicks a named button of each host dialog it opens.
+        internal static string Click(HostedForm host, string handler, params string[] buttons)
         {
             string seen = "";
             IAsyncResult run = host.Form.BeginInvoke(new Action(() => host.Call(handler, host.Form, EventArgs.Empty)));
@@ -31,7 +31,7 @@ namespace BRITETO.Tests
                             // Mono's message box paints its text itself and keeps it in a field.
                             FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                             seen += open.Text + ":" + (text != null ? text.GetValue(open) : string.Join(" ", open.Controls.Cast<Control>().Select(c => c.Text))) + "\n";
-                            (AllButtons(open).FirstOrDefault(x => x.Text == button) ?? AllButtons(open).First()).PerformClick();
+                            (AllButtons(open).FirstOrDefault(x => buttons.Contains(x.Text)) ?? AllButtons(open).First()).PerformClick();
                         }
                 }));
                 Thread.Sleep(100);
@@ -128,7 +128,21 @@ namespace BRITETO.Tests
                     return SMPRT.TemplateNo;
                 }).ToArray();
                 SMPRT.IsNewBSWSequence = false;
+                // The surface inspection takes the bump settings of the template that the die fits.
+                SMPRT.IsCheckBump = true;
+                DieType dieType = SMMain.dieType;
+                SMMain.dieType = DieType.BGA;
+                int[] pads = new[] { checkered, striped }.Select(image =>
+                {
+                    host.Call("LoadImage", image);
+                    host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
+                    var pad = host.Get<VisionCommon.BGA.DPE_Pad>("m_BGA");
+                    return Array.FindIndex(SMPRT.Template, t => t.BGA == pad);
+                }).ToArray();
+                SMPRT.IsCheckBump = false;
+                SMMain.dieType = dieType;
                 Assert.Equal(new[] { 0, 1 }, chosen);
+                Assert.Equal(new[] { 0, 1 }, pads);
             }
             SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
@@ -158,32 +172,105 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void BumpSettingAndResultOpen()
+        public void BumpSettingLearnsTheLayoutWhichLoadsAtStartAndFailsAMissingBump()
         {
-            using (var host = new HostedForm())
+            string folder, good, missing, extra;
+            SMPRT.m_SnapMode = SnapMode.Normal;
+            // Four bright bumps on the die, three, or a fifth in the middle.
+            Func<int, Action<Graphics, Rectangle>> bumps = n => (g, d) =>
             {
+                for (int i = 0; i < n; i++) g.FillEllipse(Brushes.White, i == 4 ? d.Left + 55 : i % 2 == 0 ? d.Left + 20 : d.Right - 30, i == 4 ? d.Top + 35 : i < 2 ? d.Top + 20 : d.Bottom - 30, 10, 10);
+            };
+            using (var host = ProductionJobTests.Start())
+            {
+                folder = host.Folder;
+                good = host.MakeImage("bga", bumps(4));
+                missing = host.MakeImage("missing", bumps(3));
+                extra = host.MakeImage("extra", bumps(5));
+                host.Call("LoadImage", good);
+                Click(host, "LearnTSBtn_Click", "Learn");
                 host.Call("btnBumpSetting_Click", host.Form, EventArgs.Empty);
-                Assert.True(host.Get<Form>("m_BGASettingForm").Visible);
+                Form setting = host.Get<Form>("m_BGASettingForm");
+                host.Ui(() =>
+                {
+                    Control<NumericUpDown>(setting, "Threshold2nd").Value = 240;
+                    Control<CheckBox>(setting, "IsCheckMissingBump").Checked = Control<CheckBox>(setting, "IsCheckExtraBump").Checked = true;
+                    AllButtons(setting).First(b => b.Text == "Learn").PerformClick();
+                });
+                CloseOthers(host);
+            }
+            SMPRT.Template[0].BGA = new VisionCommon.BGA.DPE_Pad();
+            // A machine with bump inspection: the module loads the bump template at start.
+            using (var host = new HostedForm(folder, () => { SMPRT.m_FOVMode = FOVMode.FOV_25; SMPRT.IsCheckBump = true; }))
+            {
+                Assert.DoesNotContain("missing some files", Log(host, "Status"));
+                ProductionJobTests.SurfaceRecipe();
+                SMPRT.IsCheckCrack = false;
+                SMPRT.IsCheckBump = true;
+                DieType dieType = SMMain.dieType;
+                SMMain.dieType = DieType.BGA;
+                SMPRT.m_SnapMode = SnapMode.WF___WF;
+                string[] results = new[] { good, missing, extra }.Select(image => ProductionJobTests.Inspect(host, image).Substring(0, 3)).ToArray();
                 host.Call("btnBGAResult_Click", host.Form, EventArgs.Empty);
                 Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "BGAResultForm");
                 CloseOthers(host);
+                SMPRT.IsCheckBump = false;
+                SMMain.dieType = dieType;
+                Assert.Equal(new[] { "03P", "03B", "03B" }, results);
+                Assert.Contains("Bump Fail : Bump Missing Fail. Template 1", Log(host, "Status"));
+                Assert.Contains("Bump Fail : Extra Bump Fail. Template 1", Log(host, "Status"));
             }
+            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]
-        public void SubROISettingAndResultShowInTheirTabs()
+        public void SubROIsAreSavedKeptAfterRestartAndFailAChangedRegion()
         {
-            using (var host = new HostedForm())
+            string folder, good, changed;
+            SMPRT.m_SnapMode = SnapMode.Normal;
+            using (var host = ProductionJobTests.Start())
             {
+                folder = host.Folder;
+                good = host.MakeImage("die");
+                changed = host.MakeImage("changed", (g, d) => g.FillRectangle(Brushes.White, d.Left + 8, d.Top + 8, 24, 24));
+                host.Call("LoadImage", good);
+                Click(host, "LearnTSBtn_Click", "Learn");
+                SMPRT.IsSettingMode = false;
+                host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
                 host.Call("btnSettingSubROIs_Click", host.Form, EventArgs.Empty);
                 Assert.Equal("tpSettingSubROIs", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
-                Assert.Contains(host.Get<Form>("m_SubROISettingForm"), Control<TabPage>(host.Form, "tpSettingSubROIs").Controls.Cast<Control>());
+                Form setting = host.Get<Form>("m_SubROISettingForm");
+                Assert.Contains(setting, Control<TabPage>(host.Form, "tpSettingSubROIs").Controls.Cast<Control>());
+                // The die's top-left squares, in the coordinates of the learnt pattern (the middle quarter of the image).
+                int w = host.VP.bwMain.Width, h = host.VP.bwMain.Height;
+                host.Ui(() =>
+                {
+                    SMPRT.Template[0].subROIs.ReturnScore().Rows.Add("Pad1", w / 2 - 60 + 8 - w * 3 / 8, h / 2 - 40 + 8 - h * 3 / 8, 24, 24, 0.7f);
+                    AllButtons(setting).First(b => b.Text == "Save").PerformClick();
+                });
                 host.Call("btnSettingMain_Click", host.Form, EventArgs.Empty);
                 Assert.Equal("tpSettingMain", Control<TabControl>(host.Form, "tcSetting").SelectedTab.Name);
-                host.Call("btnSubROIs_Click", host.Form, EventArgs.Empty);
-                Assert.Equal("tpInfoSubROIs", Control<TabControl>(host.Form, "tcInfo").SelectedTab.Name);
+                SMPRT.IsSettingMode = false;
                 CloseOthers(host);
             }
+            SMPRT.Template[0].subROIs.ReturnScore().Clear();
+            using (var host = new HostedForm(folder, () => SMPRT.m_FOVMode = FOVMode.FOV_25))
+            {
+                Assert.Equal("Pad1", SMPRT.Template[0].subROIs.ReturnScore().Rows[0]["Name"]);
+                ProductionJobTests.SurfaceRecipe();
+                SMPRT.IsCheckSubROI = SMPRT.IsCheckScore = true;
+                string pass = ProductionJobTests.Inspect(host, good), fail = ProductionJobTests.Inspect(host, changed);
+                SMPRT.IsCheckSubROI = SMPRT.IsCheckScore = false;
+                Assert.Equal("03P", pass.Substring(0, 3));
+                Assert.Equal("03F", fail.Substring(0, 3));
+                Assert.Contains("Sub-ROI Fail. Template 1. Name : Pad1. Score : 0.0%, Setting Score : 70.0%", Log(host, "Status"));
+                Assert.Single(host.VP.FSDieInfo[0].FailedSubROI);
+                host.Call("btnSubROIs_Click", host.Form, EventArgs.Empty);
+                Assert.Equal("tpInfoSubROIs", Control<TabControl>(host.Form, "tcInfo").SelectedTab.Name);
+                Assert.Equal("False", host.VP.FSDieInfo[0].SubROIResult.Rows[0]["Pass"].ToString());
+                CloseOthers(host);
+            }
+            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]

@@ -238,6 +238,18 @@ namespace BRITETO.Tests
                 SMPRT.Template[0].ContamValue = 10;
                 string contam = Inspect(host, host.MakeImage("contam", (g, d) => g.FillEllipse(Brushes.Black, d.Left + 50, d.Top + 30, 10, 10)));
                 string empty = Inspect(host, host.MakeImage("empty", (g, d) => g.FillRectangle(Pocket, d)));
+                // A die turned by 8 degrees, where 0 +/- 3 passes.
+                SMPRT.IsCheckAngle = true;
+                SMPRT.m_fPassAngle = 3;
+                string turned = Inspect(host, host.MakeImage("turned", (g, d) =>
+                {
+                    g.FillRectangle(Pocket, d);
+                    g.TranslateTransform(d.X + 60, d.Y + 40);
+                    g.RotateTransform(8);
+                    g.FillRectangle(Brushes.LightGray, -60, -40, 120, 80);
+                }));
+                float angle = host.VP.FSDieInfo[0].Angle;
+                SMPRT.IsCheckAngle = false;
                 // A BGA die: the bumps are inspected on the rotated die and their mask kept for the crack check.
                 SMPRT.IsCheckContam = false;
                 SMPRT.IsCheckBump = true;
@@ -253,6 +265,8 @@ namespace BRITETO.Tests
                 Assert.Equal("03N", contam.Substring(0, 3));
                 // No die in the pocket: no match, a fail with no offset.
                 Assert.Equal("03FP00000P00000Y", empty);
+                Assert.Equal("03T", turned.Substring(0, 3));
+                Assert.InRange(angle, 7.7f, 8.3f);
                 Assert.Equal("03PP00000P00000Y", bump);
                 Assert.NotNull(SMPRT.Template[0].BGA.GetBumpMask());
             }
@@ -262,7 +276,7 @@ namespace BRITETO.Tests
         public void SideWallInspectionFailsTheUnitWithAChippedWall()
         {
             // Bottom-left view: left (1) and bottom (4) walls; top-right view: top (2) and right (3) walls.
-            Rectangle[] wall = { Rectangle.Empty, new Rectangle(40, 50, 50, 120), new Rectangle(40, 80, 120, 50), new Rectangle(240, 50, 50, 120), new Rectangle(220, 80, 120, 50) };
+            Rectangle[] wall = { Rectangle.Empty, new Rectangle(40, 50, 50, 120), new Rectangle(240, 50, 50, 120), new Rectangle(340, 230, 120, 50), new Rectangle(140, 230, 120, 50) };
             // A machine with the 5S feature: the module is loaded in its five-view mode.
             using (var host = new HostedForm(configure: () => { SMPRT.m_FOVMode = FOVMode.FOV_25; SMMain.r_IsWith5SFeature = true; SMIPW.nPitchMatcherNo = 4; }))
             {
@@ -278,7 +292,6 @@ namespace BRITETO.Tests
                 SMPRT.IsHandlerGoCenter = true;
                 SMPRT.ProductionMode = eProductionMode.With5S;
                 SnapMode snap = SMPRT.m_SnapMode;
-                SMPRT.m_SnapMode = SnapMode.VerticalTopLeft;
                 SMPRT.IsCheckSideWallChip = SMPRT.IsCheckSWChipArea = SMPRT.IsEnableSideWallBumpSide = true;
                 SMPRT.BumpSideCoverage = 1;
                 SMPRT.BumpSideWidthCoverage = 1000;
@@ -287,22 +300,23 @@ namespace BRITETO.Tests
                 template.SWLeftChipThreshold = template.SWTopChipThreshold = template.SWRightChipThreshold = template.SWBottomChipThreshold = 100;
                 SMPRT.TemplateNo = 0;
                 SMPRT.TemplateCount = 1;
-                // The learnt walls of a good die.
-                host.Call("LoadImage5SBL", view("goodbl", 1, 4, Rectangle.Empty));
-                host.Call("LoadImage5STR", view("goodtr", 2, 3, Rectangle.Empty));
+                // Each side's search region round its wall, then Learn 5S on a good die's two views, in a snap mode it learns in.
                 for (int side = 1; side <= 4; side++)
                 {
-                    var roi = new Euresys.Open_eVision_2_8.EROIBW8();
-                    Rectangle r = Rectangle.Inflate(wall[side], 10, 10);
-                    roi.Attach(side == 1 || side == 4 ? host.VP.bwMain5SBL : host.VP.bwMain5STR, r.X, r.Y, r.Width, r.Height);
-                    template.FSPatternMatcher[side].LearnPattern(roi);
-                    template.FSRectGauge[side].SetSize(wall[side].Width, wall[side].Height);
-                    r = Rectangle.Inflate(wall[side], 30, 30);
+                    Rectangle r = Rectangle.Inflate(wall[side], 30, 30);
                     SMPRT.r_SearchROIPadArray[side, 0] = r.X.ToString();
                     SMPRT.r_SearchROIPadArray[side, 1] = r.Y.ToString();
                     SMPRT.r_SearchROIPadArray[side, 2] = r.Width.ToString();
                     SMPRT.r_SearchROIPadArray[side, 3] = r.Height.ToString();
                 }
+                SMPRT.m_SnapMode = SnapMode.V_DARK;
+                host.Call("LoadImage5SBL", view("goodbl", 1, 4, Rectangle.Empty));
+                host.Call("LoadImage5STR", view("goodtr", 2, 3, Rectangle.Empty));
+                Assert.Contains("Learn 5S:Learn the side walls", LearnSettingJobTests.Click(host, "TSBLearn5S_Click", "Bottom Left", "Learn"));
+                LearnSettingJobTests.Click(host, "TSBLearn5S_Click", "Top Right", "Learn");
+                Assert.True(File.Exists(SMPath.PRT.Package.Learn5S(0) + "(Right).MCH"));
+                // The walls are cut out of the two views in the vertical snap modes.
+                SMPRT.m_SnapMode = SnapMode.VerticalTopLeft;
                 // The unit's surface, then its four walls.
                 host.Call("LoadImage", host.MakeImage("top"));
                 host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
