@@ -88,8 +88,8 @@ namespace BRITETO
         {
             if (!SMPRT.IsCalibrationMode)
             {
-                ReadyForCalibration();
                 SetCalibrationMode();
+                ReadyForCalibration();
             }
             else SetOfflineMode();
         }

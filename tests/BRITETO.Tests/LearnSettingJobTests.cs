@@ -204,9 +204,9 @@ namespace BRITETO.Tests
                     bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
                 }
                 host.Call("LoadImage", path);
-                host.Call("CalibrationTSBtn_Click", host.Form, EventArgs.Empty);
-                host.Call("ThresholdTB_Scroll", host.Form, EventArgs.Empty);
-                host.Call("btnMeasure_Click", host.Form, EventArgs.Empty);
+                // The user's path: the Calibration button, then Measure (a click does nothing on a disabled button).
+                host.Ui(() => Control<ToolStrip>(host.Form, "FunctionToolStrip").Items["CalibrationTSBtn"].PerformClick());
+                host.Ui(() => Control<Button>(host.Form, "btnMeasure").PerformClick());
                 Assert.True(int.Parse(Control<TextBox>(host.Form, "MinimumTxtBox").Text) > 200);
                 pitch = Control<ComboBox>(host.Form, "cbbDotPitch").SelectedItem.ToString();
                 Assert.Contains("Calibration Success", Click(host, "btnCalibrate_Click", "Yes"));
