@@ -50,6 +50,8 @@ namespace VisionHostExample
             SMMain.IsPRTVisionON = true;
             SMMain.IsPRT1SPON = SMMain.IsPRT1RLON = true;
             SMMain.IsPRT1BL1ON = SMMain.IsPRT1BL2ON = SMMain.IsPRT1BL3ON = SMMain.IsPRT1BL4ON = true;
+            // A machine whose unit surface this module inspects (the sorting inspection of ProcessResult).
+            SMMain.r_IsWith5SSurfaceInspection = true;
 
             // The program's login: an engineer, with every right the module gates.
             SMMain.UserName = "Engineer";

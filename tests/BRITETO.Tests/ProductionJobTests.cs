@@ -105,7 +105,6 @@ namespace BRITETO.Tests
         internal static void SurfaceRecipe()
         {
             SMMain.r_IsWith5SFeature = false;
-            SMMain.r_IsWith5SSurfaceInspection = true;
             SMPRT.IsNewBSWSequence = false;
             SMPRT.IsSeperateBSWResult = false;
             SMPRT.IsHandlerGoCenter = false;
