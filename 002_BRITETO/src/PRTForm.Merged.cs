@@ -255,8 +255,7 @@ namespace BRITETO
             // box over a 1280-wide AOI gives a scale of 0.5.
             VisionCommon.SMPRT.DisplayZoomScaleX = (float)((float)RedrawPicBox.Width / (float)i_CameraResolutionWidth);
             VisionCommon.SMPRT.DisplayZoomScaleY = (float)((float)RedrawPicBox.Height / (float)i_CameraResolutionHeight);
-            // The division is done before the float cast. If AllVisionPicBoxWidth is an integer
-            // type, this truncates, for example 600 / 1280 gives 0 rather than 0.47.
+            // AllVisionPicBoxWidth is a float, so the ratio keeps its fraction: 600 / 1280 gives 0.47.
             m_AllVision_ZoomScale = (float)(SMMain.AllVisionPicBoxWidth / i_CameraResolutionHeight);
             // Zoom starts from the X scale, so manual zoom begins at the fit-to-box size.
             fZoomPlus = m_DisplayZoomScale = VisionCommon.SMPRT.DisplayZoomScaleX;

@@ -13,6 +13,8 @@ namespace VisionHostExample
 {
     public static class Program
     {
+        private static PictureBox AllVisionView;
+
         [STAThread]
         public static int Main(string[] args)
         {
@@ -52,6 +54,10 @@ namespace VisionHostExample
             SMMain.IsPRT1BL1ON = SMMain.IsPRT1BL2ON = SMMain.IsPRT1BL3ON = SMMain.IsPRT1BL4ON = true;
             // A machine whose unit surface this module inspects (the sorting inspection of ProcessResult).
             SMMain.r_IsWith5SSurfaceInspection = true;
+            // The program's all-vision view, which the module scales its image to and draws into when that pane is picked.
+            AllVisionView = new PictureBox { Size = new System.Drawing.Size(400, 400) };
+            SMMain.AllVisionPicBoxWidth = AllVisionView.Width;
+            SMPRT.VisionHandle = AllVisionView.Handle;
 
             // The program's login: an engineer, with every right the module gates.
             SMMain.UserName = "Engineer";

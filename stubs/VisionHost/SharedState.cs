@@ -7,7 +7,7 @@ namespace VisionCommon
 {
     public static class SMMain
     {
-        public static int AllVisionPicBoxWidth;
+        public static float AllVisionPicBoxWidth;
         public static bool bIsSaveData;
         public static bool CanCalibrate;
         public static bool CanGrabLive;

@@ -123,6 +123,9 @@ namespace BRITETO.Tests
                 Assert.Equal(150u, camera.Gain);
                 Assert.Equal(2000f, camera.ExposureTime);
                 Assert.Equal(222, SMPRT.CameraGain2nd);
+                // The update timer scales the vision program's all-vision view to its width over the image.
+                for (int i = 0; i < 100 && SMPRT.IsUpdateAllVisionHandler; i++) Thread.Sleep(50);
+                host.Ui(() => Assert.Equal(SMMain.AllVisionPicBoxWidth / 512, host.VP.AllVisionGraphics.Transform.Elements[0], 3));
 
                 SMPRT.CameraGain = SMPRT.CameraShutter = 0;
                 RecipeFile.ReadVisionRecipeXML();
