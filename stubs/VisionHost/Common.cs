@@ -26,7 +26,7 @@ namespace VisionCommon
     /// <summary>The first four are the snap choices of the setting page, in its list's order.</summary>
     public enum SnapMode
     {
-        SingleSnap, DualSnapBump, DualSnap5S, TripleSnap, Normal, DualSnap, Double, SnapDouble, SnapTriple, SnapTriple_BasedOnDigitNoGo,
+        SingleSnap, DualSnapBump, DualSnap5S, TripleSnap, DualSnap, SnapTriple, SnapTriple_BasedOnDigitNoGo,
         SingleSnap5S, SnapSingle5S, SnapSingle5SBLTR, Auto5S, _5SAuto, _5SDarkField, _5SLeft, _5SRight,
         SingleSnapBump, BumpSide, BumpSurface, BumpSurfaceAndSide, BUMP_ONLY, BUMP_SIDE_WALL,
         SIDE_WALL_ONLY, CONCURRENT_BUMP_BOTTOM_SIDE_WALL, DualBondSideSnap, SnapDualMainCamera, WithCollet, WithCollet2nd,
@@ -34,7 +34,9 @@ namespace VisionCommon
         RGB, NoThresholdRGB, NoThresholdRGB2nd, ThresholdRGB, ThresholdRGB2nd, ThresholdNoRGB, ThresholdNoRGB2nd,
         V_DARK, V_RG, V_RGB, V_RGM, YP80_COAX, YP80_RCOAX, Fluid, PRT_FC, PRT_FC_5S, PRT_PTH, PRT_PTH_5S, VPP_PRT_FC,
         VPP_PRT_PTH, SnapMode_5S, SnapMode_5D, SnapMode_15S, SnapMode_15D, CAM12___SingleCam___WO,
-        SingleCam___WO___WF, WF___SingleCam___WO, WF___WF, WO___SingleCam___WO, WO___WF
+        SingleCam___WO___WF, WF___SingleCam___WO, WF___WF, WO___SingleCam___WO, WO___WF,
+        // One mode under the several names the module's versions give it: one image, or the normal and the second image.
+        Normal = SingleSnap, Double = DualSnapBump, SnapDouble = DualSnapBump
     }
 
     /// <summary>The grab positions, numbered as SMPRT.nCurTrg counts them (TRIG_NORMAL is the top-right one).</summary>

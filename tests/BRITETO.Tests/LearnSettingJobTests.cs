@@ -73,11 +73,12 @@ namespace BRITETO.Tests
         public void LearntTemplateIsKeptShownAndLoadsAtNextStart()
         {
             string folder;
-            SMPRT.m_SnapMode = SnapMode.Normal;
             SMMain.r_IsWith5SFeature = false;
             using (var host = new HostedForm())
             {
                 folder = host.Folder;
+                // The stored default, the Camera page's first snap mode.
+                Assert.Equal(SnapMode.SingleSnap, SMPRT.m_SnapMode);
                 host.Call("LoadImage", host.MakeImage("die"));
                 Assert.Contains("Learn Package", Click(host, "LearnTSBtn_Click", "Learn"));
                 Assert.True(File.Exists(SMPath.PRT.Package.MainFolder(0) + "\\5S\\Learn(Middle).MCH"));
@@ -92,13 +93,11 @@ namespace BRITETO.Tests
                 Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
                 Assert.Equal(new[] { 0 }, SMPRT.InspectionTemplate.Cast<int>().ToArray());
             }
-            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]
         public void InspectionTakesTheLearntTemplateThatMatchesTheDieBest()
         {
-            SMPRT.m_SnapMode = SnapMode.Normal;
             using (var host = ProductionJobTests.Start())
             {
                 ProductionJobTests.SurfaceRecipe();
@@ -129,7 +128,6 @@ namespace BRITETO.Tests
                 SMPRT.IsNewBSWSequence = false;
                 Assert.Equal(new[] { 0, 1 }, chosen);
             }
-            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]
