@@ -74,11 +74,12 @@ namespace BRITETO.Tests
         public void LearntTemplateIsKeptShownAndLoadsAtNextStart()
         {
             string folder;
-            SMPRT.m_SnapMode = SnapMode.Normal;
             SMMain.r_IsWith5SFeature = false;
             using (var host = new HostedForm())
             {
                 folder = host.Folder;
+                // The stored default, the Camera page's first snap mode.
+                Assert.Equal(SnapMode.SingleSnap, SMPRT.m_SnapMode);
                 host.Call("LoadImage", host.MakeImage("die"));
                 Assert.Contains("Learn Package", Click(host, "LearnTSBtn_Click", "Learn"));
                 Assert.True(File.Exists(SMPath.PRT.Package.MainFolder(0) + "\\5S\\Learn(Middle).MCH"));
@@ -93,13 +94,11 @@ namespace BRITETO.Tests
                 Until(host, () => Control<PictureBox>(host.Form, "TrainDieT1PicBox").Image == SMPRT.Template[0].LearnImage);
                 Assert.Equal(new[] { 0 }, SMPRT.InspectionTemplate.Cast<int>().ToArray());
             }
-            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]
         public void InspectionTakesTheLearntTemplateThatMatchesTheDieBest()
         {
-            SMPRT.m_SnapMode = SnapMode.Normal;
             using (var host = ProductionJobTests.Start())
             {
                 ProductionJobTests.SurfaceRecipe();
@@ -144,7 +143,6 @@ namespace BRITETO.Tests
                 Assert.Equal(new[] { 0, 1 }, chosen);
                 Assert.Equal(new[] { 0, 1 }, pads);
             }
-            SMPRT.m_SnapMode = SnapMode.SingleSnap;
         }
 
         [Fact]
@@ -292,9 +290,9 @@ namespace BRITETO.Tests
                     bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
                 }
                 host.Call("LoadImage", path);
-                host.Call("CalibrationTSBtn_Click", host.Form, EventArgs.Empty);
-                host.Call("ThresholdTB_Scroll", host.Form, EventArgs.Empty);
-                host.Call("btnMeasure_Click", host.Form, EventArgs.Empty);
+                // The user's path: the Calibration button, then Measure (a click does nothing on a disabled button).
+                host.Ui(() => Control<ToolStrip>(host.Form, "FunctionToolStrip").Items["CalibrationTSBtn"].PerformClick());
+                host.Ui(() => Control<Button>(host.Form, "btnMeasure").PerformClick());
                 Assert.True(int.Parse(Control<TextBox>(host.Form, "MinimumTxtBox").Text) > 200);
                 pitch = Control<ComboBox>(host.Form, "cbbDotPitch").SelectedItem.ToString();
                 Assert.Contains("Calibration Success", Click(host, "btnCalibrate_Click", "Yes"));
