@@ -69,12 +69,12 @@ namespace MIEALGO
             return roi;
         }
 
-        public static void DrawRects(Graphics g, IEnumerable<RectangleF> rects, Color color, float zoomX, float zoomY)
+        public static void DrawRects(Graphics g, IEnumerable<RectangleF> rects, Color color)
         {
             if (g == null) return;
             using (Pen pen = new Pen(color))
                 foreach (RectangleF r in rects)
-                    g.DrawRectangle(pen, r.X * zoomX, r.Y * zoomY, r.Width * zoomX, r.Height * zoomY);
+                    g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
         }
     }
 
@@ -332,24 +332,25 @@ namespace MIEALGO
         // The module scales its Graphics to the display zoom it passes: the boxes are drawn in image pixels.
         public void DrawChipin(Graphics g, float zoomX, float zoomY)
         {
-            Pixels.DrawRects(g, m_chipsIn, Color.Red, 1, 1);
-            Pixels.DrawRects(g, m_chipsOut, Color.Yellow, 1, 1);
+            Pixels.DrawRects(g, m_chipsIn, Color.Red);
+            Pixels.DrawRects(g, m_chipsOut, Color.Yellow);
         }
         public void DrawDebugChipin(Graphics g) { DrawChipin(g, 1, 1); }
-        public void DrawDebugRedZoneChip(Graphics g, List<PointF> corners) { Pixels.DrawRects(g, m_chipsIn, Color.Red, 1, 1); }
+        public void DrawDebugRedZoneChip(Graphics g, List<PointF> corners) { Pixels.DrawRects(g, m_chipsIn, Color.Red); }
     }
 
-    /// <summary>Cracks: the longest object of the crack polarity (darker than the threshold) inside the die, shrunk by the compensation.</summary>
+    /// <summary>Cracks: the longest object of the crack polarity (darker than the threshold) inside the die, shrunk by the compensation.
+    /// Pixels the module erased from the input (0 there, bright in the original image, as the bumps) are no crack.</summary>
     public class CrackAlgorithm
     {
-        private EImageBW8 m_input;
+        private EImageBW8 m_input, m_original;
         private PointF[] m_corners = new PointF[4];
         private int m_threshold = 50, m_comp;
         private float m_pixelSize = 1, m_maxLength;
         private readonly List<RectangleF> m_cracks = new List<RectangleF>();
 
         public void SetInputImage(EImageBW8 image) { m_input = image; }
-        public void SetOriginalImage(EImageBW8 image) { }
+        public void SetOriginalImage(EImageBW8 image) { m_original = image; }
         public void SetDieSize(float width, float height) { }
         public void Set4Corners(PointF topLeft, PointF topRight, PointF bottomLeft, PointF bottomRight) { m_corners = new[] { topLeft, topRight, bottomLeft, bottomRight }; }
         public void SetCalibration(float pixelSize) { m_pixelSize = pixelSize; }
@@ -362,16 +363,24 @@ namespace MIEALGO
         {
             if (m_input == null || m_input.IsVoid) return false;
             var die = RectangleF.FromLTRB(m_corners[0].X + m_comp, m_corners[0].Y + m_comp, m_corners[3].X - m_comp, m_corners[3].Y - m_comp);
+            EImageBW8 input = m_input;
+            if (m_original != null && m_original != m_input && m_original.Width == m_input.Width && m_original.Height == m_input.Height)
+            {
+                input = new EImageBW8(m_input.Width, m_input.Height);
+                for (int y = 0; y < input.Height; y++)
+                    for (int x = 0; x < input.Width; x++)
+                        input[x, y] = m_input[x, y] == 0 && m_original[x, y] >= m_threshold ? (byte)255 : m_input[x, y];
+            }
             List<float> areas;
             m_cracks.Clear();
-            m_cracks.AddRange(Pixels.Blobs(Pixels.Roi(m_input, die), m_threshold, true, 2, out areas));
+            m_cracks.AddRange(Pixels.Blobs(Pixels.Roi(input, die), m_threshold, true, 2, out areas));
             m_maxLength = 0;
             foreach (RectangleF r in m_cracks) m_maxLength = Math.Max(m_maxLength, Math.Max(r.Width, r.Height) * m_pixelSize);
             return true;
         }
 
         public float GetMaximumCrackLength() { return m_maxLength; }
-        public void DrawDebugCrack(Graphics g) { Pixels.DrawRects(g, m_cracks, Color.Orange, 1, 1); }
+        public void DrawDebugCrack(Graphics g) { Pixels.DrawRects(g, m_cracks, Color.Orange); }
     }
 
     public class ContamInfo

@@ -203,7 +203,6 @@ namespace BRITETO.Tests
             {
                 Assert.DoesNotContain("missing some files", Log(host, "Status"));
                 ProductionJobTests.SurfaceRecipe();
-                SMPRT.IsCheckCrack = false;
                 SMPRT.IsCheckBump = true;
                 DieType dieType = SMMain.dieType;
                 SMMain.dieType = DieType.BGA;
