@@ -222,8 +222,8 @@ namespace MIEALGO
     }
 
     /// <summary>
-    /// Chips on the located die: objects of the chip polarity in a band inside each die edge
-    /// (chip-in) and outside it (chip-out), and in the corner squares.
+    /// Chips on the located die, turned upright: objects of the chip polarity in a band inside each
+    /// die edge (chip-in) and outside it (chip-out), and in the corner squares.
     /// </summary>
     public class ChipInOutAlgorithm
     {
@@ -269,14 +269,9 @@ namespace MIEALGO
         public bool Operate()
         {
             if (m_image == null || m_image.IsVoid || m_info == null) return false;
-            m_rotated = new EImageBW8(m_image.Width, m_image.Height);
-            EasyImage.Copy(m_image, m_rotated);
-            if (!IsSingleSnap && m_image2 != null && !m_image2.IsVoid)
-            {
-                m_rotated2 = new EImageBW8(m_image2.Width, m_image2.Height);
-                EasyImage.Copy(m_image2, m_rotated2);
-            }
-            m_die = new RectangleF(m_info.CenterPoint.X - m_info.Width / 2, m_info.CenterPoint.Y - m_info.Height / 2, m_info.Width, m_info.Height);
+            m_rotated = Upright(m_image);
+            if (!IsSingleSnap && m_image2 != null && !m_image2.IsVoid) m_rotated2 = Upright(m_image2);
+            m_die = Edges(new RectangleF(m_info.CenterPoint.X - m_info.Width / 2, m_info.CenterPoint.Y - m_info.Height / 2, m_info.Width, m_info.Height));
             m_chipsIn.Clear(); m_chipsOut.Clear(); m_accum.Clear();
             m_maxDepth = m_maxLength = 0;
             List<float> areas;
@@ -311,6 +306,37 @@ namespace MIEALGO
                 m_cornerFail[i] = m_cornerInspect && Pixels.Blobs(Pixels.Roi(m_rotated, sq), m_cornerThreshold, m_cornerBlack, (int)(c * c / 4) + 1, out areas).Count > 0;
             }
             return true;
+        }
+
+        /// <summary>The image turned about the die's centre by its measured angle, so that the die stands upright.</summary>
+        private EImageBW8 Upright(EImageBW8 image)
+        {
+            var turned = new EImageBW8(image.Width, image.Height);
+            PointF c = m_info.CenterPoint;
+            EasyImage.ScaleRotate(image, c.X, c.Y, c.X, c.Y, 1, 1, -m_info.Angle, turned);
+            return turned;
+        }
+
+        /// <summary>The located box on the upright die, its sides moved in past a row or column that is mostly
+        /// pocket (darker than the gauge's threshold): a turned die's outline measures a pixel wider.</summary>
+        private RectangleF Edges(RectangleF located)
+        {
+            int t = m_gauge != null ? (int)m_gauge.Threshold : 128;
+            Func<Rectangle, bool> pocket = line =>
+            {
+                EROIBW8 roi = Pixels.Roi(m_rotated, line);
+                var hist = new EBWHistogramVector();
+                EasyImage.Histogram(roi, hist);
+                long die = 0;
+                for (int i = t; i < 256; i++) die += hist.GetElement(i);
+                return die * 2 < (long)roi.Width * roi.Height;
+            };
+            Rectangle r = Rectangle.Round(located);
+            while (r.Width > 2 && pocket(new Rectangle(r.Left, r.Top, 1, r.Height))) { r.X++; r.Width--; }
+            while (r.Width > 2 && pocket(new Rectangle(r.Right - 1, r.Top, 1, r.Height))) r.Width--;
+            while (r.Height > 2 && pocket(new Rectangle(r.Left, r.Top, r.Width, 1))) { r.Y++; r.Height--; }
+            while (r.Height > 2 && pocket(new Rectangle(r.Left, r.Bottom - 1, r.Width, 1))) r.Height--;
+            return r;
         }
 
         public EImageBW8 GetRotatedImage() { return m_rotated; }

@@ -51,7 +51,8 @@ namespace VisionCommon
     /// <summary>The five views of a unit, indexing the located dies.</summary>
     public enum FSDieLBRT { MIDDLE_OF_DIE, BOTTOM_LEFT, BOTTOM_RIGHT, TOP_LEFT, TOP_RIGHT }
 
-    public enum DieType { BUMP, BGA, DarkDie, Hex }
+    /// <summary>A die with bumps is named both ways (the bump buttons ask for BUMP, the bump inspection for BGA).</summary>
+    public enum DieType { BUMP, BGA = BUMP, DarkDie, Hex }
 
     /// <summary>The side views (index 0 is the middle view).</summary>
     public enum ESide { LEFT = 1, TOP = 2, RIGHT = 3, BOTTOM = 4 }

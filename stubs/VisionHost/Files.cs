@@ -140,15 +140,18 @@ namespace VisionCommon
             ini.Save();
         }
 
-        /// <summary>Loads the vision recipe into SMPRT, as the program does when it opens a recipe.</summary>
+        /// <summary>Loads the vision recipe into SMPRT, as the program does when it opens a recipe. A search ROI the
+        /// recipe lacks gets the default placement: the unit's over a quarter of the image, the side views' 200 px squares.</summary>
         public static void ReadVisionRecipeXML()
         {
             IniFile ini = Open("Vision");
             ini.ReadFields("SMPRT", typeof(SMPRT), null, IsRunState);
             for (int i = 0; i < SMPRT.r_SearchROIPadArray.GetLength(0); i++)
             {
-                string roi = ini.Get("SearchROI", i.ToString());
-                if (roi != null) SetSearchROI(i, roi);
+                int at = 50 * (i + 1);
+                string roi = ini.Get("SearchROI", i.ToString())
+                    ?? (i == 0 ? string.Join(",", 50, 50, SMPRT.CameraResolutionWidth / 2, SMPRT.CameraResolutionHeight / 2) : string.Join(",", at, at, 200, 200));
+                SetSearchROI(i, roi);
             }
         }
 

@@ -120,7 +120,8 @@ namespace VisionCommon
     /// <summary>Shared state of the pitch (IPW) vision.</summary>
     public static class SMIPW
     {
-        public static int nPitchMatcherNo;
+        /// <summary>The pitch matchers the program runs: the side-wall code sizes its match arrays by it.</summary>
+        public static int nPitchMatcherNo = 4;
     }
 
     /// <summary>Shared state of the on-screen measuring (OSM) tool.</summary>

@@ -247,10 +247,12 @@ namespace BRITETO.Tests
         [Fact]
         public void SearchRoiIsDraggedOnTheImageAndTheViewZoomsAndSwitches()
         {
-            SMPRT.r_SearchROIPadArray[0, 0] = SMPRT.r_SearchROIPadArray[0, 1] = "100";
-            SMPRT.r_SearchROIPadArray[0, 2] = "800";
-            SMPRT.r_SearchROIPadArray[0, 3] = "600";
-            using (var host = new HostedForm())
+            using (var host = new HostedForm(configure: () =>
+            {
+                SMPRT.r_SearchROIPadArray[0, 0] = SMPRT.r_SearchROIPadArray[0, 1] = "100";
+                SMPRT.r_SearchROIPadArray[0, 2] = "800";
+                SMPRT.r_SearchROIPadArray[0, 3] = "600";
+            }))
             {
                 Click(host, "SetupTSBtn_Click");
                 host.Ui(() => host.Get<RadioButton>("rdbSearchROI").Checked = true);

@@ -129,8 +129,6 @@ namespace BRITETO.Tests
                 SMPRT.IsNewBSWSequence = false;
                 // The surface inspection takes the bump settings of the template that the die fits.
                 SMPRT.IsCheckBump = true;
-                DieType dieType = SMMain.dieType;
-                SMMain.dieType = DieType.BGA;
                 int[] pads = new[] { checkered, striped }.Select(image =>
                 {
                     host.Call("LoadImage", image);
@@ -139,7 +137,6 @@ namespace BRITETO.Tests
                     return Array.FindIndex(SMPRT.Template, t => t.BGA == pad);
                 }).ToArray();
                 SMPRT.IsCheckBump = false;
-                SMMain.dieType = dieType;
                 Assert.Equal(new[] { 0, 1 }, chosen);
                 Assert.Equal(new[] { 0, 1 }, pads);
             }
@@ -204,15 +201,18 @@ namespace BRITETO.Tests
                 Assert.DoesNotContain("missing some files", Log(host, "Status"));
                 ProductionJobTests.SurfaceRecipe();
                 SMPRT.IsCheckBump = true;
-                DieType dieType = SMMain.dieType;
-                SMMain.dieType = DieType.BGA;
                 SMPRT.m_SnapMode = SnapMode.WF___WF;
                 string[] results = new[] { good, missing, extra }.Select(image => ProductionJobTests.Inspect(host, image).Substring(0, 3)).ToArray();
+                // On the Setting page, the next redraw keeps the bump buttons for the die type left at its default.
+                host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
+                SMPRT.IsUpdateUI = true;
+                for (int i = 0; i < 100 && SMPRT.IsUpdateUI; i++) Thread.Sleep(20);
+                host.Ui(() => Assert.True(host.Get<Button>("btnBumpSetting").Visible));
+                SMPRT.IsSettingMode = false;
                 host.Call("btnBGAResult_Click", host.Form, EventArgs.Empty);
                 Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "BGAResultForm");
                 CloseOthers(host);
                 SMPRT.IsCheckBump = false;
-                SMMain.dieType = dieType;
                 Assert.Equal(new[] { "03P", "03B", "03B" }, results);
                 Assert.Contains("Bump Fail : Bump Missing Fail. Template 1", Log(host, "Status"));
                 Assert.Contains("Bump Fail : Extra Bump Fail. Template 1", Log(host, "Status"));

@@ -147,10 +147,6 @@ namespace BRITETO.Tests
             SMPRT.Template[0].ChipInThreshold = 100;
             SMPRT.Template[0].CrackThreshold = 100;
             SMPRT.Template[0].CrackValue = 5;
-            SMPRT.r_SearchROIPadArray[0, 0] = "0";
-            SMPRT.r_SearchROIPadArray[0, 1] = "0";
-            SMPRT.r_SearchROIPadArray[0, 2] = "100000";
-            SMPRT.r_SearchROIPadArray[0, 3] = "100000";
         }
 
         /// <summary>The handler's side of the socket: connects to the module and reads one 16-character result.</summary>
@@ -248,17 +244,25 @@ namespace BRITETO.Tests
                     g.FillRectangle(Brushes.LightGray, -60, -40, 120, 80);
                 }));
                 float angle = host.VP.FSDieInfo[0].Angle;
+                // Turned 2 degrees, within the limit: the chips are looked for on the die turned upright.
+                SMPRT.IsCheckRedZoneChip = true;
+                string[] turned2 = new[] { 0, 12 }.Select(notch => Inspect(host, host.MakeImage("turned2", (g, d) =>
+                {
+                    g.FillRectangle(Pocket, d);
+                    g.TranslateTransform(d.X + 60, d.Y + 40);
+                    g.RotateTransform(2);
+                    g.FillRectangle(Brushes.LightGray, -60, -40, 120, 80);
+                    g.FillRectangle(Pocket, -60, -10, notch, 14);
+                })).Substring(0, 3)).ToArray();
+                SMPRT.IsCheckRedZoneChip = false;
                 SMPRT.IsCheckAngle = false;
                 // A BGA die: the bumps are inspected on the rotated die and their mask kept for the crack check.
                 SMPRT.IsCheckContam = false;
                 SMPRT.IsCheckBump = true;
-                DieType dieType = SMMain.dieType;
                 SnapMode snap = SMPRT.m_SnapMode;
-                SMMain.dieType = DieType.BGA;
                 SMPRT.m_SnapMode = SnapMode.WF___WF;
                 string bump = Inspect(host, host.MakeImage("bga"));
                 SMPRT.IsCheckBump = false;
-                SMMain.dieType = dieType;
                 SMPRT.m_SnapMode = snap;
                 Assert.Equal("03K", crack.Substring(0, 3));
                 Assert.Equal("03N", contam.Substring(0, 3));
@@ -266,6 +270,7 @@ namespace BRITETO.Tests
                 Assert.Equal("03FP00000P00000Y", empty);
                 Assert.Equal("03T", turned.Substring(0, 3));
                 Assert.InRange(angle, 7.7f, 8.3f);
+                Assert.Equal(new[] { "03P", "03H" }, turned2);
                 Assert.Equal("03PP00000P00000Y", bump);
                 Assert.NotNull(SMPRT.Template[0].BGA.GetBumpMask());
             }
@@ -277,7 +282,7 @@ namespace BRITETO.Tests
             // Bottom-left view: left (1) and bottom (4) walls; top-right view: top (2) and right (3) walls.
             Rectangle[] wall = { Rectangle.Empty, new Rectangle(40, 50, 50, 120), new Rectangle(240, 50, 50, 120), new Rectangle(340, 230, 120, 50), new Rectangle(140, 230, 120, 50) };
             // A machine with the 5S feature: the module is loaded in its five-view mode.
-            using (var host = new HostedForm(configure: () => { SMPRT.m_FOVMode = FOVMode.FOV_25; SMMain.r_IsWith5SFeature = true; SMIPW.nPitchMatcherNo = 4; }))
+            using (var host = new HostedForm(configure: () => { SMPRT.m_FOVMode = FOVMode.FOV_25; SMMain.r_IsWith5SFeature = true; }))
             {
                 Func<string, int, int, Rectangle, string> view = (name, a, b, chip) => host.MakeImage(name, (g, d) =>
                 {

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
@@ -30,6 +31,9 @@ namespace BRITETO.Tests
                 Assert.True(SMPRT.IsOfflineMode);
                 Assert.Equal(SMPRT.CameraResolutionWidth, host.Get<int>("m_CameralinkImageWidth"));
                 Assert.Equal(SMPRT.CameraResolutionWidth, host.VP.bwMain.Width);
+                // A fresh data folder's recipe holds the default search ROIs: the start places them and logs no exception for them.
+                string log = Path.Combine(host.Folder, "Log", "Exception.log");
+                Assert.DoesNotContain("ArgumentNullException", File.Exists(log) ? File.ReadAllText(log) : "");
 
                 host.Form.Invoke(new MethodInvoker(() =>
                 {
