@@ -33,6 +33,11 @@ namespace BRITETO.Tests
                 VisionHostExample.Program.Prepare(Folder);
                 configure?.Invoke();
                 Form = new PRTForm();
+                // X starts its pointer at the screen's centre, over the picture box, where Mono would turn its
+                // events into mouse moves in the middle of a test's drag. It goes to the screen's last corner,
+                // off the form, before the form is shown.
+                Rectangle screen = Screen.PrimaryScreen.Bounds;
+                Cursor.Position = new Point(screen.Right - 1, screen.Bottom - 1);
                 Form.Shown += (s, e) => ready.Set();
                 Application.Run(Form);
             });
