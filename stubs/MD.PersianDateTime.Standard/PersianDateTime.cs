@@ -3,7 +3,9 @@
 // BRITETO.Extensions.DateTimeExtensions calls.
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace MD.PersianDateTime.Standard;
 
@@ -18,6 +20,28 @@ public class PersianDateTime
 
     public PersianDateTime(int year, int month, int day, int hour, int minute, int second)
         => _dateTime = Calendar.ToDateTime(year, month, day, hour, minute, second, 0);
+
+    /// <summary>
+    /// Reads year, month and day, then optionally hour, minute and second, as the numbers of the
+    /// text in that order, whatever separates them. False when fewer than three numbers are found
+    /// or they make no Persian date.
+    /// </summary>
+    public static bool TryParse(string text, out PersianDateTime result)
+    {
+        result = null!;
+        try
+        {
+            int[] n = Regex.Matches(text, "[0-9]+").Select(m => int.Parse(m.Value)).Concat(new int[3]).ToArray();
+            if (n.Length < 6)
+                return false;
+            result = new PersianDateTime(n[0], n[1], n[2], n[3], n[4], n[5]);
+            return true;
+        }
+        catch (Exception e) when (e is OverflowException or ArgumentOutOfRangeException)
+        {
+            return false;
+        }
+    }
 
     public int Year => Calendar.GetYear(_dateTime);
     public int Month => Calendar.GetMonth(_dateTime);

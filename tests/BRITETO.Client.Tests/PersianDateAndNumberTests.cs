@@ -40,6 +40,8 @@ public class PersianDateAndNumberTests
         Assert.Equal(new DateTime(2024, 4, 25, 8, 0, 0), "1403/02/06 08:00".ParseDateTime());
         Assert.Equal(new DateTime(2024, 4, 25), "2024-04-25".ParseDateTime());
         Assert.Null("1403/14/01".ParseDateTime());
+        // The 31st of the second solar month has no Gregorian February 31st to be read as.
+        Assert.Equal(new DateTime(2023, 5, 21), "1402/02/31".ParseDateTime());
         Assert.Equal(new DateTime(1900, 1, 1, 15, 4, 5), Thursday.GetTime1900());
     }
 

@@ -160,6 +160,12 @@ public static class DateTimeExtensions
             return d.Year < 1820 ? new PersianDateTime(d.Year, d.Month, d.Day, d.Hour, d.Minute, d.Second).ToDateTime() : d;
         }
 
+        // A Persian date whose day does not exist in the Gregorian month is parsed as Persian.
+        if (PersianDateTime.TryParse(str, out PersianDateTime pd))
+        {
+            return pd.ToDateTime();
+        }
+
         return null;
     }
 
