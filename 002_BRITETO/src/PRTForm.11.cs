@@ -19,8 +19,9 @@ namespace BRITETO
         /// </summary>
         private void SaveSetting()
         {
-            // Every working field is cleared before parsing. If validation stops partway, the
-            // fields not yet reached hold zero rather than values left from an earlier save.
+            // Every parsed working field is cleared before parsing, and the side wall and four-sides
+            // fields, which are not parsed here, start from the stored values. If validation stops
+            // partway, the fields not yet reached hold zero rather than values left from an earlier save.
             // Nothing reads them on that path, because the method returns first.
             m_fOffsetX = 0;
             m_fOffsetY = 0;
@@ -32,22 +33,22 @@ namespace BRITETO
 
             m_fSettingCrack = 0;
 
-            m_fSettingSideWallCrack = 0;
-            m_fSettingSideWallCrackBackSide = 0;
-            m_fSettingSideWallCrackWidth = 0;
-            m_fSettingSideWallCrackLength = 0;
-            m_fSettingSideWallCrackLengthTopBtm = 0;
-            m_fSettingSideWallCrackLengthLeftRight = 0;
-            m_fSettingSideWallCrackLengthBackSideTopBtm = 0;
-            m_fSettingSideWallCrackLengthBackSideLeftRight = 0;
-            m_nSettingSideWallChipAccum = 0;
-            m_fSettingSideWallChipArea = 0;
-            m_fSettingSideWallChipWidth = 0;
-            m_fSettingSideWallChipLength = 0;
-            m_nSettingLeftRightSideWallChipAccum = 0;
-            m_fSettingLeftRightSideWallChipArea = 0;
-            m_fSettingLeftRightSideWallChipWidth = 0;
-            m_fSettingLeftRightSideWallChipLength = 0;
+            m_fSettingSideWallCrack = SMPRT.Template[SMPRT.TemplateNo].SideWallCrackValue;
+            m_fSettingSideWallCrackBackSide = SMPRT.Template[SMPRT.TemplateNo].SideWallCrackBackSideValue;
+            m_fSettingSideWallCrackWidth = SMPRT.Template[SMPRT.TemplateNo].SideWallCrackWidthValue;
+            m_fSettingSideWallCrackLength = SMPRT.Template[SMPRT.TemplateNo].SideWallCrackLengthValue;
+            m_fSettingSideWallCrackLengthTopBtm = SMPRT.Template[SMPRT.TemplateNo].SideWallCrackLengthTopBtmValue;
+            m_fSettingSideWallCrackLengthLeftRight = SMPRT.Template[SMPRT.TemplateNo].SideWallCrackLengthLeftRightValue;
+            m_fSettingSideWallCrackLengthBackSideTopBtm = SMPRT.Template[SMPRT.TemplateNo].SideWallCrackLengthBackSideTopBtmValue;
+            m_fSettingSideWallCrackLengthBackSideLeftRight = SMPRT.Template[SMPRT.TemplateNo].SideWallCrackLengthBackSideLeftRightValue;
+            m_nSettingSideWallChipAccum = SMPRT.Template[SMPRT.TemplateNo].SideWallChipAccum;
+            m_fSettingSideWallChipArea = SMPRT.Template[SMPRT.TemplateNo].SideWallChipArea;
+            m_fSettingSideWallChipWidth = SMPRT.Template[SMPRT.TemplateNo].SideWallChipWidth;
+            m_fSettingSideWallChipLength = SMPRT.Template[SMPRT.TemplateNo].SideWallChipLength;
+            m_nSettingLeftRightSideWallChipAccum = SMPRT.Template[SMPRT.TemplateNo].SideWallAdvanceChipAccum;
+            m_fSettingLeftRightSideWallChipArea = SMPRT.Template[SMPRT.TemplateNo].SideWallAdvanceChipArea;
+            m_fSettingLeftRightSideWallChipWidth = SMPRT.Template[SMPRT.TemplateNo].SideWallAdvanceChipWidth;
+            m_fSettingLeftRightSideWallChipLength = SMPRT.Template[SMPRT.TemplateNo].SideWallAdvanceChipLength;
 
             m_fSettingContam = 0;
             m_fSettingContamWidth = 0;
@@ -94,24 +95,24 @@ namespace BRITETO
             m_nSettingConstantOffsetX = 0;
             m_nSettingConstantOffsetY = 0;
 
-            m_nSettingMaxThickness = 0;
-            m_nSettingMinThickness = 0;
-            m_nSettingThicknessDiff = 0;
-            m_nSettingThicknessPartitionNo = 0;
+            m_nSettingMaxThickness = SMPRT.MaxThickness;
+            m_nSettingMinThickness = SMPRT.MinThickness;
+            m_nSettingThicknessDiff = SMPRT.ThicknessDifference;
+            m_nSettingThicknessPartitionNo = SMPRT.nSideWallThicknessPartition;
 
-            m_fSettingSWScore = 0;
-            m_fSettingBackSideCoverage = 0;
-            m_fSettingBackSideWidthCoverage = 0;
-            m_fSettingBackSideLengthTopBtmCoverage = 0;
-            m_fSettingBackSideLengthLeftRightCoverage = 0;
-            m_fSettingBackSideTolerance = 0;
-            m_fSettingChipBackSideTolerance = 0;
-            m_fSettingBumpSideCoverage = 0;
-            m_fSettingBumpSideWidthCoverage = 0;
-            m_fSettingBumpSideLengthTopBtmCoverage = 0;
-            m_fSettingBumpSideLengthLeftRightCoverage = 0;
-            m_fSettingBumpSideTolerance = 0;
-            m_fSettingChipBumpSideTolerance = 0;
+            m_fSettingSWScore = SMPRT.m_fSWPassScore * 100;
+            m_fSettingBackSideCoverage = SMPRT.BackSideCoverage * 100;
+            m_fSettingBackSideWidthCoverage = SMPRT.BackSideWidthCoverage;
+            m_fSettingBackSideLengthTopBtmCoverage = SMPRT.BackSideLengthTopBtmCoverage;
+            m_fSettingBackSideLengthLeftRightCoverage = SMPRT.BackSideLengthLeftRightCoverage;
+            m_fSettingBackSideTolerance = SMPRT.BackSideTolerancePX;
+            m_fSettingChipBackSideTolerance = SMPRT.BackSideTolerance;
+            m_fSettingBumpSideCoverage = SMPRT.BumpSideCoverage * 100;
+            m_fSettingBumpSideWidthCoverage = SMPRT.BumpSideWidthCoverage;
+            m_fSettingBumpSideLengthTopBtmCoverage = SMPRT.BumpSideLengthTopBtmCoverage;
+            m_fSettingBumpSideLengthLeftRightCoverage = SMPRT.BumpSideLengthLeftRightCoverage;
+            m_fSettingBumpSideTolerance = SMPRT.BumpSideTolerancePX;
+            m_fSettingChipBumpSideTolerance = SMPRT.BumpSideTolerance;
             m_fSettingMaxEdgeDepth = 0;
 
             // The parse checks form one else-if chain, so only the first bad field is reported.

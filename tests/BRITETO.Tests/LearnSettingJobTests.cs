@@ -390,8 +390,12 @@ namespace BRITETO.Tests
                 SMPRT.IsSettingMode = false;
                 host.Call("SettingTSBtn_Click", host.Form, EventArgs.Empty);
                 host.Ui(() => Control<TextBox>(host.Form, "SetScoreTxtBox").Text = "77");
+                // A side wall limit that no settings screen edits keeps its stored value.
+                SMPRT.Template[SMPRT.TemplateNo].SideWallCrackWidthValue = 12;
                 Assert.Equal("", Click(host, "btnSaveSettings_Click", "OK"));
                 Assert.Equal(0.77f, SMPRT.m_fPassScore, 3);
+                Assert.Equal(12, SMPRT.Template[SMPRT.TemplateNo].SideWallCrackWidthValue);
+                SMPRT.Template[SMPRT.TemplateNo].SideWallCrackWidthValue = 0;
             }
             SMPRT.m_fPassScore = 0.5f;
             SMPRT.IsSettingMode = false;
