@@ -30,7 +30,7 @@ namespace BRITETO
 
                 if (e.Button == MouseButtons.Left && SMPRT.IsDrawFocusROI == true && SMPRT.IsCameraMode)
                 {
-                    if (m_VPPRT.FocusROIHandler != EDragHandle.NoHandle)
+                    if (m_VPPRT.FocusROI.Parent != null)
                         m_VPPRT.FocusROIHandler = m_VPPRT.FocusROI.HitTest(m_ClickPoint.X, m_ClickPoint.Y);
                 }
                 else
@@ -69,7 +69,7 @@ namespace BRITETO
                     if (SMPRT.IsSettingMode == true || SMPRT.IsCalibrationMode == true)
                     {
                         if (m_VPPRT.CrosshairROI.Parent != null)
-                            m_VPPRT.CrossHairROIHandler = m_VPPRT.CrosshairROI.HitTest((int)(m_ClickPoint.X * SMPRT.DisplayZoomScaleX), (int)(m_ClickPoint.Y * SMPRT.DisplayZoomScaleY));
+                            m_VPPRT.CrossHairROIHandler = m_VPPRT.CrosshairROI.HitTest(m_ClickPoint.X, m_ClickPoint.Y);
 
                         if (ShowCircleGaugeChkBox.Checked)
                         {

@@ -278,11 +278,10 @@ namespace BRITETO
                 {
                     if (m_VPPRT.FocusROIHandler != EDragHandle.None)
                     {
-                        // The bounds test uses image coordinates from bwMain. The drag itself,
-                        // however, is given the coordinates multiplied back by the zoom scale.
+                        // The bounds test and the drag use image coordinates from bwMain.
                         if (m_ClickPoint.X >= 1 && m_ClickPoint.Y >= 1 && m_ClickPoint.X < m_VPPRT.bwMain.Width && m_ClickPoint.Y < m_VPPRT.bwMain.Height)
                         {
-                            m_VPPRT.FocusROI.Drag(m_VPPRT.FocusROIHandler, (int)(m_ClickPoint.X * SMPRT.DisplayZoomScaleX), (int)(m_ClickPoint.Y * SMPRT.DisplayZoomScaleY));
+                            m_VPPRT.FocusROI.Drag(m_VPPRT.FocusROIHandler, m_ClickPoint.X, m_ClickPoint.Y);
                             // The focus measurement is refreshed on every move while dragging, and
                             // the UI update flag is then raised.
                             focus();
@@ -298,9 +297,9 @@ namespace BRITETO
                     {
                         if (m_VPPRT.TrainROIHandler != EDragHandle.None)
                         {
-                            // The training region here is dragged with display-scaled coordinates
-                            // and without margin clamping, unlike the calibration path.
-                            m_VPPRT.TrainROI.Drag(m_VPPRT.TrainROIHandler, (int)(m_ClickPoint.X * SMPRT.DisplayZoomScaleX), (int)(m_ClickPoint.Y * SMPRT.DisplayZoomScaleY));
+                            // The training region here is dragged without margin clamping, unlike
+                            // the calibration path.
+                            m_VPPRT.TrainROI.Drag(m_VPPRT.TrainROIHandler, m_ClickPoint.X, m_ClickPoint.Y);
                         }
                         // Missing-bump graphics are redrawn on every move in this state, even when
                         // no handler is active.
