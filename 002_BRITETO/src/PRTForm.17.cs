@@ -430,8 +430,8 @@ namespace BRITETO
             else
             {
                 SetContamAreaTxtBox.Enabled = ContamAreaChkBox.Checked;
-                SetContamLengthTxtBox.Enabled = ContamWidthChkBox.Checked;
-                SetContamWidthTxtBox.Enabled = ContamLengthChkBox.Checked;
+                SetContamLengthTxtBox.Enabled = ContamLengthChkBox.Checked;
+                SetContamWidthTxtBox.Enabled = ContamWidthChkBox.Checked;
             }
         }
 
