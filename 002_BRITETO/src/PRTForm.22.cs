@@ -515,10 +515,10 @@ namespace BRITETO
                                 GrabBottomLeftSurface();
 
                                 SMPRT.IsUpdateUI = true;
-                                // This is the non-dual-move path without the 5S feature. The
+                                // This is the non-dual-move path. The
                                 // handler moves the unit itself, and the wait has no timeout, so
                                 // it blocks until Is5SPositionReady is set elsewhere.
-                                if (SMPRT.Is5SDualMove == false && SMMain.r_IsWith5SFeature == false)
+                                if (SMPRT.Is5SDualMove == false)
                                 {
                                     // ****** Bottom/Expand 5S Ready ******
                                     SMPRT.Is5SPositionReady = false;
