@@ -168,8 +168,8 @@ namespace BRITETO
                 SMMain.SendDebugMsg("PRT(EntryMethodNew): Set Ready signal ON (1).");
 
                 // Blocks, with no timeout, until the inspection side sets the completion flag.
-                // This is the only place the result is awaited.
-                while (!SMPRT.IsCompleteInspectionDualMove)
+                // When the timed dual-move wait below will await the result, this wait is skipped.
+                while (!SMPRT.IsCompleteInspectionDualMove && !(SMPRT.Is5SDualMove && SMPRT.m_bIOProduction && !( !SMPRT.IsCheckPUHOffset && SMPRT.bIsLongerPRTProcess )))
                 {
                     Thread.Sleep(1);
                 }
