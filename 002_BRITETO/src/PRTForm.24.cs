@@ -64,8 +64,8 @@ namespace BRITETO{
                 // Right at X >= 510.
                 btnRight.Enabled = (m_VPPRT.CrosshairPoint.X - m_CameralinkImageWidth / 2 >= 10) ? false : true;
                 btnLeft.Enabled = (m_CameralinkImageWidth / 2 - m_VPPRT.CrosshairPoint.X >= 10) ? false : true;
-                btnDown.Enabled = (m_VPPRT.CrosshairPoint.Y - m_CameralinkImageWidth / 2 >= 10) ? false : true;
-                btnUp.Enabled = (m_CameralinkImageWidth / 2 - m_VPPRT.CrosshairPoint.Y >= 10) ? false : true;
+                btnDown.Enabled = (m_VPPRT.CrosshairPoint.Y - m_CameralinkImageLength / 2 >= 10) ? false : true;
+                btnUp.Enabled = (m_CameralinkImageLength / 2 - m_VPPRT.CrosshairPoint.Y >= 10) ? false : true;
             }
         }
 
