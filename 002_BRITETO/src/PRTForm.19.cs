@@ -32,13 +32,21 @@ namespace BRITETO
             float beforeHeight_um = m_VPPRT.Calibration.PixelHeight_um;
 
             // The same selected pitch is applied to X and Y, so the grid is assumed square; a
-            // non-numeric selection throws here before anything is calibrated.
-            m_VPPRT.Calibration.SetGridPitchX(double.Parse(cbbDotPitch.SelectedItem.ToString()));
-            m_VPPRT.Calibration.SetGridPitchY(double.Parse(cbbDotPitch.SelectedItem.ToString()));
-            // int.Parse throws on empty or non-numeric text, and the handler has no catch around
-            // it.
-            m_VPPRT.Calibration.SetMinArea(int.Parse(MinimumTxtBox.Text));
-            m_VPPRT.Calibration.SetMaxArea(int.Parse(MaximumTxtBox.Text));
+            // missing pitch or area that is not a number is reported before anything is calibrated.
+            double dDotPitch;
+            int nMinArea, nMaxArea;
+            if (cbbDotPitch.SelectedItem == null
+                || !double.TryParse(cbbDotPitch.SelectedItem.ToString(), out dDotPitch)
+                || !int.TryParse(MinimumTxtBox.Text, out nMinArea)
+                || !int.TryParse(MaximumTxtBox.Text, out nMaxArea))
+            {
+                MessageBox.Show("Please select a dot pitch and key in numbers for the minimum and maximum area.");
+                return;
+            }
+            m_VPPRT.Calibration.SetGridPitchX(dDotPitch);
+            m_VPPRT.Calibration.SetGridPitchY(dDotPitch);
+            m_VPPRT.Calibration.SetMinArea(nMinArea);
+            m_VPPRT.Calibration.SetMaxArea(nMaxArea);
             m_VPPRT.Calibration.SearchROI = m_VPPRT.CalibrationSearchROI;
             m_VPPRT.Calibration.SetImage(m_VPPRT.bwCalibration);
             m_VPPRT.Calibration.DotROI = m_VPPRT.TrainROI;

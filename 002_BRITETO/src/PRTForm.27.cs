@@ -75,12 +75,21 @@ namespace BRITETO
             float srcH = m_VPPRT.Calibration.PixelHeight_um;
 
             // One dot pitch from the combo box is used for both X and Y, so the grid is taken as
-            // square. double.Parse and Int32.Parse throw on text that is not a number, and nothing
-            // here catches that.
-            m_VPPRT.Calibration.SetGridPitchX(double.Parse(cbbDotPitch.SelectedItem.ToString()));
-            m_VPPRT.Calibration.SetGridPitchY(double.Parse(cbbDotPitch.SelectedItem.ToString()));
-            m_VPPRT.Calibration.SetMinArea(Int32.Parse(MinimumTxtBox.Text));
-            m_VPPRT.Calibration.SetMaxArea(Int32.Parse(MaximumTxtBox.Text));
+            // square. A missing pitch or area that is not a number is reported and nothing runs.
+            double dDotPitch;
+            Int32 nMinArea, nMaxArea;
+            if (cbbDotPitch.SelectedItem == null
+                || !double.TryParse(cbbDotPitch.SelectedItem.ToString(), out dDotPitch)
+                || !Int32.TryParse(MinimumTxtBox.Text, out nMinArea)
+                || !Int32.TryParse(MaximumTxtBox.Text, out nMaxArea))
+            {
+                MessageBox.Show("Please select a dot pitch and key in numbers for the minimum and maximum area.");
+                return;
+            }
+            m_VPPRT.Calibration.SetGridPitchX(dDotPitch);
+            m_VPPRT.Calibration.SetGridPitchY(dDotPitch);
+            m_VPPRT.Calibration.SetMinArea(nMinArea);
+            m_VPPRT.Calibration.SetMaxArea(nMaxArea);
             // The search ROI, the image and the dot ROI must all be set before CalVerification
             // runs, because they define where dots are searched and what size a dot is.
             m_VPPRT.Calibration.SearchROI = m_VPPRT.CalibrationSearchROI;
