@@ -437,6 +437,7 @@ namespace BRITETO
 
         private void ProcessColletResult(Boolean IsFound)
         {
+            SMPRT.IsPassColletCheck = false;
             if (IsFound)
             {
                 // Pixel sizes are converted to um and compared with the die size plus 250 um.
@@ -459,8 +460,8 @@ namespace BRITETO
                 }
                 else
                 {
-                    // Only this branch sets IsPassColletCheck. Failure branches leave its previous
-                    // value, and that value is what gets written to the registry below.
+                    // Only this branch sets IsPassColletCheck to true. Failure branches leave it
+                    // false, and that value is what gets written to the registry below.
                     m_WinsockServer.SendMsg("03PY", m_WinsockServer.SocketVision3);
                     SMMain.SendDebugMsg("03PY");
                     SMPRT.IsPassColletCheck = true;
