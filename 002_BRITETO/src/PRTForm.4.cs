@@ -374,10 +374,16 @@ namespace BRITETO
                 return false;
             }
 
-            // Int32.Parse runs outside the try block. Bad gain or shutter text throws to the
-            // caller instead of returning false, and a negative gain wraps to a large uint.
-            m_camera.SetGain((uint)Int32.Parse(this.GainTxtBox.Text));
-            m_camera.SetExposureTime((float)Int32.Parse(this.ShutterTxtBox.Text));
+            // Gain and shutter are parsed after the lights are set. Bad gain or shutter text
+            // returns false, and a negative gain wraps to a large uint.
+            int gain, shutter;
+            if (!Int32.TryParse(this.GainTxtBox.Text, out gain) || !Int32.TryParse(this.ShutterTxtBox.Text, out shutter))
+            {
+                SMMain.SendStatusMsg("B&SW: invalid gain or shutter value.");
+                return false;
+            }
+            m_camera.SetGain((uint)gain);
+            m_camera.SetExposureTime((float)shutter);
             System.Threading.Thread.Sleep(5);
             if (m_camera.GrabImage(ref grabbedImage))
             {
