@@ -719,9 +719,9 @@ namespace BRITETO
 
         #region Hardware
         /// <summary>
-        /// The field starter opens COM3 even when the newer board is in use or PRT vision is off.
+        /// COM3 is opened in the constructor only when PRT vision is on and the legacy board is in use.
         /// </summary>
-        public Navitar.ControllerLegacy m_motor_control = new Navitar.ControllerLegacy("COM3");
+        public Navitar.ControllerLegacy m_motor_control = null;
 
         public NavitarController m_motor_controlG2 = null;
 
