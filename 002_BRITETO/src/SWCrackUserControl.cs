@@ -472,18 +472,16 @@ namespace BRITETO
         }
 
         /// <summary>
-        /// The text is parsed instead of reading Value. Both controls share the 50–500 range, so a
-        /// parsed value that passed the up-down's own limits fits the trackbar without throwing.
+        /// Value is read instead of the text. Both controls share the 50–500 range, so a value
+        /// that passed the up-down's own limits fits the trackbar without throwing.
         /// </summary>
         private void numudFilterSize_ValueChanged(object sender, EventArgs e)
         {
             int val = 0;
 
-            if (int.TryParse(numudFilterSize.Text, out val))
-            {
-                trbSWFilterSize.Value = val;
-                m_coarse = val;
-            }
+            val = (int)numudFilterSize.Value;
+            trbSWFilterSize.Value = val;
+            m_coarse = val;
         }
 
         private void trbSWFilterSensitivity_Scroll(object sender, EventArgs e)
@@ -500,11 +498,9 @@ namespace BRITETO
         {
             int val = 0;
 
-            if (int.TryParse(numudFilterSens.Text, out val))
-            {
-                trbSWFilterSensitivity.Value = val;
-                m_fine = val;
-            }
+            val = (int)numudFilterSens.Value;
+            trbSWFilterSensitivity.Value = val;
+            m_fine = val;
         }
 
         private void ElongationChkBox_CheckedChanged(object sender, EventArgs e)
