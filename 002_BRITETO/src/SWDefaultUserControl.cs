@@ -350,9 +350,9 @@ namespace BRITETO
             txbBackSideTolerance.Enabled = !i_disable;
             txbBackSideLengthLeftRightCoverage.Enabled = !i_disable;
 
-            // Unlike the bump variant, this also writes the sidewall chip flag, as the inverse of
-            // i_disable.
-            m_enable_sidewall_chip = !i_disable;
+            // Unlike the bump variant, this also writes the sidewall chip flag, from the master
+            // checkbox and the section lock.
+            m_enable_sidewall_chip = SideWallChipChkBox.Checked && !m_disable_sw_chip;
 
             m_disable_sw_chip_back = i_disable;
 
