@@ -250,10 +250,10 @@ namespace BRITETO
                         m_FSPatternFinder[3] = SMPRT.Template[SMPRT.TemplateNo].FSPatternFinder[3];
                         m_FSPatternFinder[4] = SMPRT.Template[SMPRT.TemplateNo].FSPatternFinder[4];
 
-                        m_FSPatternMatcher[1] = SMPRT.Template[TID].FSPatternMatcher[1];
-                        m_FSPatternMatcher[2] = SMPRT.Template[TID].FSPatternMatcher[2];
-                        m_FSPatternMatcher[3] = SMPRT.Template[TID].FSPatternMatcher[3];
-                        m_FSPatternMatcher[4] = SMPRT.Template[TID].FSPatternMatcher[4];
+                        m_FSPatternMatcher[1] = SMPRT.Template[SMPRT.TemplateNo].FSPatternMatcher[1];
+                        m_FSPatternMatcher[2] = SMPRT.Template[SMPRT.TemplateNo].FSPatternMatcher[2];
+                        m_FSPatternMatcher[3] = SMPRT.Template[SMPRT.TemplateNo].FSPatternMatcher[3];
+                        m_FSPatternMatcher[4] = SMPRT.Template[SMPRT.TemplateNo].FSPatternMatcher[4];
                     }
                 }
 
