@@ -528,9 +528,8 @@ namespace BRITETO
                                     {
                                         m_FSDieInfo[SideIndex].SWChipWidth = Math.Max(fChipWidth, m_FSDieInfo[SideIndex].SWChipWidth);
                                         m_FSDieInfo[SideIndex].SWChipLength = Math.Max(fChipLength, m_FSDieInfo[SideIndex].SWChipLength);
-                                        // The running total adds the side's current maximum
-                                        // length, not this blob's own length.
-                                        VisionCommon.SMPRT.fTotalSWChipLength[SideIndex] += m_FSDieInfo[SideIndex].SWChipLength;
+                                        // The running total adds this blob's own length.
+                                        VisionCommon.SMPRT.fTotalSWChipLength[SideIndex] += fChipLength;
                                             nChipOrgX = m_4SidesChipROI[SideIndex].OrgX - nOrgX;
                                             nChipOrgY = m_4SidesChipROI[SideIndex].OrgY - nOrgY;
                                             VisionCommon.SMPRT.alChipPositions[SideIndex].Add(string.Concat((nChipOrgX + fChipCenterX).ToString("0.00"), "_", (nChipOrgY + fChipCenterY).ToString("0.00"), "_", fChipWidth.ToString("0.00"), "_", fChipLength.ToString("0.00"), "_", fChipArea.ToString("0.00")));
@@ -643,7 +642,7 @@ namespace BRITETO
                                 {
                                     m_FSDieInfo[SideIndex].SWChipLength = Math.Max(fChipWidth, m_FSDieInfo[SideIndex].SWChipLength);
                                     m_FSDieInfo[SideIndex].SWChipWidth = Math.Max(fChipLength, m_FSDieInfo[SideIndex].SWChipWidth);
-                                    VisionCommon.SMPRT.fTotalSWChipLength[SideIndex] += m_FSDieInfo[SideIndex].SWChipLength;
+                                    VisionCommon.SMPRT.fTotalSWChipLength[SideIndex] += fChipWidth;
                                         nChipOrgX = m_4SidesChipROI[SideIndex].OrgX - nOrgX;
                                         nChipOrgY = m_4SidesChipROI[SideIndex].OrgY - nOrgY;
                                         VisionCommon.SMPRT.alChipPositions[SideIndex].Add(string.Concat((nChipOrgX + fChipCenterX).ToString("0.00"), "_", (nChipOrgY + fChipCenterY).ToString("0.00"), "_", fChipWidth.ToString("0.00"), "_", fChipLength.ToString("0.00"), "_", fChipArea.ToString("0.00")));
@@ -815,6 +814,7 @@ namespace BRITETO
                             EasyImage.DilateBox(chipAreaclone, chipAreaclone, 1, (uint)VisionCommon.SMPRT.SWBackChipVerticalFilSize);
                     }
                     m_SWChipBlob_backside.BuildObjects(chipAreaclone);
+                    chipAreaclone.Dispose();
                     
                     // The back-side total is zeroed before its loop adds to it.
                     VisionCommon.SMPRT.fTotalSWBackChipLength[SideIndex] = 0;
@@ -849,9 +849,9 @@ namespace BRITETO
                                 if ((m_4SidesChipROI[SideIndex].Height - 2 <= (fChipCenterY + fChipLength / 2) && VisionCommon.SMPRT.IsEnableBackAdvanceSWSetting)
                                     || (2 >= (fChipCenterY - fChipLength / 2) && VisionCommon.SMPRT.IsEnableBackAdvanceSWSetting))
                                 {
-                                    if (((fChipArea * m_calibration_value * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipArea) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipArea&&VisionCommon.SMPRT.IsCheckSWChipArea)
-                                        || ((fChipWidth * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipWidth)&& VisionCommon.SMPRT.IsCheckBackAdvanceSWChipWidth&&VisionCommon.SMPRT.IsCheckSWChipWidth)
-                                        || ((fChipLength * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipLength) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipLength && VisionCommon.SMPRT.IsCheckSWChipLength))
+                                    if (((fChipArea * m_calibration_value * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipArea) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipArea&&VisionCommon.SMPRT.IsCheckSWBackChipArea)
+                                        || ((fChipWidth * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipWidth)&& VisionCommon.SMPRT.IsCheckBackAdvanceSWChipWidth&&VisionCommon.SMPRT.IsCheckSWBackChipWidth)
+                                        || ((fChipLength * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipLength) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipLength && VisionCommon.SMPRT.IsCheckSWBackChipLength))
                                     {
                                         if (SideIndex == m_SWSideLeft)
                                         {
@@ -937,9 +937,8 @@ namespace BRITETO
                                     m_FSDieInfo_backside[SideIndex].SWChipWidth = Math.Max(fChipWidth, m_FSDieInfo_backside[SideIndex].SWChipWidth);
                                         m_FSDieInfo[SideIndex].BackSWChipLength = Math.Max(fChipLength, m_FSDieInfo[SideIndex].BackSWChipLength);
                                         m_FSDieInfo[SideIndex].BackSWChipWidth = Math.Max(fChipWidth, m_FSDieInfo[SideIndex].BackSWChipWidth);
-                                        // The back total adds the side's current maximum back
-                                        // length after this blob's update.
-                                        VisionCommon.SMPRT.fTotalSWBackChipLength[SideIndex] += m_FSDieInfo[SideIndex].BackSWChipLength;
+                                        // The back total adds this blob's own length.
+                                        VisionCommon.SMPRT.fTotalSWBackChipLength[SideIndex] += fChipLength;
                                         nChipOrgX = m_4SidesChipROI[SideIndex].OrgX - nOrgX;
                                         nChipOrgY = m_4SidesChipROI[SideIndex].OrgY - nOrgY;
                                         VisionCommon.SMPRT.alChipPositions_backside[SideIndex].Add(string.Concat((nChipOrgX + fChipCenterX).ToString("0.00"), "_", (nChipOrgY + fChipCenterY).ToString("0.00"), "_", fChipWidth.ToString("0.00"), "_", fChipLength.ToString("0.00"), "_", fChipArea.ToString("0.00")));
@@ -969,15 +968,18 @@ namespace BRITETO
                             {
                             //width
                                 
-                                VisionCommon.SMPRT.HasBackTopEdgeChip = false;
-                                VisionCommon.SMPRT.HasBackBottomEdgeChip = false;
+                                if (i == 0)
+                                {
+                                    VisionCommon.SMPRT.HasBackTopEdgeChip = false;
+                                    VisionCommon.SMPRT.HasBackBottomEdgeChip = false;
+                                }
 
                                 if ((m_4SidesChipROI[SideIndex].Width - 2 <= (fChipCenterX + fChipWidth / 2) && VisionCommon.SMPRT.IsEnableBackAdvanceSWSetting)
                                    || (2 >= (fChipCenterX - fChipWidth / 2) && VisionCommon.SMPRT.IsEnableBackAdvanceSWSetting))
                                 {
-                                    if (((fChipArea * m_calibration_value * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipArea) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipArea && VisionCommon.SMPRT.IsCheckSWChipArea)
-                                        || ((fChipWidth * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipWidth) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipWidth && VisionCommon.SMPRT.IsCheckSWChipWidth)
-                                        || ((fChipLength * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipLength) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipLength && VisionCommon.SMPRT.IsCheckSWChipLength))
+                                    if (((fChipArea * m_calibration_value * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipArea) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipArea && VisionCommon.SMPRT.IsCheckSWBackChipArea)
+                                        || ((fChipWidth * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipWidth) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipWidth && VisionCommon.SMPRT.IsCheckSWBackChipWidth)
+                                        || ((fChipLength * m_calibration_value > VisionCommon.SMPRT.Template[VisionCommon.SMPRT.TemplateNo].SideWallBackAdvanceChipLength) && VisionCommon.SMPRT.IsCheckBackAdvanceSWChipLength && VisionCommon.SMPRT.IsCheckSWBackChipLength))
                                     {
                                         if (SideIndex == m_SWSideTop)
                                         {
@@ -1047,7 +1049,7 @@ namespace BRITETO
                                         m_FSDieInfo_backside[SideIndex].SWChipWidth = Math.Max(fChipLength, m_FSDieInfo_backside[SideIndex].SWChipWidth);
                                         m_FSDieInfo[SideIndex].BackSWChipLength = Math.Max(fChipWidth, m_FSDieInfo[SideIndex].BackSWChipLength);
                                         m_FSDieInfo[SideIndex].BackSWChipWidth = Math.Max(fChipLength, m_FSDieInfo[SideIndex].BackSWChipWidth);
-                                        VisionCommon.SMPRT.fTotalSWBackChipLength[SideIndex] += m_FSDieInfo[SideIndex].BackSWChipLength;
+                                        VisionCommon.SMPRT.fTotalSWBackChipLength[SideIndex] += fChipWidth;
                                         nChipOrgX = m_4SidesChipROI[SideIndex].OrgX - nOrgX;
                                         nChipOrgY = m_4SidesChipROI[SideIndex].OrgY - nOrgY;
                                     VisionCommon.SMPRT.alChipPositions_backside[SideIndex].Add(string.Concat((nChipOrgX + fChipCenterX).ToString("0.00"), "_", (nChipOrgY + fChipCenterY).ToString("0.00"), "_", fChipWidth.ToString("0.00"), "_", fChipLength.ToString("0.00"), "_", fChipArea.ToString("0.00")));
