@@ -154,7 +154,7 @@ namespace BRITETO
 
                     case 3: //right side
                         roi_bump.nOffsetRht = Convert.ToInt32((1 - SMPRT.BumpSideCoverage) * m_bw8ROIRotatedSides[side - 1].Width);
-                        roi_bump.nOffsetLft = SMPRT.BackSideTolerancePX;
+                        roi_bump.nOffsetLft = SMPRT.BumpSideTolerancePX;
                         roi_bump.nOffsetTop = roi_bump.nOffsetBtm = SMPRT.SWSideTolerancePX;
                         if (roi_bump.nOffsetRht < 0) roi_bump.nOffsetRht = 0;
 
@@ -168,7 +168,7 @@ namespace BRITETO
 
                     case 4: //bottom side
                         roi_bump.nOffsetBtm = Convert.ToInt32((1 - SMPRT.BumpSideCoverage) * m_bw8ROIRotatedSides[side - 1].Height);
-                        roi_bump.nOffsetTop = SMPRT.BackSideTolerancePX;
+                        roi_bump.nOffsetTop = SMPRT.BumpSideTolerancePX;
                         roi_bump.nOffsetLft = roi_bump.nOffsetRht = SMPRT.SWSideTolerancePX;
                         if (roi_bump.nOffsetBtm < 0) roi_bump.nOffsetBtm = 0;
 
@@ -378,8 +378,8 @@ namespace BRITETO
                                 if (SMPRT.IsMethod1Fail[wall + 1] && bCrackExist2)
                                 {
                                     bCrackExist2 = false;
-                                    m_FSDieInfo[wall + 1].CrackDepth = Math.Max(m_fCrackDepth, m_FSDieInfo[wall + 1].SWCrackWidth);
-                                    m_FSDieInfo[wall + 1].CrackLength = Math.Max(m_fCrackLength, m_FSDieInfo[wall + 1].SWCrackLength);
+                                    m_FSDieInfo[wall + 1].CrackDepth = Math.Max(m_fCrackDepth, m_FSDieInfo[wall + 1].CrackDepth);
+                                    m_FSDieInfo[wall + 1].CrackLength = Math.Max(m_fCrackLength, m_FSDieInfo[wall + 1].CrackLength);
                                     // The position string is centreX_centreY_width_length_depth.
                                     // The centre uses integer halving of the rectangle, so X 10
                                     // with width 5 gives "12.00". The axis-aligned list is indexed
