@@ -114,7 +114,7 @@ namespace BRITETO
                 // difference 25 give 85 or 135. The two thresholds are mirror images, so the
                 // recipe flag decides which chip polarity is searched.
                 if(SMPRT.Template[SMPRT.TemplateNo].IsBlackSWChip)
-                    EasyImage.DoubleThreshold(imgTemp, imgThreshold, (uint)(mean_intensity - i_intensity_diff), 255, (byte)0, (byte)255, 0); // dark chip checking
+                    EasyImage.DoubleThreshold(imgTemp, imgThreshold, (uint)Math.Max(0.0, mean_intensity - i_intensity_diff), 255, (byte)0, (byte)255, 0); // dark chip checking
                 else
                     EasyImage.DoubleThreshold(imgTemp, imgThreshold, 0, (uint)(mean_intensity + i_intensity_diff) , (byte)0, (byte)255, 0); // white chip checking
 
