@@ -1,5 +1,5 @@
-// PRTForm members that only PRTForm.2.cs held (moved here verbatim); PRTForm.2.cs, a repeat of
-// PRTForm.cs's declaration block, stays out of the build.
+// PRTForm members that only PRTForm.OlderFieldBlock.cs held (moved here verbatim);
+// PRTForm.OlderFieldBlock.cs, a repeat of PRTForm.cs's declaration block, stays out of the build.
 using System;
 using System.Drawing;
 using System.ComponentModel;
