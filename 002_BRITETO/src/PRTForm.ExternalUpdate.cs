@@ -250,15 +250,14 @@ namespace BRITETO
                 // given the same values, this is the same each time.
                 SMPRT.Template[index].BGA.SaveBGASetting("D:\\Setting\\Recipe\\" + SMMain.r_Recipe + "\\PreTape\\BGASetting.xml");
                 SMPRT.Template[index].BGA.Save(SMPath.PRT.Package.MainFolder(index) + "\\BGA.xml");
-                // Clear runs right after Save, so each template's BGA data exists only in its file
-                // until the second loop loads it back.
-                SMPRT.Template[index].BGA.Clear();
             }
 
-            // This is a separate loop so that every template is saved and cleared before any
-            // template is reloaded from disk.
+            // This is a separate loop so that no template is cleared before every template has
+            // copied the active template's BGA and been saved. Each is then cleared and reloaded
+            // from disk.
             for (int index = 0; index < SMPRT.TemplateCount; index++)
             {
+                SMPRT.Template[index].BGA.Clear();
                 SMPRT.Template[index].LoadBGA(SMPath.PRT.Package.MainFolder(index) + "\\BGA.xml");
             }
 
