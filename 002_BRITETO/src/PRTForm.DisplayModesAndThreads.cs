@@ -549,16 +549,15 @@ namespace BRITETO
                     try
                     {
                         m_VPPRT.SideInspection();
-                        // IsCompleteCheck5S is set only when SideInspection returns normally.
-                        // After an exception it stays as it was, so a waiter on it gets no
-                        // completion for that request.
-                        IsCompleteCheck5S = true;
                     }
                     catch (Exception ex)
                     {
                         SMMain.SendStatusMsg("Side Wall Thread Error");
                         SMMain.SendDebugMsg("Exception : " + ex.ToString());
                     }
+                    // Set after an exception too, as the bump worker does, so a waiter on it
+                    // always gets a completion for the request.
+                    IsCompleteCheck5S = true;
                 }
                 Thread.Sleep(1);
             }
