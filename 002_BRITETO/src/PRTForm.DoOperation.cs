@@ -210,12 +210,12 @@ namespace BRITETO
                 {
                     EImageBW8 ml_image = new EImageBW8(m_rotated_image.Width, m_rotated_image.Height);
 
-                    EImageBW8 eimgBumpMask = m_BGA.GetBumpMask();
-                    // The bump mask is dilated in place by 3 so bump edges are also erased. The
-                    // mask object itself is grown, not a copy. Erase-in then removes masked pixels
-                    // from the crack input, while the unmasked rotated image still goes in as the
-                    // original at 182.
-                    EasyImage.Dilate(eimgBumpMask, eimgBumpMask, 3);
+                    EImageBW8 eimgBumpMask = new EImageBW8(m_BGA.GetBumpMask().Width, m_BGA.GetBumpMask().Height);
+                    // A copy of the bump mask is dilated by 3 so bump edges are also erased. The
+                    // stored mask is left as it was, so it does not grow with each run. Erase-in
+                    // then removes masked pixels from the crack input, while the unmasked rotated
+                    // image still goes in as the original below.
+                    EasyImage.Dilate(m_BGA.GetBumpMask(), eimgBumpMask, 3);
 
                     EasyImage.Oper(EArithmeticLogicOperation.ELogicOperImageEraseIn, m_rotated_image, eimgBumpMask, ml_image);
                     m_crack_algorithm.SetInputImage(ml_image);

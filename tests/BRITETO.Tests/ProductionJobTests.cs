@@ -267,7 +267,13 @@ namespace BRITETO.Tests
                 SnapMode snap = SMPRT.m_SnapMode;
                 SMPRT.m_SnapMode = SnapMode.WF___WF;
                 string bump = Inspect(host, host.MakeImage("bga"));
+                // The crack check erases a dilated copy of the kept mask: inspecting again offline leaves the mask as it was.
+                var mask = SMPRT.Template[0].BGA.GetBumpMask();
+                Func<int> masked = () => Enumerable.Range(0, mask.Width * mask.Height).Count(i => mask.GetPixel(i % mask.Width, i / mask.Width).Value != 0);
+                int maskedOnce = masked();
                 SMPRT.IsCheckBump = false;
+                host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
+                Assert.Equal(maskedOnce, masked());
                 SMPRT.m_SnapMode = snap;
                 Assert.Equal("03K", crack.Substring(0, 3));
                 Assert.Equal("03N", contam.Substring(0, 3));
