@@ -116,10 +116,11 @@ namespace BRITETO
 
                 if (SMPRT.IsCheckSWChipArea)
                 {
-                    // The percent reference for area is the full die area, Height × Width, and
-                    // does not depend on the side.
-                    float fSWChipArea = CheckMicronOrPercent(SMPRT.Template[SMPRT.TemplateNo].SideWallChipArea, SMPRT.Template[SMPRT.TemplateNo].SideWallChipAreaPerc, m_VPPRT.FSDieInfo[iSide].Size.Height * m_VPPRT.FSDieInfo[iSide].Size.Width, SMPRT.Template[SMPRT.TemplateNo].IsMicronSideWallChipArea);
-                    float fSWAdvanceChipArea = CheckMicronOrPercent(SMPRT.Template[SMPRT.TemplateNo].SideWallAdvanceChipArea, SMPRT.Template[SMPRT.TemplateNo].SideWallAdvanceChipAreaPerc, m_VPPRT.FSDieInfo[iSide].Size.Height * m_VPPRT.FSDieInfo[iSide].Size.Width, SMPRT.Template[SMPRT.TemplateNo].IsMicronSideWallAdvanceChipArea);
+                    // The percent reference for area is the full die area, Height × Width, in
+                    // square microns (CheckMicronOrPercent adds PixelWidth_um), and does not
+                    // depend on the side.
+                    float fSWChipArea = CheckMicronOrPercent(SMPRT.Template[SMPRT.TemplateNo].SideWallChipArea, SMPRT.Template[SMPRT.TemplateNo].SideWallChipAreaPerc, m_VPPRT.FSDieInfo[iSide].Size.Height * m_VPPRT.FSDieInfo[iSide].Size.Width * m_VPPRT.Calibration.PixelHeight_um, SMPRT.Template[SMPRT.TemplateNo].IsMicronSideWallChipArea);
+                    float fSWAdvanceChipArea = CheckMicronOrPercent(SMPRT.Template[SMPRT.TemplateNo].SideWallAdvanceChipArea, SMPRT.Template[SMPRT.TemplateNo].SideWallAdvanceChipAreaPerc, m_VPPRT.FSDieInfo[iSide].Size.Height * m_VPPRT.FSDieInfo[iSide].Size.Width * m_VPPRT.Calibration.PixelHeight_um, SMPRT.Template[SMPRT.TemplateNo].IsMicronSideWallAdvanceChipArea);
 
                     if (iSide == (int)ESide.LEFT)
                     {
@@ -131,9 +132,9 @@ namespace BRITETO
                         if (SMPRT.HasLeftEdgeChip && SMPRT.IsEnableLeftRightSWSetting && SMPRT.IsCheckLeftRightSWChipArea)
                             fSWChipArea = Math.Min(fSWAdvanceChipArea , fSWChipArea);
 
-                        // The area reading is scaled by PixelWidth_um in the same way as the
-                        // length readings.
-                        if(m_VPPRT.FSDieInfo[iSide].SWChipArea* m_VPPRT.Calibration.PixelWidth_um > fSWChipArea)
+                        // The area reading is in square pixels, so it is scaled by both the pixel
+                        // width and the pixel height.
+                        if(m_VPPRT.FSDieInfo[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um * m_VPPRT.Calibration.PixelHeight_um > fSWChipArea)
                         {
                             if (SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_PASS || SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_UNKNOWN)
                             {
@@ -150,7 +151,7 @@ namespace BRITETO
                         if (SMPRT.HasTopEdgeChip && SMPRT.IsEnableLeftRightSWSetting && SMPRT.IsCheckLeftRightSWChipArea)
                             fSWChipArea = Math.Min(fSWAdvanceChipArea, fSWChipArea);
 
-                        if (m_VPPRT.FSDieInfo[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um > fSWChipArea)
+                        if (m_VPPRT.FSDieInfo[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um * m_VPPRT.Calibration.PixelHeight_um > fSWChipArea)
                         {
                             if (SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_PASS || SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_UNKNOWN)
                             {
@@ -167,7 +168,7 @@ namespace BRITETO
                         if (SMPRT.HasRightEdgeChip && SMPRT.IsEnableLeftRightSWSetting && SMPRT.IsCheckLeftRightSWChipArea)
                             fSWChipArea = Math.Min(fSWAdvanceChipArea, fSWChipArea);
 
-                        if (m_VPPRT.FSDieInfo[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um > fSWChipArea)
+                        if (m_VPPRT.FSDieInfo[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um * m_VPPRT.Calibration.PixelHeight_um > fSWChipArea)
                         {
                             if (SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_PASS || SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_UNKNOWN)
                             {
@@ -184,7 +185,7 @@ namespace BRITETO
                         if (SMPRT.HasBottomEdgeChip && SMPRT.IsEnableLeftRightSWSetting && SMPRT.IsCheckLeftRightSWChipArea)
                             fSWChipArea = Math.Min(fSWAdvanceChipArea, fSWChipArea);
 
-                        if (m_VPPRT.FSDieInfo[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um > fSWChipArea)
+                        if (m_VPPRT.FSDieInfo[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um * m_VPPRT.Calibration.PixelHeight_um > fSWChipArea)
                         {
                             if (SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_PASS || SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_UNKNOWN)
                             {
@@ -567,8 +568,8 @@ namespace BRITETO
                 {
                     // The reference area still comes from m_VPPRT.FSDieInfo, while the measured
                     // back-side area is read from m_FSDieInfo_backside at line 508.
-                    float fSWChipArea = CheckMicronOrPercent(SMPRT.Template[SMPRT.TemplateNo].SideWallBackChipArea, SMPRT.Template[SMPRT.TemplateNo].SideWallBackChipAreaPerc, m_VPPRT.FSDieInfo[iSide].Size.Height * m_VPPRT.FSDieInfo[iSide].Size.Width, SMPRT.Template[SMPRT.TemplateNo].IsMicronSideWallBackChipArea);
-                    float fSWAdvanceChipArea = CheckMicronOrPercent(SMPRT.Template[SMPRT.TemplateNo].SideWallBackAdvanceChipArea, SMPRT.Template[SMPRT.TemplateNo].SideWallBackAdvanceChipAreaPerc, m_VPPRT.FSDieInfo[iSide].Size.Height * m_VPPRT.FSDieInfo[iSide].Size.Width, SMPRT.Template[SMPRT.TemplateNo].IsMicronSideWallBackAdvanceChipArea);
+                    float fSWChipArea = CheckMicronOrPercent(SMPRT.Template[SMPRT.TemplateNo].SideWallBackChipArea, SMPRT.Template[SMPRT.TemplateNo].SideWallBackChipAreaPerc, m_VPPRT.FSDieInfo[iSide].Size.Height * m_VPPRT.FSDieInfo[iSide].Size.Width * m_VPPRT.Calibration.PixelHeight_um, SMPRT.Template[SMPRT.TemplateNo].IsMicronSideWallBackChipArea);
+                    float fSWAdvanceChipArea = CheckMicronOrPercent(SMPRT.Template[SMPRT.TemplateNo].SideWallBackAdvanceChipArea, SMPRT.Template[SMPRT.TemplateNo].SideWallBackAdvanceChipAreaPerc, m_VPPRT.FSDieInfo[iSide].Size.Height * m_VPPRT.FSDieInfo[iSide].Size.Width * m_VPPRT.Calibration.PixelHeight_um, SMPRT.Template[SMPRT.TemplateNo].IsMicronSideWallBackAdvanceChipArea);
 
                     if (iSide == (int)ESide.LEFT)
                     {
@@ -580,7 +581,7 @@ namespace BRITETO
 
                         // The measurements come from the back-side die info array, indexed by the
                         // same side number.
-                        if (m_FSDieInfo_backside[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um > fSWChipArea)
+                        if (m_FSDieInfo_backside[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um * m_VPPRT.Calibration.PixelHeight_um > fSWChipArea)
                         {
                             if (SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_PASS || SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_UNKNOWN)
                             {
@@ -597,7 +598,7 @@ namespace BRITETO
                         if (SMPRT.HasBackTopEdgeChip && SMPRT.IsEnableBackAdvanceSWSetting && SMPRT.IsCheckBackAdvanceSWChipArea)
                             fSWChipArea = Math.Min(fSWAdvanceChipArea, fSWChipArea);
 
-                        if (m_FSDieInfo_backside[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um > fSWChipArea)
+                        if (m_FSDieInfo_backside[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um * m_VPPRT.Calibration.PixelHeight_um > fSWChipArea)
                         {
                             if (SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_PASS || SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_UNKNOWN)
                             {
@@ -614,7 +615,7 @@ namespace BRITETO
                         if (SMPRT.HasBackRightEdgeChip && SMPRT.IsEnableBackAdvanceSWSetting && SMPRT.IsCheckBackAdvanceSWChipArea)
                             fSWChipArea = Math.Min(fSWAdvanceChipArea, fSWChipArea);
 
-                        if (m_FSDieInfo_backside[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um > fSWChipArea)
+                        if (m_FSDieInfo_backside[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um * m_VPPRT.Calibration.PixelHeight_um > fSWChipArea)
                         {
                             if (SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_PASS || SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_UNKNOWN)
                             {
@@ -631,7 +632,7 @@ namespace BRITETO
                         if (SMPRT.HasBackBottomEdgeChip && SMPRT.IsEnableBackAdvanceSWSetting && SMPRT.IsCheckBackAdvanceSWChipArea)
                             fSWChipArea = Math.Min(fSWAdvanceChipArea, fSWChipArea);
 
-                        if (m_FSDieInfo_backside[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um > fSWChipArea)
+                        if (m_FSDieInfo_backside[iSide].SWChipArea * m_VPPRT.Calibration.PixelWidth_um * m_VPPRT.Calibration.PixelHeight_um > fSWChipArea)
                         {
                             if (SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_PASS || SMPRT.FSResult[iSide] == VisionCategory.VS_DSC_UNKNOWN)
                             {

@@ -332,6 +332,10 @@ namespace BRITETO.Tests
                 Assert.True(File.Exists(SMPath.PRT.Package.Learn5S(0) + "(Right).MCH"));
                 // The walls are cut out of the two views in the vertical snap modes.
                 SMPRT.m_SnapMode = SnapMode.VerticalTopLeft;
+                // 2 x 2 um pixels and a 300 um² chip limit: the chip below (96 px², 384 um²) fails.
+                host.VP.Calibration.PixelWidth_um = host.VP.Calibration.PixelHeight_um = 2;
+                template.IsMicronSideWallChipArea = true;
+                template.SideWallChipArea = 300;
                 // The unit's surface, then its four walls.
                 host.Call("LoadImage", host.MakeImage("top"));
                 host.Call("FunctionTSDDB_ButtonClick", null, EventArgs.Empty);
