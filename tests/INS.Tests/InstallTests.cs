@@ -102,22 +102,25 @@ public class InstallTests(StandIn standIn) : IDisposable
         _ => dir => File.WriteAllBytes(Path.Combine(dir, "Core.dll"), [])
     }, "خطا: فایل های استخراج شده صحیح نیست", relaunched: false);
 
+    /// <summary>The repair confirmed on its page, and the unconfirmed one that a finished download starts.</summary>
     [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public Task Repair_NewClientMissingOrNotStarting_RestoresTheOld(bool present) => RepairWith(dir =>
+    [InlineData(false, true)]
+    [InlineData(true, true)]
+    [InlineData(false, false)]
+    public Task Repair_NewClientMissingOrNotStarting_RestoresTheOld(bool present, bool confirmed) => RepairWith(dir =>
     {
         var client = Path.Combine(dir, "RaadApplication");
         if (present) File.SetUnixFileMode(client, UnixFileMode.UserRead | UnixFileMode.UserWrite);
         else File.Delete(client);
-    }, Failed, relaunched: present);
+    }, Failed, relaunched: present, confirmed);
 
     /// <summary>Repairs the old client from a Client.zip already downloaded, spoilt by alter.</summary>
-    private Task RepairWith(Action<string> alter, string status, bool relaunched) => Ui.Run(async () =>
+    private Task RepairWith(Action<string> alter, string status, bool relaunched, bool confirmed = true) => Ui.Run(async () =>
     {
         StandIn.InstallOld();
         File.Copy(standIn.MakeZip(alter), "Client.zip");
-        var window = Repair();
+        var window = confirmed ? Repair() : Ui.Window();
+        if (!confirmed) window.Navigate(new InstallPage(window, InstallMode.Repair, false));
         await Ui.Until(() => Status(window) == status);
         Assert.Equal("{\"Id\":7}", Read("config.json"));
         Assert.Contains("echo old", Read("RaadApplication"));

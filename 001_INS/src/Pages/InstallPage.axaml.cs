@@ -43,12 +43,19 @@ public partial class InstallPage : UserControl
         switch (mode)
         {
             case InstallMode.Install or InstallMode.Repair:
-                Task.Run(async () => { await InstallOrRepair(); });
+                Task.Run(async () => { await InstallOrRepair(); }).ContinueWith(ShowFault, TaskContinuationOptions.OnlyOnFaulted);
                 break;
             case InstallMode.Uninstall:
-                Task.Run(async () => { await Uninstall(); });
+                Task.Run(async () => { await Uninstall(); }).ContinueWith(ShowFault, TaskContinuationOptions.OnlyOnFaulted);
                 break;
         }
+    }
+
+    // A job started without confirmation shows and logs its fault as the Next button does.
+    private void ShowFault(Task job)
+    {
+        SetStatus("خطای ناشناخته ای رخ داد.");
+        Log.Fatal(job.Exception!.GetBaseException(), "Install Page Exception");
     }
 
     public async Task InstallOrRepair()
